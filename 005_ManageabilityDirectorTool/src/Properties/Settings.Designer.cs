@@ -1,0 +1,6 @@
+namespace ManageabilityDirectorTool.Properties
+{
+    using System.CodeDom.Compiler;
+    using System.Resources;
+    using System.Runtime.CompilerServices;
+}

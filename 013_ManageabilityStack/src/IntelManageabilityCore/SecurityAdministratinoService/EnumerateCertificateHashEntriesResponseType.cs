@@ -1,0 +1,18 @@
+using System.Xml.Serialization;
+
+namespace IntelManageabilityCore.SecurityAdministratinoService {
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
+    public partial class EnumerateCertificateHashEntriesResponseType {
+        /// <remarks/>
+        public uint RC;
+
+        /// <remarks/>
+        [XmlArrayItemAttribute("Handle", IsNullable=false)]
+        public uint[] Handles;
+    }
+}

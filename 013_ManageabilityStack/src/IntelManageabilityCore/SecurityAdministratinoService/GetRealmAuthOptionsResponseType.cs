@@ -1,0 +1,25 @@
+using System;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Web.Services;
+using System.Web.Services.Protocols;
+using System.Xml.Serialization;
+
+namespace IntelManageabilityCore.SecurityAdministratinoService
+{
+    /// <remarks/>
+    [GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
+    [SerializableAttribute()]
+    [DebuggerStepThroughAttribute()]
+    [DesignerCategoryAttribute("code")]
+    [XmlTypeAttribute(Namespace = "http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
+    public partial class GetRealmAuthOptionsResponseType
+    {
+        /// <remarks/>
+        public uint StatusCode;
+
+        /// <remarks/>
+        public HTTPAuthOptionType HTTPAuthOption;
+    }
+}
