@@ -49,6 +49,7 @@ namespace ManageabilitySwitchbox
             listener = new TcpListener(new IPEndPoint(IPAddress.Any, port));
             listener.Start(30);
             listener6 = new TcpListener(new IPEndPoint(IPAddress.IPv6Any, port));
+            listener6.Server.SetSocketOption(SocketOptionLevel.IPv6, SocketOptionName.IPv6Only, true);
             listener6.Start(30);
             try { listener.BeginAcceptTcpClient(new AsyncCallback(AcceptTcpClientSink), listener); }
             catch (Exception ex) { Debug(EventSeverity.Error, "Weblistener IPv4: " + ex.ToString()); }
@@ -86,7 +87,7 @@ namespace ManageabilitySwitchbox
             {
                 if (certificate == null)
                 {
-                    new MicroWebServerSession(this, c, null);
+                    CreateSession(c, null);
                 }
                 else
                 {
@@ -143,8 +144,10 @@ namespace ManageabilitySwitchbox
                 catch (Exception) { }
                 return;
             }
-            new MicroWebServerSession(this, c, s);
+            CreateSession(c, s);
         }
+
+        internal virtual void CreateSession(TcpClient c, SslStream s) { new MicroWebServerSession(this, c, s); }
 
         public event onDebugHandler onDebug;
         public enum EventSeverity { Information = 0, Warning = 1, Error = 2 }

@@ -85,8 +85,8 @@ namespace ManageabilitySwitchbox
                 SwarmServer.OnMeshListChanged += new MeshSwarmServer.OnServerChangedHandler(SwarmServer_OnMeshInfoChanged);
                 SwarmServer.OnNodeListChanged += new MeshSwarmServer.OnMeshChangedHandler(SwarmServer_OnNodeListChanged);
                 if (SwarmServerService == MeshServiceInfo.MeshCentralIntel) { SwarmServer.AutoUseProxy = false; }
-                SwarmServer.Connect();
                 SwarmServerTimer = new System.Threading.Timer(new TimerCallback(SwarmServer_OnTimer));
+                SwarmServer.Connect();
             }
 
             // Debug 
@@ -148,7 +148,7 @@ namespace ManageabilitySwitchbox
                     if (session.IsWebSocket() == false)
                     {
                         // WebSocket not already setup, see if we can switch to it.
-                        if (session.UpdateToWebSocket() == false) { session.WriteHttpResponse(500, "Websocket Error", "<html>Switchbox websocket server<br />Websocket upgrade error</html>"); }
+                        if (session.UpdateToWebSocket() == false) { session.WriteHttpResponse(500, "Websocket Error", "<html>Switchbox websocket server<br />Websocket upgrade error</html>"); return; }
 
                         // Once the websocket is open, don't try to read anymore,
                         // the later websocket reading is on handled on the fast 
@@ -213,7 +213,7 @@ namespace ManageabilitySwitchbox
             {
                 // Look for a file that matches
                 FileInfo file = new FileInfo(System.Windows.Forms.Application.ExecutablePath);
-                try { file = new FileInfo(file.DirectoryName + "\\web" + path.Replace("/", "\\")); } catch (Exception) { file = null; }
+                try { file = new FileInfo(Path.Combine(file.DirectoryName, "web") + path.Split('?')[0].Replace('/', Path.DirectorySeparatorChar)); } catch (Exception) { file = null; }
                 if ((file != null) && file.Exists)
                 {
                     // Compute the content type.

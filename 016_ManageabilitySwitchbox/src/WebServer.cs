@@ -350,13 +350,13 @@ namespace ManageabilitySwitchbox
                 }
 
                 // Locate the HTML page requested
-                string filename = context.Request.Url.LocalPath.Replace('/', '\\');
-                if (filename == "\\") filename = "\\default.html";
+                string filename = context.Request.Url.LocalPath.Replace('/', Path.DirectorySeparatorChar);
+                if (filename == Path.DirectorySeparatorChar.ToString()) filename = Path.DirectorySeparatorChar + "default.html";
 
                 // Check if the HTML page requested exists within the web folder, if so, send it back.
-                string webroot = Path.GetFullPath(Application.StartupPath + "\\web").TrimEnd('\\');
+                string webroot = Path.GetFullPath(Path.Combine(Application.StartupPath, "web")).TrimEnd(Path.DirectorySeparatorChar);
                 FileInfo f = new FileInfo(webroot + filename);
-                if (!f.FullName.StartsWith(webroot + "\\", StringComparison.OrdinalIgnoreCase) || (f.Exists == false))
+                if (!f.FullName.StartsWith(webroot + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase) || (f.Exists == false))
                 {
                     FailHttpContextTracking(context, 404, "Unknown or missing file");
                 }

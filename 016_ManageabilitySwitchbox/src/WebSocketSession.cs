@@ -15,6 +15,7 @@ using System.Web;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using MeshInterface;
+using Nito.AsyncEx;
 
 namespace ManageabilitySwitchbox
 {

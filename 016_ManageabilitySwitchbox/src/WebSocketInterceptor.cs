@@ -1,0 +1,100 @@
+using System;
+using System.Text;
+using System.Collections;
+
+namespace ManageabilitySwitchbox
+{
+    /// <summary>
+    /// Sits in a /webrelay.ashx relay: sees the browser's data before it goes to the device and
+    /// the device's data before it goes to the browser. Returns what to pass on (null for
+    /// nothing) and sets close to end the relay. This base passes everything unchanged.
+    /// </summary>
+    public class WebSocketInterceptor
+    {
+        public virtual byte[] processBrowserData(byte[] buf, int off, int len, out bool close) { close = false; return Copy(buf, off, len); }
+        public virtual byte[] processAmtData(byte[] buf, int off, int len, out bool close) { close = false; return Copy(buf, off, len); }
+
+        protected static byte[] Copy(byte[] buf, int off, int len)
+        {
+            byte[] r = new byte[len];
+            Array.Copy(buf, off, r, 0, len);
+            return r;
+        }
+    }
+
+    // Plain relay.
+    public class WebSocketInterceptorNULL : WebSocketInterceptor
+    {
+        public WebSocketInterceptorNULL(Hashtable query) { }
+    }
+
+    /// <summary>
+    /// WS-Management relay with server-side authentication: the browser sends its HTTP requests
+    /// without credentials, this interceptor keeps the device's last Digest challenge and adds
+    /// an Authorization header to each request, with the user and password given here or in the
+    /// query (user=, pass=).
+    /// </summary>
+    public class WebSocketInterceptorWSMAN : WebSocketInterceptor
+    {
+        private string user, pass, realm, nonce, qop;
+        private int nc = 0;
+
+        public WebSocketInterceptorWSMAN(string host, int port, Hashtable query, string user, string pass)
+        {
+            this.user = user ?? (string)query["user"];
+            this.pass = pass ?? (string)query["pass"];
+        }
+
+        public override byte[] processAmtData(byte[] buf, int off, int len, out bool close)
+        {
+            close = false;
+            string s = Encoding.ASCII.GetString(buf, off, len);
+            int i = s.IndexOf("WWW-Authenticate: Digest ", StringComparison.OrdinalIgnoreCase);
+            if (i >= 0)
+            {
+                string line = s.Substring(i + 25, s.IndexOf("\r\n", i) - i - 25);
+                realm = Value(line, "realm"); nonce = Value(line, "nonce"); qop = Value(line, "qop"); nc = 0;
+            }
+            return Copy(buf, off, len);
+        }
+
+        public override byte[] processBrowserData(byte[] buf, int off, int len, out bool close)
+        {
+            close = false;
+            string s = Encoding.ASCII.GetString(buf, off, len);
+            int eol = s.IndexOf("\r\n");
+            string[] first = (eol > 0) ? s.Substring(0, eol).Split(' ') : null;
+            if (nonce == null || user == null || first == null || first.Length != 3 || !first[2].StartsWith("HTTP/") || s.IndexOf("\r\nAuthorization:", StringComparison.OrdinalIgnoreCase) >= 0) return Copy(buf, off, len);
+            string ncs = (++nc).ToString("x8"), cnonce = Guid.NewGuid().ToString("N");
+            string ha1 = MicroWebServerSession.Md5(user + ":" + realm + ":" + pass), ha2 = MicroWebServerSession.Md5(first[0] + ":" + first[1]);
+            string auth = "Authorization: Digest username=\"" + user + "\", realm=\"" + realm + "\", nonce=\"" + nonce + "\", uri=\"" + first[1] + "\", ";
+            if (qop != null) auth += "qop=auth, nc=" + ncs + ", cnonce=\"" + cnonce + "\", response=\"" + MicroWebServerSession.Md5(ha1 + ":" + nonce + ":" + ncs + ":" + cnonce + ":auth:" + ha2) + "\"";
+            else auth += "response=\"" + MicroWebServerSession.Md5(ha1 + ":" + nonce + ":" + ha2) + "\"";
+            byte[] head = Encoding.ASCII.GetBytes(s.Substring(0, eol + 2) + auth + "\r\n");
+            byte[] r = new byte[head.Length + len - eol - 2];
+            Array.Copy(head, r, head.Length);
+            Array.Copy(buf, off + eol + 2, r, head.Length, len - eol - 2);
+            return r;
+        }
+
+        private static string Value(string line, string name)
+        {
+            foreach (string part in line.Split(','))
+            {
+                int x = part.IndexOf('=');
+                if (x > 0 && string.Compare(part.Substring(0, x).Trim(), name, true) == 0) return part.Substring(x + 1).Trim().Trim('"');
+            }
+            return null;
+        }
+    }
+
+    /// <summary>
+    /// Redirection (serial-over-LAN, IDE-R, KVM) relay with server-side authentication. The
+    /// redirection login that would be made here on the browser's behalf is not in this build,
+    /// so the data passes unchanged and the browser logs in itself.
+    /// </summary>
+    public class WebSocketInterceptorREDIR : WebSocketInterceptor
+    {
+        public WebSocketInterceptorREDIR(string host, int port, Hashtable query, string user, string pass) { }
+    }
+}
