@@ -79,9 +79,9 @@ namespace ManageabilityCommanderTool
 
         void swarmserver_OnConnectionStateChanged(MeshSwarmServer sender)
         {
-            // Checked before marshalling so the intermediate CONNECTING state never reaches the
+            // Checked before marshalling so the intermediate Connecting state never reaches the
             // UI; the form stays locked until success or failure.
-            if (sender.CurrentState == MeshSwarmServer.State.CONNECTING) return;
+            if (sender.CurrentState == MeshSwarmServer.State.Connecting) return;
 
             if (this.InvokeRequired)
             {
@@ -89,7 +89,7 @@ namespace ManageabilityCommanderTool
                 return;
             }
 
-            if (swarmserver.CurrentState == MeshSwarmServer.State.CONNECTED)
+            if (swarmserver.CurrentState == MeshSwarmServer.State.Connected)
             {
                 // Setting DialogResult closes the modal dialog.
                 this.DialogResult = DialogResult.OK;

@@ -34,7 +34,7 @@ namespace ManageabilityCommanderTool
             AmtCallStatus status;
             AmtGeneralInfo.AmtAuditLogStatus logStatus;
             status = system.Info.GetAuditLogStatus(out logStatus);
-            if (status == AmtCallStatus.Success && logStatus != null) {
+            if (status == AmtCallStatus.SUCCESS && logStatus != null) {
                 if (logStatus.Disabled) {
                     auditLogEnabledLabel.Text = ManageabilityCommanderTool.Properties.Resources.Disabled;
                 } else {
@@ -81,7 +81,7 @@ namespace ManageabilityCommanderTool
 
                 ManageabilityStack.AmtSecurityAdmin.AmtUserAcl[] auditors;
                 status = system.SecurityAdmin.GetAuditors(out auditors);
-                if (status == AmtCallStatus.Success) {
+                if (status == AmtCallStatus.SUCCESS) {
                     // With no auditor set, the admin ACL entry is shown instead. Only the first
                     // auditor is ever shown.
                     if (auditors == null || auditors.Length == 0) {
@@ -105,7 +105,7 @@ namespace ManageabilityCommanderTool
             status = system.Info.GetAuditPolicy(out policies);
             // On failure or a null list, the rows keep their previous state, which is Disabled
             // right after Load.
-            if (status == AmtCallStatus.Success && policies != null) {
+            if (status == AmtCallStatus.SUCCESS && policies != null) {
                 filterListView.BeginUpdate();
 
                 foreach (ListViewItem item in filterListView.Items) {
@@ -287,7 +287,7 @@ namespace ManageabilityCommanderTool
 
                 AmtCallStatus status;
                 status = system.AuditLog.SetSigningKeyingMaterial(keyMaterial);
-                if (status != AmtCallStatus.Success) {
+                if (status != AmtCallStatus.SUCCESS) {
                     Utils.ErrorMessageBox(this, "SetSigningKeyingMaterial", status);
                 }
 
@@ -301,11 +301,11 @@ namespace ManageabilityCommanderTool
             AmtCallStatus status;
             AmtGeneralInfo.AmtAuditLogStatus logStatus;
             status = system.Info.GetAuditLogStatus(out logStatus);
-            if (status == AmtCallStatus.Success && logStatus != null) {
+            if (status == AmtCallStatus.SUCCESS && logStatus != null) {
                 // Passing the current Disabled flag makes this a toggle: a disabled log gets
                 // enabled, and an enabled one gets disabled.
                 status = system.AuditLog.EnableAuditing(logStatus.Disabled);
-                if (status != AmtCallStatus.Success) {
+                if (status != AmtCallStatus.SUCCESS) {
                     Utils.ErrorMessageBox(this, "EnableAuditing", status);
                 }
             } else {
@@ -377,7 +377,7 @@ namespace ManageabilityCommanderTool
                 AmtCallStatus status;
                 status = system.AuditLog.SetAuditPolicy(state, policy);
 
-                if (status == AmtCallStatus.Success) {
+                if (status == AmtCallStatus.SUCCESS) {
                     if (state && critical == 1) {
                         item.SubItems[1].Text = ManageabilityCommanderTool.Properties.Resources.Critical;
                         item.ImageIndex = 1;
@@ -426,7 +426,7 @@ namespace ManageabilityCommanderTool
             // Both out values replace the initial ones. On failure nothing is shown and nothing is
             // written back.
             status = system.AuditLog.GetStoragePolicy(out storagePolicy, out threshold);
-            if (status != AmtCallStatus.Success) {
+            if (status != AmtCallStatus.SUCCESS) {
                 Utils.ErrorMessageBox(this, "GetStoragePolicy", status);
             } else {
                 form.StoragePolicy = storagePolicy;
@@ -439,7 +439,7 @@ namespace ManageabilityCommanderTool
                     // Writes only when the dialog returns OK. The status labels are not refreshed
                     // afterwards.
                     status = system.AuditLog.SetStoragePolicy(storagePolicy, threshold);
-                    if (status != AmtCallStatus.Success) {
+                    if (status != AmtCallStatus.SUCCESS) {
                         Utils.ErrorMessageBox(this, "SetStoragePolicy", status);
                     }
                 }

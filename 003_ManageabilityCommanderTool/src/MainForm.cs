@@ -43,9 +43,9 @@ namespace ManageabilityCommanderTool
             if (computer.State == AmtSystemObjState.Ready)
             {
                 iconIndex += 2;
-                if (computer.Warnings != AmtSystemWarnings.None) { iconIndex++; }
+                if (computer.Warnings != SystemWarning.None) { iconIndex++; }
             }
-            else if (computer.State == AmtSystemObjState.Busy) { iconIndex++; }
+            else if (computer.State == AmtSystemObjState.Initializing) { iconIndex++; }
             if (computer.IsMobile) { iconIndex += 4; }
             return iconIndex;
         }
@@ -279,9 +279,9 @@ namespace ManageabilityCommanderTool
             openWebInterfaceToolStripMenuItem.Tag = ((node.Tag != null) && (node.Tag.GetType() == typeof(AmtSystem)) && (((AmtSystem)node.Tag).Username != ""));
             takeControlToolStripMenuItem.Tag = !Utils.IsMono() ? ((node.Tag != null) && (node.Tag.GetType() == typeof(AmtSystem)) && (((AmtSystem)node.Tag).State == AmtSystemObjState.Ready)) : false;
             remoteDesktopToolStripMenuItem.Tag = ((node.Tag != null) && (node.Tag.GetType() == typeof(AmtSystem)) && RemoteDesktopViewerForm.RunViewerPossible ((AmtSystem)node.Tag));
-            // An AmtSystem can connect only from the Empty state, and only if it has a username or
-            // is not bound to a mesh. A service can connect only when Disconnected.
-            connectToolStripMenuItem.Tag = ((node.Tag != null) && (((node.Tag.GetType() == typeof(AmtSystem)) && ((((AmtSystem)node.Tag).State == AmtSystemObjState.Empty) && ((((AmtSystem)node.Tag).Username != "") ||
+            // An AmtSystem can connect only when not connected (or its last try failed), and only if it
+            // has a username or is not bound to a mesh. A service can connect only when Disconnected.
+            connectToolStripMenuItem.Tag = ((node.Tag != null) && (((node.Tag.GetType() == typeof(AmtSystem)) && ((((AmtSystem)node.Tag).State == AmtSystemObjState.NotConnected || ((AmtSystem)node.Tag).State == AmtSystemObjState.AmtSystemFailed) && ((((AmtSystem)node.Tag).Username != "") ||
                 ((((AmtSystem)node.Tag).MeshId == null))))) || ((node.Tag.GetType() == typeof(MeshSwarmServer)) && (((MeshSwarmServer)node.Tag).CurrentState == MeshSwarmServer.State.Disconnected))));
             disconnectToolStripMenuItem.Tag = ((node.Tag != null) && (((node.Tag.GetType() == typeof(AmtSystem)) && (((AmtSystem)node.Tag).State == AmtSystemObjState.Ready)) ||
                 ((node.Tag.GetType() == typeof(MeshSwarmServer)) && (((MeshSwarmServer)node.Tag).CurrentState == MeshSwarmServer.State.Connected))));

@@ -4,7 +4,7 @@ using System.Drawing;
 using ManageabilityStack;
 using System.Security.Principal;
 using ManageabilityCommanderTool.Properties;
-using ManageabilityStack.AmtSecurityAdmin;
+using static ManageabilityStack.AmtSecurityAdmin;
 
 namespace ManageabilityCommanderTool
 {
@@ -61,7 +61,7 @@ namespace ManageabilityCommanderTool
             AmtStoredCert[] clientCertificates;
             // A failed call shows no error. The list then keeps only the placeholder, or stays
             // empty for types 1 and 7.
-            if (computer.SecurityAdmin.CertStoreGetCertificates(out clientCertificates) == AmtCallStatus.Success) { clientCertificateComboBox.Items.AddRange(clientCertificates); }
+            if (computer.SecurityAdmin.CertStoreGetCertificates(out clientCertificates) == AmtCallStatus.SUCCESS) { clientCertificateComboBox.Items.AddRange(clientCertificates); }
             // Reselects the remembered certificate. If none matches, the placeholder stays
             // selected, or no item for types 1 and 7.
             this.SetClientCertificate(selectedClientCertificateHandle, true);
@@ -70,7 +70,7 @@ namespace ManageabilityCommanderTool
             issuerCertificateComboBox.Items.Add(new Utils.DropDownItem(ManageabilityCommanderTool.Properties.Resources.NotSpecified, 0, null));
             issuerCertificateComboBox.SelectedIndex = 0;
             AmtStoredCert[] issuerCertificates;
-            if (computer.SecurityAdmin.CertStoreGetTrustedCertificates(out issuerCertificates) == AmtCallStatus.Success) { issuerCertificateComboBox.Items.AddRange(issuerCertificates); }
+            if (computer.SecurityAdmin.CertStoreGetTrustedCertificates(out issuerCertificates) == AmtCallStatus.SUCCESS) { issuerCertificateComboBox.Items.AddRange(issuerCertificates); }
             this.SetIssuerCertificate(selectedIssuerCertificateHandle, true);
 
             // Every panel is hidden first, so index 0, and any index the switch does not list,
@@ -432,7 +432,7 @@ namespace ManageabilityCommanderTool
             if (inf != null)
             {
                 AmtCallStatus status = inf.Set8021XWiredProfile(GetProfile());
-                if (status != AmtCallStatus.Success)
+                if (status != AmtCallStatus.SUCCESS)
                 {
                     MessageBox.Show(this, string.Format(Resources.xProfileError, status.ToString()), Resources.xProfileTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }

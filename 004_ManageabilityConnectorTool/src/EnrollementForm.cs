@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ManageabilityStack;
 using ManageabilityStack.Wsman;
-using ManageabilityStack.Utils;
+using static ManageabilityStack.Utils;
 using ManageabilityControls;
 
 namespace ManageabilityConnectorTool

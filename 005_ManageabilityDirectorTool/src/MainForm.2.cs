@@ -28,10 +28,10 @@ namespace ManageabilityDirectorTool
             this.Text = Utils.FilterStrEx(this.Text);
 
             // Check languages
-            englishToolStripMenuItem.Checked = System.Threading.Thread.CurrentThread.CurrentUICulture.ToString().Substring(0, 2).Equals("en");
-            simplifiedChineseToolStripMenuItem.Checked = System.Threading.Thread.CurrentThread.CurrentUICulture.ToString().Substring(0, 2).Equals("zh");
-            japaneseToolStripMenuItem.Checked = System.Threading.Thread.CurrentThread.CurrentUICulture.ToString().Substring(0, 2).Equals("ja");
-            koreanToolStripMenuItem.Checked = System.Threading.Thread.CurrentThread.CurrentUICulture.ToString().Substring(0, 2).Equals("ko");
+            englishToolStripMenuItem.Checked = System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.Equals("en");
+            simplifiedChineseToolStripMenuItem.Checked = System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.Equals("zh");
+            japaneseToolStripMenuItem.Checked = System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.Equals("ja");
+            koreanToolStripMenuItem.Checked = System.Threading.Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.Equals("ko");
 
             adminPasswordMaskedTextBox.Text = (string)Utils.GetUserAppDataRegistry().GetValue("ZtcAdminPassword", "");
             RemoteConfigNoProfileLabel = ztcProfileLabel.Text;
@@ -93,7 +93,7 @@ namespace ManageabilityDirectorTool
 
             // Load Remote Configuration Templates
             LoadTemplates();
-            ServicePointManager.ServerCertificateValidationCallback = new RemoteCertificateValidationCallback(RemoteCertificateValidationCallbackSink);
+            ServicePointManager.ServerCertificateValidationCallback += new RemoteCertificateValidationCallback(RemoteCertificateValidationCallbackSink);
             if (GetSecurityTemplates(ztcProfileLabel.Text) == null) setZtcProfileButton.BackColor = Color.LightCoral;
             
             // Test system date
@@ -155,12 +155,12 @@ namespace ManageabilityDirectorTool
         private int GetIconIndex(AmtSystem computer)
         {
             int iconIndex = 14;
-            if (computer.State == AmtSystemObjState.Configured)
+            if (computer.State == AmtSystemObjState.Ready)
             {
                 iconIndex += 2;
-                if (computer.Warnings != AmtSystem.AmtWarnings.NoWarning) iconIndex++;
+                if (computer.Warnings != SystemWarning.None) iconIndex++;
             }
-            else if (computer.State == AmtSystemObjState.Connected)
+            else if (computer.State == AmtSystemObjState.Initializing)
             {
                 iconIndex += 1;
             }

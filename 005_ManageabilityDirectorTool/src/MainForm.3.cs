@@ -7,8 +7,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Collections;
 using System.Windows.Forms;
 using ManageabilityStack;
-using ManageabilityCommander;
-using ManageabilityCommander.PowerPolicy;
 using ManageabilityControls;
 using ManageabilityDirectorTool.Properties;
 
@@ -230,7 +228,7 @@ namespace ManageabilityDirectorTool
             }
             try
             {
-                if (fetch == null && computer.State == AmtSystemObjState.CONNECTED)
+                if (fetch == null && computer.State == AmtSystemObjState.Ready)
                 {
                     launchSetTemplate(computer);
                 }
@@ -265,7 +263,7 @@ namespace ManageabilityDirectorTool
                 node.ImageIndex = iconIndex;
                 node.SelectedImageIndex = iconIndex;
 
-                if (computer.State == AmtSystemObjState.CONNECTED && computer.Tag == null)
+                if (computer.State == AmtSystemObjState.Ready && computer.Tag == null)
                 {
                     // Child nodes are built only once. Repeated CONNECTED events must not add a
                     // second security profile node.
@@ -331,7 +329,7 @@ namespace ManageabilityDirectorTool
                 AmtSystem machine = (AmtSystem)this.mainTreeView.SelectedNode.Tag;
                 // CONNECTING counts as connected, so a click during a connection attempt cancels
                 // it.
-                if (machine.State == AmtSystemObjState.CONNECTED || machine.State == AmtSystemObjState.CONNECTING) 
+                if (machine.State == AmtSystemObjState.Ready || machine.State == AmtSystemObjState.Initializing) 
                 { 
                     machine.Disconnect(); 
                 }
@@ -472,9 +470,9 @@ namespace ManageabilityDirectorTool
             removeComputerToolStripMenuItem.Tag = (selectedNode.Tag != null && selectedNode.Tag.GetType() == typeof(AmtSystem));
             openWebInterfaceToolStripMenuItem.Tag = (selectedNode.Tag != null && selectedNode.Tag.GetType() == typeof(AmtSystem));
             connectToolStripMenuItem.Tag = (selectedNode.Tag != null && selectedNode.Tag.GetType() == typeof(AmtSystem)
-                                                && (((AmtSystem)(selectedNode.Tag)).State == AmtSystemObjState.DISCONNECTED));
+                                                && (((AmtSystem)(selectedNode.Tag)).State == AmtSystemObjState.NotConnected));
             disconnectToolStripMenuItem.Tag = (selectedNode.Tag != null && selectedNode.Tag.GetType() == typeof(AmtSystem)
-                                                    && (((AmtSystem)(selectedNode.Tag)).State == AmtSystemObjState.CONNECTED));
+                                                    && (((AmtSystem)(selectedNode.Tag)).State == AmtSystemObjState.Ready));
 
             addSecurityTemplateToolStripMenuItem.Tag = selectedNode == this.securityTemplatesNode;
             removeProfileToolStripMenuItem.Tag = (selectedNode.Tag != null && selectedNode.Tag.GetType() == typeof(SecurityTemplate));

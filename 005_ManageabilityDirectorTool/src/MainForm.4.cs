@@ -48,6 +48,7 @@ namespace ManageabilityDirectorTool
                         }
                     }
                 }
+                SaveSettings();
             }
         }
 
@@ -136,7 +137,7 @@ namespace ManageabilityDirectorTool
                     AmtSystem system = (AmtSystem)mainTreeView.SelectedNode.Tag;
                     // A double-click toggles the connection, disconnecting a connected system and
                     // connecting any other state.
-                    if (system.State == AmtSystemObjState.Connected)
+                    if (system.State == AmtSystemObjState.Ready)
                     {
                         system.Disconnect();
                         return;

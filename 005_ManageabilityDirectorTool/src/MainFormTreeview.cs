@@ -372,7 +372,7 @@ namespace ManageabilityDirectorTool
                 string stateEnabled = Properties.Resources.Node_AMTSys_Enabled;
                 string stateDisabled = Properties.Resources.Node_AMTSys_Disabled;
 
-                if (amtSystem.State == AmtSystemObjState.Connected)
+                if (amtSystem.State == AmtSystemObjState.Ready)
                 {
                     if (amtSystem.UseTls)
                     {
@@ -421,9 +421,9 @@ namespace ManageabilityDirectorTool
 
                     // States other than the three listed leave the label empty.
                     s = "";
-                    if (provState == ProvisioningStateType.InSetup) s = Properties.Resources.ProvMode_In_Setup;
-                    if (provState == ProvisioningStateType.PostSetup) s = Properties.Resources.ProvMode_Post_Setup;
-                    if (provState == ProvisioningStateType.PreSetup) s = Properties.Resources.ProvMode_Pre_Setup;
+                    if (provState == ProvisioningStateType.ProvisioningStateIn) s = Properties.Resources.ProvMode_In_Setup;
+                    if (provState == ProvisioningStateType.ProvisioningStatePost) s = Properties.Resources.ProvMode_Post_Setup;
+                    if (provState == ProvisioningStateType.ProvisioningStatePre) s = Properties.Resources.ProvMode_Pre_Setup;
                     provisioningStateLabel.Text = s;
 
                     // Get the actual provisioning mode. This can be different
@@ -464,7 +464,7 @@ namespace ManageabilityDirectorTool
                     iamtVersionLabel.Text = amtSystem.SecurityAdmin.GetCoreVersion();
                     
                     // Get BIOS version
-                    SystemAssetCap.Bios bios = amtSystem.Assets.GetBios();
+                    AmtHardwareBios bios = amtSystem.Assets.GetBios();
                     // A null BIOS result is shown as unknown instead of being dereferenced.
                     if (bios != null)
                     {
@@ -495,7 +495,7 @@ namespace ManageabilityDirectorTool
 
                     string unknown = Properties.Resources.Label_NA;
                     // While a connection attempt is in progress the same button aborts it.
-                    if (amtSystem.State == AmtSystemObjState.Connecting)
+                    if (amtSystem.State == AmtSystemObjState.Initializing)
                     {
                         connectButton.Text = Properties.Resources.ConnBtn_AbortConn;
                     }

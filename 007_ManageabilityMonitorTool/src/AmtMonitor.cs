@@ -108,7 +108,7 @@ namespace ManageabilityMonitorTool
             else if (computer.State == AmtSystemObjState.NotConnected)
             {
                 // Computer is not connected anymore, update the state in the database
-                AmtRemoteControl.AmtPowerStates state = AmtRemoteControl.AmtPowerStates.Unknown;
+                AmtRemoteControl.AmtPowerStates state = AmtRemoteControl.AmtPowerStates.UNKNOWN;
                 computerInfo = ((ComputerMonitorInfo)ComputerList[computer]);
                 t = Storage.SetCurrentState(computer.PlatformId, AmtStorageInterface.AmtStoredEventType.PowerState, ((int)state).ToString(), computerInfo.ForceUpdate);
                 computerInfo.ForceUpdate = false;
@@ -231,7 +231,7 @@ namespace ManageabilityMonitorTool
             if (computer.PlatformId.Equals(Guid.Empty)) return;
             AmtRemoteControl.AmtPowerStates state;
             try { state = computer.Remote.GetSystemPowerState(); }
-            catch (Exception) { computer.Disconnect(); state = AmtRemoteControl.AmtPowerStates.Unknown; }
+            catch (Exception) { computer.Disconnect(); state = AmtRemoteControl.AmtPowerStates.UNKNOWN; }
             // The power state is stored as the enum's integer value in decimal text.
             t = Storage.SetCurrentState(computer.PlatformId, AmtStorageInterface.AmtStoredEventType.PowerState, ((int)state).ToString(), forceUpdate);
             if ((t == true) && (ExitFlag == false) && (OnStateChanged != null)) { OnStateChanged(this, computer); }

@@ -262,7 +262,7 @@ namespace ManageabilityMonitorTool
                     if (computer.State == AmtSystemObjState.Ready)
                     {
                         imgnr = 0;
-                        if (computer.Warnings != AmtSystem.AmtConnectWarnings.None) imgnr = 2;
+                        if (computer.Warnings != SystemWarning.None) imgnr = 2;
                     }
                     if (computer.IsMobile) imgnr += 3;
                     item.ImageIndex = imgnr;
@@ -306,7 +306,7 @@ namespace ManageabilityMonitorTool
             if (computer.State == AmtSystemObjState.Ready)
             {
                 imgnr = 0;
-                if (computer.Warnings != AmtSystem.AmtConnectWarnings.None) imgnr = 2;
+                if (computer.Warnings != SystemWarning.None) imgnr = 2;
             }
             if (computer.IsMobile) imgnr += 3;
 
@@ -440,18 +440,18 @@ namespace ManageabilityMonitorTool
                 // listed here falls through to the unknown bar.
                 switch (int.Parse(e.EventValue))
                 {
-                    case (int)AmtRemoteControl.AmtPowerStates.POWERSTATE_NOTCONNECTED: return TimelineBar_Unknown;
-                    case (int)AmtRemoteControl.AmtPowerStates.POWERSTATE_DISCONNECTED: return TimelineBar_Disconnected;
-                    case (int)AmtRemoteControl.AmtPowerStates.POWERSTATE_S0: return TimelineBar_FullPower;
-                    case (int)AmtRemoteControl.AmtPowerStates.POWERSTATE_S1: return TimelineBar_PartialSleep;
+                    case (int)AmtRemoteControl.AmtPowerStates.UNKNOWN: return TimelineBar_Unknown;
+                    case (int)AmtRemoteControl.AmtPowerStates.DISCONNECTED: return TimelineBar_Disconnected;
+                    case (int)AmtRemoteControl.AmtPowerStates.S0_POWERED: return TimelineBar_FullPower;
+                    case (int)AmtRemoteControl.AmtPowerStates.S1_SLEEPING_WITH_CONTEXT: return TimelineBar_PartialSleep;
                     // S2 and S3 share the full-sleep colour.
-                    case (int)AmtRemoteControl.AmtPowerStates.POWERSTATE_S2: 
-                    case (int)AmtRemoteControl.AmtPowerStates.POWERSTATE_S3: return TimelineBar_FullSleep;
+                    case (int)AmtRemoteControl.AmtPowerStates.S2_SLEEPING_WITHOUT_CONTEXT: 
+                    case (int)AmtRemoteControl.AmtPowerStates.S3_SLEEPING_WITH_MEMORY_CONTEXT_ONLY: return TimelineBar_FullSleep;
                     // S4 through S7 all map to the soft-off colour.
-                    case (int)AmtRemoteControl.AmtPowerStates.POWERSTATE_S4:
-                    case (int)AmtRemoteControl.AmtPowerStates.POWERSTATE_S5:
-                    case (int)AmtRemoteControl.AmtPowerStates.POWERSTATE_S6:
-                    case (int)AmtRemoteControl.AmtPowerStates.POWERSTATE_S7: return TimelineBar_SoftOff;
+                    case (int)AmtRemoteControl.AmtPowerStates.S4_SUSPENDED_TO_DISK:
+                    case (int)AmtRemoteControl.AmtPowerStates.S5_SOFT_OFF:
+                    case (int)AmtRemoteControl.AmtPowerStates.S4_OR_S5:
+                    case (int)AmtRemoteControl.AmtPowerStates.MECHANICAL_OFF: return TimelineBar_SoftOff;
                 }
             }
             return TimelineBar_Unknown;

@@ -5,7 +5,8 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Threading;
 using ManageabilityOutpostTool;
-using ManageabilityStack.AmtWatchdogLocal;
+using ManageabilityControls;
+using static ManageabilityStack.AmtWatchdogLocal;
 
 namespace ManageabilityOutpostServiceControlPanelTool
 {
@@ -34,11 +35,11 @@ namespace ManageabilityOutpostServiceControlPanelTool
 
             // Check the service status
             ServiceCtlClass.ServiceCtlStatus status = ServiceCtlClass.GetServiceStatus();
-            if (status != ServiceCtlClass.ServiceCtlStatus.Uninstalled)
+            if (status != ServiceCtlClass.ServiceCtlStatus.Invalid)
             {
                 //this mean service has been installed.
                 ChangeUIStatus(uiStatus.Installed);
-                if (ServiceCtlClass.ServiceCtlStatus.Started == status)
+                if (ServiceCtlClass.ServiceCtlStatus.Running == status)
                 {
                     ChangeUIStatus(uiStatus.Started);
                     // Flags are stored as the strings "True" and "False". A missing value reads as
@@ -86,7 +87,7 @@ namespace ManageabilityOutpostServiceControlPanelTool
             ServiceCtlClass.InstallService(Service, true);
             // Polls once a second on the UI thread, with no upper limit, until the service is
             // reported installed.
-            while (ServiceCtlClass.GetServiceStatus() == ServiceCtlClass.ServiceCtlStatus.Uninstalled)
+            while (ServiceCtlClass.GetServiceStatus() == ServiceCtlClass.ServiceCtlStatus.Invalid)
             {
                 Thread.Sleep(1000);
             }
@@ -97,7 +98,7 @@ namespace ManageabilityOutpostServiceControlPanelTool
     {
         ServiceCtlClass.InstallService(Service, false);
         // Polls the same way until the service is reported uninstalled.
-        while (ServiceCtlClass.GetServiceStatus() != ServiceCtlClass.ServiceCtlStatus.Uninstalled)
+        while (ServiceCtlClass.GetServiceStatus() != ServiceCtlClass.ServiceCtlStatus.Invalid)
         {
             Thread.Sleep(1000);
         }
@@ -222,7 +223,7 @@ private void ChangeUIStatus(uiStatus status)
 private void autoLaunchServiceCheckBox_CheckedChanged(object sender, EventArgs e)
 {
     // Only change the start type when the service is installed:
-    if (ServiceCtlClass.GetServiceStatus() != ServiceCtlClass.ServiceCtlStatus.Uninstalled)
+    if (ServiceCtlClass.GetServiceStatus() != ServiceCtlClass.ServiceCtlStatus.Invalid)
     {
         if (autoLaunchServiceCheckBox.Checked)
         {

@@ -15,7 +15,7 @@ namespace ManageabilityOutpostServiceControlPanelTool
         [STAThread]
         static void Main(string[] args)
         {
-            CryptProtectClass cryptClass = new CryptProtectClass(CryptProtectClass.cpStore.cpUnencrypted);
+            CryptProtectClass cryptClass = new CryptProtectClass(CryptProtectClass.cpStore.CPMach);
             string username = null, password = null;
             bool saveOnly = false;
 

@@ -62,10 +62,14 @@ namespace ManageabilityOutpostTool
 		//
 		// Init the core serial driver
 		//
-		public SerialHighDriver(string port)
+		public SerialHighDriver(string port) : this(new SerialLowDriver(port)) { }
+
+		public SerialHighDriver(System.Net.Sockets.NetworkStream stream) : this(new SerialLowDriver(stream)) { }
+
+		private SerialHighDriver(SerialLowDriver low)
 		{
 			// Setup the low driver and hookup events
-			serial = new SerialLowDriver(port);
+			serial = low;
 			serial.ProcessCharEvent += new SerialLowDriver.ProcessCharHandler(ProcessCharEventSink);
 			serial.ProcessEscapeEvent += new SerialLowDriver.ProcessEscapeHandler(ProcessEscapeEventSink);
 			serial.ProcessPacketEvent += new SerialLowDriver.ProcessPacketHandler(ProcessPacketEventSink);

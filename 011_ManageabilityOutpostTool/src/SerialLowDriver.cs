@@ -30,7 +30,7 @@ namespace ManageabilityOutpostTool
 
 		// Private data
 		private string port;
-		private SerialPort serial;
+		private SerialPortEx serial;
 		private bool exitting = false;
 		private Thread serialThread = null;
 
@@ -51,7 +51,7 @@ namespace ManageabilityOutpostTool
 			this.port = port;
 
 			// Init the serial port
-			serial = new SerialPort(port, 115200, Parity.None, 8, StopBits.One);
+			serial = new SerialPortEx(port, 115200, Parity.None, 8, StopBits.One);
 			serial.Open();
 			serial.RtsEnable = true;
 			serial.DtrEnable = true;
@@ -61,6 +61,16 @@ namespace ManageabilityOutpostTool
 			serial.ReadTimeout = SerialPort.InfiniteTimeout;
 
 			// Start the reader thread
+			serialThread = new Thread(new ThreadStart(SerialLoop));
+			serialThread.Start();
+		}
+
+		//
+		// Init the driver on a network stream instead of a serial port
+		//
+		public SerialLowDriver(System.Net.Sockets.NetworkStream stream)
+		{
+			serial = new SerialPortEx(stream);
 			serialThread = new Thread(new ThreadStart(SerialLoop));
 			serialThread.Start();
 		}

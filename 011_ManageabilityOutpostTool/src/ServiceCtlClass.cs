@@ -107,9 +107,9 @@ namespace ManageabilityOutpostTool
                 return ServiceCtlStatus.Invalid;
             } 
             
-            OutpostServiceCtlr.Refresh();
             try
             {
+                OutpostServiceCtlr.Refresh();
                 switch (OutpostServiceCtlr.Status)
                 {
                     case ServiceControllerStatus.ContinuePending:
@@ -141,6 +141,10 @@ namespace ManageabilityOutpostTool
             catch (InvalidOperationException)
             {
                 return ServiceCtlStatus.Invalid;
+            }
+            catch (NotImplementedException)
+            {
+                return ServiceCtlStatus.Invalid;    // no service control manager on this host (Mono)
             }
            
             return serviceStatus;
@@ -178,7 +182,7 @@ namespace ManageabilityOutpostTool
             {
                 OutpostServiceCtlr.ExecuteCommand(command);
             }
-            catch (InvalidOperationException)
+            catch (Exception)
             {	//Do nothing if we have any exception
             }
         }

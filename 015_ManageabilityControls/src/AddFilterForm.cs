@@ -295,6 +295,7 @@ namespace ManageabilityControls
                     range.PortMin = ushort.Parse(minPortTextBox.Text);
                     range.PortMax = ushort.Parse(maxPortTextBox.Text);
                     udpFilter.IPLayeredPort.Item = range;
+                    udpFilter.IPLayeredPort.ItemElementName = ItemChoiceType.IPLayeredPortRangeSource;
                 }
 
                 if (radioButton3.Checked)
@@ -303,6 +304,7 @@ namespace ManageabilityControls
                     range.PortMin = ushort.Parse(minPortTextBox.Text);
                     range.PortMax = ushort.Parse(maxPortTextBox.Text);
                     udpFilter.IPLayeredPort.Item = range;
+                    udpFilter.IPLayeredPort.ItemElementName = ItemChoiceType.IPLayeredPortRangeDestination;
                 }
 
                 filter.FilterPacket.Item = udpFilter;
@@ -346,6 +348,7 @@ namespace ManageabilityControls
                     range.PortMin = ushort.Parse(tcpMinPortTextBox.Text);
                     range.PortMax = ushort.Parse(tcpMaxPortTextBox.Text);
                     tcpFilter.IPLayeredPort.Item = range;
+                    tcpFilter.IPLayeredPort.ItemElementName = ItemChoiceType.IPLayeredPortRangeSource;
                 }
 
                 if (radioButton6.Checked)
@@ -354,6 +357,7 @@ namespace ManageabilityControls
                     range.PortMin = ushort.Parse(tcpMinPortTextBox.Text);
                     range.PortMax = ushort.Parse(tcpMaxPortTextBox.Text);
                     tcpFilter.IPLayeredPort.Item = range;
+                    tcpFilter.IPLayeredPort.ItemElementName = ItemChoiceType.IPLayeredPortRangeDestination;
                 }
 
                 filter.FilterPacket.Item = tcpFilter;

@@ -52,7 +52,7 @@ namespace ManageabilityControls
         private void SystemStateChangedHandlerEx(AmtSystem computer)
         {
             // The window closes as soon as the managed system leaves the READY state.
-            if (computer.State != AmtSystemObjState.READY)
+            if (computer.State != AmtSystemObjState.Ready)
             {
                 this.Close();
             }

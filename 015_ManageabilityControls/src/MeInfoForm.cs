@@ -133,7 +133,7 @@ namespace ManageabilityControls
                 byte ControlMode = 0;
                 byte[] AllowedControlModes = null;
                 // Control mode rows are added only when the query returns Success.
-                if (HostBasedSetup.GetCurrentControlModes(out ControlMode, out AllowedControlModes, ManagementEngine) == AmtCallStatus.Success)
+                if (HostBasedSetup.GetCurrentControlModes(out ControlMode, out AllowedControlModes, ManagementEngine) == AmtCallStatus.SUCCESS)
                 {
                     AddValue("Current Control Mode", HostBasedSetup.GetControlModeString(ControlMode), LvGroup2);
                     AddValue("Allowed Control Mode(s)", HostBasedSetup.GetControlModesString(AllowedControlModes), LvGroup2);

@@ -139,7 +139,7 @@ namespace ManageabilityControls
             foreach (byte b in payload)
             {
                 // Shift in next digit
-                res = (res << 4) + (b - 0x30u);
+                res = (res << 4) + (uint)Uri.FromHex((char)b);
             }
 
             // Each byte adds a 4-bit digit, so ASCII "80004005" yields 0x80004005; eight digits

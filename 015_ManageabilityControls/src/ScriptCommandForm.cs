@@ -1,9 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ManageabilityStack.Utils;
+using static ManageabilityStack.Utils;
 using ManageabilityControls.Properties;
-using ScriptingForm;
+using static ManageabilityControls.ScriptingForm;
 
 namespace ManageabilityControls {
     public partial class ScriptCommandForm : Form {

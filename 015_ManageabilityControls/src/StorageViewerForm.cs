@@ -155,7 +155,8 @@ namespace ManageabilityControls
                 inputFile.Close();
 
                 Block.WriteBlock(buff);
-                this.storageTextBox.Text = System.Text.Encoding.UTF8.GetString(buff);
+                buffer = buff;
+                DisplayBuffer();
             }
         }
 
@@ -302,6 +303,11 @@ namespace ManageabilityControls
                 buffer = Block.ReadBlock();
                 DisplayBuffer();
             }
+        }
+
+        private void closeToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
         }
 
         private void refreshToolStripMenuItem_Click(object sender, EventArgs e)

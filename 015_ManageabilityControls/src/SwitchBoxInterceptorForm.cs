@@ -391,7 +391,7 @@ namespace ManageabilityControls
         public void AmtSwitchboxEventSinkEx(int type, string header, string msg, int icon, byte[] buf)
         {
             // Close the window if we are sent close.
-            if (type == -1) this.Close();
+            if (type == -1) { this.Close(); return; }
 
             string category = type.ToString();
             switch (type)

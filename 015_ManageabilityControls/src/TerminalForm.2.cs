@@ -13,7 +13,7 @@ namespace ManageabilityControls
     using System.Web;
     using System.Windows.Forms;
     using ManageabilityStack;
-    using ManageabilityStack.AmtRemoteControl;
+    using static ManageabilityStack.AmtRemoteControl;
     public partial class TerminalForm : Form
     {
         private void TerminalForm_Load(object sender, EventArgs e)
@@ -170,7 +170,7 @@ namespace ManageabilityControls
                     // before any change event arrives, and Connect is called only if the computer
                     // is not already connected.
                     SystemStateChangedHandler(computer);
-                    if (computer.State != AmtSystemObjState.AmtSystemConnected) computer.Connect();
+                    if (computer.State != AmtSystemObjState.Ready) computer.Connect();
                 }
                 StartPowerPolling();
             }
@@ -324,7 +324,7 @@ namespace ManageabilityControls
             // long time and the form may have closed in the meantime.
             while (!powerPollThreadExit)
             {
-                if (computer.State == AmtSystemObjState.AmtSystemConnected)
+                if (computer.State == AmtSystemObjState.Ready)
                 {
                     if (powerPollThreadExit) return;
                     if ((powerPollState == true) && (computer.Remote != null))
@@ -334,7 +334,7 @@ namespace ManageabilityControls
                         // no stale state. The battery and lockup flags may still hold the values
                         // from the last successful call, but SetPowerStateLabel ignores them when
                         // the state is Unknown.
-                        if (status != AmtCallStatus.Success) CurrentPowerState = AmtPowerStates.Unknown;
+                        if (status != AmtCallStatus.SUCCESS) CurrentPowerState = AmtPowerStates.ERROR_GETTING_STATE;
                     }
                     if (powerPollThreadExit) return;
                     RedirectorStats = computer.RedirectorWrapper.GetRedirectorStats();
@@ -361,7 +361,7 @@ namespace ManageabilityControls
                 // CurrentPowerState is used as an index into PowerStates, so that array needs one
                 // entry for every enum value the remote call can return, Unknown included.
                 string ps = PowerStates[(int)CurrentPowerState];
-                if (CurrentPowerState != AmtPowerStates.Unknown)
+                if (CurrentPowerState != AmtPowerStates.ERROR_GETTING_STATE)
                 {
                     if (computer.IsMobile)
                     {
@@ -377,7 +377,7 @@ namespace ManageabilityControls
                     if (g_OsLockup) ps += Properties.Resources.Term_OsLockup;
                 }
                 powerStateLabel.Text = ps;
-                powerUpToolStripMenuItem.Enabled = (CurrentPowerState != AmtPowerStates.PowerOn);
+                powerUpToolStripMenuItem.Enabled = (CurrentPowerState != AmtPowerStates.S0_POWERED);
             }
             else
             {
@@ -602,7 +602,7 @@ namespace ManageabilityControls
         private void resetToolStripMenuItem_DropDownOpening(object sender, EventArgs e)
         {
             // With no live connection, every reset and power item is disabled.
-            if ((computer == null) || (computer.State != AmtSystemObjState.AmtSystemConnected) || (computer.Remote == null))
+            if ((computer == null) || (computer.State != AmtSystemObjState.Ready) || (computer.Remote == null))
             {
                 foreach (ToolStripItem k in resetToolStripMenuItem.DropDownItems) k.Enabled = false;
             }
@@ -610,12 +610,12 @@ namespace ManageabilityControls
             {
                 // Boot to a redirected CD or floppy needs live redirector stats, and the machine
                 // must not be in the PowerOnPartial or Hibernate state.
-                remoteBootToRedirectCDToolStripMenuItem.Enabled = remoteBootToRedirectFloppyToolStripMenuItem.Enabled = ((RedirectorStats != null) && (CurrentPowerState != AmtPowerStates.PowerOnPartial) && (CurrentPowerState != AmtPowerStates.Hibernate));
+                remoteBootToRedirectCDToolStripMenuItem.Enabled = remoteBootToRedirectFloppyToolStripMenuItem.Enabled = ((RedirectorStats != null) && (CurrentPowerState != AmtPowerStates.S3_SLEEPING_WITH_MEMORY_CONTEXT_ONLY) && (CurrentPowerState != AmtPowerStates.S4_SUSPENDED_TO_DISK));
                 // These items are enabled after the assignment above, so the boot to CD and floppy
                 // rule is overwritten within this same call.
                 foreach (ToolStripItem k in resetToolStripMenuItem.DropDownItems) k.Enabled = true;
-                powerUpToolStripMenuItem.Enabled = (CurrentPowerState != AmtPowerStates.PowerOn);
-                remoteBIOSSetupToolStripMenuItem.Enabled = ((CurrentPowerState != AmtPowerStates.PowerOff) && (CurrentPowerState != AmtPowerStates.PowerOnPartial) && (CurrentPowerState != AmtPowerStates.ALSLockDown));
+                powerUpToolStripMenuItem.Enabled = (CurrentPowerState != AmtPowerStates.S0_POWERED);
+                remoteBIOSSetupToolStripMenuItem.Enabled = ((CurrentPowerState != AmtPowerStates.S5_SOFT_OFF) && (CurrentPowerState != AmtPowerStates.S3_SLEEPING_WITH_MEMORY_CONTEXT_ONLY) && (CurrentPowerState != AmtPowerStates.MECHANICAL_OFF));
                 // Secure CD boot is shown only when CoreVersion is 8.1 or later.
                 remoteRebootToRedirectSecureCDToolStripMenuItem.Visible = (computer.CoreVersion >= 8.1);
             }
@@ -638,7 +638,7 @@ namespace ManageabilityControls
 
             switch (computer.State)
             {
-                case AmtSystemObjState.AmtSystemConnected:
+                case AmtSystemObjState.Ready:
 
                     // Check hash if needed
                     if (HashCheck != null)
@@ -708,12 +708,12 @@ namespace ManageabilityControls
                         remoteRebootToDiagnosticToolStripMenuItem.Visible = false;
                     }
                     break;
-                case AmtSystemObjState.AmtSystemConnecting:
+                case AmtSystemObjState.Initializing:
                     WriteSilentStatus("Connecting...");
                     solLabel.Text = Properties.Resources.Term_Web_Conn;
                     StopSerial();
                     break;
-                case AmtSystemObjState.AmtSystemDisconnected:
+                case AmtSystemObjState.NotConnected:
                     solLabel.Text = Properties.Resources.Term_Web_Disconn;
                     StopSerial();
                     // In a silent run there is no user to reconnect, so a disconnect closes the
@@ -756,7 +756,7 @@ namespace ManageabilityControls
 
         private void connectSOLToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if ((computer != null) && (computer.State != AmtSystemObjState.AmtSystemConnected))
+            if ((computer != null) && (computer.State != AmtSystemObjState.Ready))
             {
                 computer.Connect();
             }

@@ -50,7 +50,7 @@ namespace ManageabilityControls
 
         private void SystemStateChangedHandlerEx(AmtSystem computer)
         {
-            if (computer.State != AmtSystemObjState.IS_MANAGED) { this.Close(); }
+            if (computer.State != AmtSystemObjState.Ready) { this.Close(); }
         }
 
         void WatchdogDataBlockHandler(SerialHighDriver sender, string name, byte[] data)

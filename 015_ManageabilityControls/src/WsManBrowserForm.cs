@@ -73,8 +73,8 @@ namespace ManageabilityControls
             root = new TreeNode(Resources.WsmanClasses, 4, 5);
             mainTreeView.Nodes.Add(root);
 
-            // Add all WSMan classes
-            System.Reflection.Assembly assem = System.Reflection.Assembly.LoadFile(Application.StartupPath + "\\Manageability Stack.dll");
+            // Add all WSMan classes (the typed classes are in the stack assembly this library uses)
+            System.Reflection.Assembly assem = typeof(Utils).Assembly;
             foreach (Type t in assem.GetTypes())
             {
                 // Only CIM_, AMT_ and IPS_ typed classes are listed. Method parameter types ending

@@ -168,21 +168,21 @@ namespace ManageabilityCommanderTool.Panels
                 // Lock, clear and unlock must run in this order, because the unlock needs the
                 // handle returned by the lock. Each step runs only if the previous one succeeded.
                 status = computer.AuditLog.LockAuditLog(10, out handle);
-                if (status != AmtCallStatus.AMT_SUCCESS) 
+                if (status != AmtCallStatus.SUCCESS) 
                 {
                     Utils.ErrorMessageBox(this, "LockAuditLog", status);
                 }
                 else
                 {
                     status = computer.AuditLog.ClearAuditLog();
-                    if (status != AmtCallStatus.AMT_SUCCESS)
+                    if (status != AmtCallStatus.SUCCESS)
                     {
                         Utils.ErrorMessageBox(this, "ClearAuditLog", status);
                     }
                     else
                     {
                         status = computer.AuditLog.UnLockAuditLog(handle);
-                        if (status != AmtCallStatus.AMT_SUCCESS)
+                        if (status != AmtCallStatus.SUCCESS)
                         {
                             Utils.ErrorMessageBox(this, "UnLockAuditLog", status);
                         }
@@ -216,8 +216,8 @@ namespace ManageabilityCommanderTool.Panels
                 // Only these three initiator kinds produce text. Any other initiator leaves this
                 // label blank.
                 if (item.Initiator == AmtGeneralInfo.AmtAuditlogInitiator.HttpDigest) temp = item.Initiator + ", " + item.HttpDigestUsername;
-                else if (item.Initiator == AmtGeneralInfo.AmtAuditlogInitiator.KerberosManaged) temp = item.Initiator + ", " + item.KerberosDomain + "/" + item.KerberosUserInDomain;
-                else if (item.Initiator == AmtGeneralInfo.AmtAuditlogInitiator.KerberosSystem) temp = item.Initiator.ToString();
+                else if (item.Initiator == AmtGeneralInfo.AmtAuditlogInitiator.Kerberos) temp = item.Initiator + ", " + item.KerberosDomain + "/" + item.KerberosUserInDomain;
+                else if (item.Initiator == AmtGeneralInfo.AmtAuditlogInitiator.Local) temp = item.Initiator.ToString();
                 auditLogLabel2.Text = temp;
                 auditLogLabel3.Text = item.Address.ToString();
                 // Extended data is shown as hex with a 0x prefix. When the data is null or empty,

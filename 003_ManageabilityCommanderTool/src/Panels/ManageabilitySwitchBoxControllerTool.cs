@@ -87,7 +87,7 @@ namespace ManageabilityCommanderTool.Panels
             sbRememberPasswordCheckBox.Checked = switchbox.RememberPassword;
             sbWebLinkLabel.Text = switchbox.WebURL;
 
-            if (switchbox.state == AmtSwitchBox.AmtSwitchBoxObjState.CONNECTED) { // CONNECTED
+            if (switchbox.state == AmtSwitchBox.AmtSwitchBoxObjState.Connected) { // Connected
                 // padlock
                 if (switchbox.UseTls) {
                     padlockPictureBox2.Visible = true;
@@ -149,9 +149,9 @@ namespace ManageabilityCommanderTool.Panels
                 sbHostnameTextBox.Width = (sbConnectButton.Left - sbHostnameTextBox.Left) - 3;
                 sbUsernameTextBox.Width = (sbConnectButton.Left - sbUsernameTextBox.Left) - 3;
 
-                // States other than IDLE and CONNECTING leave the button text as it was.
-                if (switchbox.state == AmtSwitchBox.AmtSwitchBoxObjState.IDLE) sbConnectButton.Text = Resources.Node_AMTSys_Conn;
-                else if (switchbox.state == AmtSwitchBox.AmtSwitchBoxObjState.CONNECTING) sbConnectButton.Text = Resources.Node_AMTSys_AbortConn;
+                // States other than Disconnected and Connecting leave the button text as it was.
+                if (switchbox.state == AmtSwitchBox.AmtSwitchBoxObjState.Disconnected) sbConnectButton.Text = Resources.Node_AMTSys_Conn;
+                else if (switchbox.state == AmtSwitchBox.AmtSwitchBoxObjState.Connecting) sbConnectButton.Text = Resources.Node_AMTSys_AbortConn;
 
                 sbPasswordTextBox.Enabled = true;
                 sbRememberPasswordCheckBox.Enabled = true;
@@ -192,7 +192,7 @@ namespace ManageabilityCommanderTool.Panels
             ManageabilityStack.AmtSwitchBox switchbox = (ManageabilityStack.AmtSwitchBox)mainTreeView.SelectedNode.Tag;
             // The interceptor window opens only for a connected box. Clicks in any other state are
             // ignored.
-            if (switchbox.state == AmtSwitchBox.AmtSwitchBoxObjState.CONNECTED) {
+            if (switchbox.state == AmtSwitchBox.AmtSwitchBoxObjState.Connected) {
                 SwitchBoxInterceptorForm switchBoxInterceptorForm = new SwitchBoxInterceptorForm(switchbox);
                 switchBoxInterceptorForm.Show(this);
             }
@@ -207,7 +207,7 @@ namespace ManageabilityCommanderTool.Panels
                 ManageabilityStack.AmtSwitchBox switchbox = (ManageabilityStack.AmtSwitchBox)displayedNode.Tag;
                 // A box that is still connecting counts as connected here, so the same button
                 // aborts a connection attempt.
-                if ((switchbox.state == AmtSwitchBox.AmtSwitchBoxObjState.CONNECTED) || (switchbox.state == AmtSwitchBox.AmtSwitchBoxObjState.CONNECTING)) {
+                if ((switchbox.state == AmtSwitchBox.AmtSwitchBoxObjState.Connected) || (switchbox.state == AmtSwitchBox.AmtSwitchBoxObjState.Connecting)) {
                     switchbox.Disconnect();
                 } else {
                     switchbox.Connect();

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Intel.Manageability.Events.Typed;
 using Intel.Manageability;
 using ManageabilityStack;
 using ManageabilityCommanderTool.Properties;

@@ -3,7 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using ManageabilityStack;
-using ManageabilityStack.Utils;
+using ManageabilityControls;
+using static ManageabilityStack.Utils;
 
 namespace ManageabilityCommanderTool.Panels
 {

@@ -7,6 +7,7 @@ using System.Security;
 using System.Runtime.CompilerServices;
 using Intel.Manageability;
 using Intel.Manageability.Utils;
+using Intel.Manageability.Cim;
 
 namespace ManageabilityStack
 {

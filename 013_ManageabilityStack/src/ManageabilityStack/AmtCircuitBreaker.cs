@@ -186,7 +186,7 @@ namespace ManageabilityStack
 			if (CircuitBreakerFiltersCache == null) {
 				AmtCallStatus res = (AmtCallStatus)service.CbFilterEnumerate(out CircuitBreakerFiltersCache);
 			}
-			// Throws if the enumerate call left the cache null.
+			if (CircuitBreakerFiltersCache == null) return null;
 			foreach (CircuitBreakerFilterInfoType filter in CircuitBreakerFiltersCache) {
 				if (filter.FilterCreationHandle == handle) {
 					ret = filter;
@@ -317,9 +317,8 @@ namespace ManageabilityStack
 			enablePolicies[0].HardwareID = hardwareId;
 			enablePolicies[0].PolicyCreationHandle = policyHandle;
 			service.CbPolicyEnable(enablePolicies, out disablePolicies);
-			// The cache takes the out array from the enable call rather than the requested policy.
-			// That array may not list the newly enabled policy.
-			CircuitBreakerEnabledPolicies = disablePolicies;
+			// The enabled set is read again from the device on the next IsPolicyActive.
+			CircuitBreakerEnabledPolicies = null;
 		}
 
 		public void CircuitBreakerDisablePolicy() {

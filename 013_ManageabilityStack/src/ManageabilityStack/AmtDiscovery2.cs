@@ -9,16 +9,16 @@ using System.Net.NetworkInformation;
 
 namespace ManageabilityStack
 {
-    public class AmtDiscovery2
+    public class AmtDiscovery
     {
         public enum AmtDiscoveryEvent
         {
-            LaunchingDiscovery = 1,
-            MachineFound = 2,
-            MachineNotFound = 3,
-            DiscoveryFinished = 4
+            DiscoveryStarted = 1,
+            ResponseReceived = 2,
+            RequestTimeout = 3,
+            DiscoveryCompleted = 4
         };
-        public delegate void AmtDiscoveryEventHandler(AmtDiscovery2 amtDiscovery, IPEndPoint ep, AmtDiscoveryEvent e, AmtDiscoveredComputer computer);
+        public delegate void AmtDiscoveryEventHandler(AmtDiscovery amtDiscovery, IPEndPoint ep, AmtDiscoveryEvent e, AmtDiscoveredComputer computer);
         public event AmtDiscoveryEventHandler OnDiscoveryEvent;
 
        const int MAX_ADAPTER_NAME_LENGTH = 256;
@@ -123,7 +123,7 @@ namespace ManageabilityStack
             }
         }
 
-        public AmtDiscovery2()
+        public AmtDiscovery()
         {
         }
 
@@ -377,7 +377,7 @@ namespace ManageabilityStack
                     {
                         // Finished
                         timerThread = null;
-                        if (OnDiscoveryEvent != null) OnDiscoveryEvent(this, null, AmtDiscoveryEvent.DiscoveryFinished, null);
+                        if (OnDiscoveryEvent != null) OnDiscoveryEvent(this, null, AmtDiscoveryEvent.DiscoveryCompleted, null);
                         break;
                     }
                 }
@@ -389,7 +389,7 @@ namespace ManageabilityStack
         {
             string[] ipTarget = ep.Address.ToString().Split('.');
 
-            if (OnDiscoveryEvent != null) OnDiscoveryEvent(this, null, AmtDiscoveryEvent.LaunchingDiscovery, null);
+            if (OnDiscoveryEvent != null) OnDiscoveryEvent(this, null, AmtDiscoveryEvent.DiscoveryStarted, null);
 
             if (((Convert.ToByte(CurrSubnetMask[0]) & Convert.ToByte(ipCurrentSubnet[0])) == ((Convert.ToByte(ipTarget[0]) & (Convert.ToByte(CurrSubnetMask[0]))))) &&
                 ((Convert.ToByte(CurrSubnetMask[1]) & Convert.ToByte(ipCurrentSubnet[1])) == ((Convert.ToByte(ipTarget[1]) & Convert.ToByte(CurrSubnetMask[1]))))
@@ -405,7 +405,7 @@ namespace ManageabilityStack
 
                 if (res != 0) // if destination IP is host not reachable; this happens when the IP is unassigned or on different network
                 { 
-                    if (OnDiscoveryEvent != null) OnDiscoveryEvent(this, null, AmtDiscoveryEvent.MachineNotFound, null);
+                    if (OnDiscoveryEvent != null) OnDiscoveryEvent(this, null, AmtDiscoveryEvent.RequestTimeout, null);
                     LaunchNextSocket();
                     return;
                 }
@@ -556,8 +556,8 @@ namespace ManageabilityStack
                         IPHostEntry entry = null;
                         try { entry = System.Net.Dns.GetHostEntry(si.ep.Address); }
                         catch (System.Exception) { }
-                        if ((entry != null) && (entry.HostName != si.ep.Address.ToString())) { hostname = entry.HostName; OnDiscoveryEvent(this, si.ep, AmtDiscoveryEvent.MachineFound, new AmtDiscoveredComputer(hostname, si.ep, info, useTls, entry, amtRev, amtRevMin, si.ep.Address.ToString())); }
-                        else OnDiscoveryEvent(this, si.ep, AmtDiscoveryEvent.MachineFound, new AmtDiscoveredComputer(hostname, si.ep, info, useTls, entry, amtRev, amtRevMin, null));
+                        if ((entry != null) && (entry.HostName != si.ep.Address.ToString())) { hostname = entry.HostName; OnDiscoveryEvent(this, si.ep, AmtDiscoveryEvent.ResponseReceived, new AmtDiscoveredComputer(hostname, si.ep, info, useTls, entry, amtRev, amtRevMin, si.ep.Address.ToString())); }
+                        else OnDiscoveryEvent(this, si.ep, AmtDiscoveryEvent.ResponseReceived, new AmtDiscoveredComputer(hostname, si.ep, info, useTls, entry, amtRev, amtRevMin, null));
                     }
                     else
                     {
@@ -580,12 +580,12 @@ namespace ManageabilityStack
                             IPHostEntry entry = null;
                             try { entry = System.Net.Dns.GetHostEntry(si.ep.Address); }
                             catch (System.Exception) { }
-                            if ((entry != null) && (entry.HostName != si.ep.Address.ToString())) { hostname = entry.HostName; OnDiscoveryEvent(this, si.ep, AmtDiscoveryEvent.MachineFound, new AmtDiscoveredComputer(hostname, si.ep, info, tlsSupport, entry, 0, 0, si.ep.Address.ToString())); }
-                            else OnDiscoveryEvent(this, si.ep, AmtDiscoveryEvent.MachineFound, new AmtDiscoveredComputer(hostname, si.ep, info, tlsSupport, entry, 0, 0, null));
+                            if ((entry != null) && (entry.HostName != si.ep.Address.ToString())) { hostname = entry.HostName; OnDiscoveryEvent(this, si.ep, AmtDiscoveryEvent.ResponseReceived, new AmtDiscoveredComputer(hostname, si.ep, info, tlsSupport, entry, 0, 0, si.ep.Address.ToString())); }
+                            else OnDiscoveryEvent(this, si.ep, AmtDiscoveryEvent.ResponseReceived, new AmtDiscoveredComputer(hostname, si.ep, info, tlsSupport, entry, 0, 0, null));
                         }
                         else 
                         {
-                            OnDiscoveryEvent(this, si.ep, AmtDiscoveryEvent.MachineNotFound, null);
+                            OnDiscoveryEvent(this, si.ep, AmtDiscoveryEvent.RequestTimeout, null);
                         }
                     }
                 }
@@ -603,7 +603,7 @@ namespace ManageabilityStack
             if (!IsSameAddress(current, end))
             {
                 current = GetNextAddress(current);
-                if (local != current) LaunchOneSocket(new IPEndPoint(current, port));
+                if (!current.Equals(local)) LaunchOneSocket(new IPEndPoint(current, port));
             }
         }
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Text; 
 using Intel.Management.Wsman;
+using ManageabilityStack.GeneralInfo;
 using Intel.Manageability.Cim.Typed;
 using System.Collections;
 using System.Management;
@@ -1175,7 +1176,7 @@ namespace ManageabilityStack
                         break;
                     }
                 }
-                while ((StartIndex < TotalNumberOfRecords) || (result != AmtCallStatus.FAILED_WEB_CALL));
+                while (StartIndex <= TotalNumberOfRecords);
                 // The result is cached and reported as SUCCESS even when a later page failed, so
                 // the cache can hold only the pages read before the failure.
                 rRecords.Sort(new AmtAuditLogComparerClass());

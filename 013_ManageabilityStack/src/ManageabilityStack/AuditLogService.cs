@@ -650,7 +650,6 @@ namespace ManageabilityStack {
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.1432")]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public delegate void SetAuditPolicyCompletedEventHandler(object sender, SetAuditPolicyCompletedEventArgs e);
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.1432")]
@@ -674,7 +673,6 @@ namespace ManageabilityStack {
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.1432")]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public delegate void LockAuditLogCompletedEventHandler(object sender, LockAuditLogCompletedEventArgs e);
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.1432")]
@@ -712,7 +710,6 @@ namespace ManageabilityStack {
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.1432")]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public delegate void ExportAuditLogSignatureCompletedEventHandler(object sender, ExportAuditLogSignatureCompletedEventArgs e);
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.1432")]
@@ -743,7 +740,6 @@ namespace ManageabilityStack {
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.1432")]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public delegate void ClearAuditLogCompletedEventHandler(object sender, ClearAuditLogCompletedEventArgs e);
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.1432")]
@@ -767,7 +763,6 @@ namespace ManageabilityStack {
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.1432")]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public delegate void EnableAuditingCompletedEventHandler(object sender, EnableAuditingCompletedEventArgs e);
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.1432")]
@@ -791,7 +786,6 @@ namespace ManageabilityStack {
     }
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.1432")]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public delegate void SetSigningKeyingMaterialCompletedEventHandler(object sender, SetSigningKeyingMaterialCompletedEventArgs e);
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.1432")]
@@ -812,5 +806,38 @@ namespace ManageabilityStack {
                 return ((uint)(this.results[0]));
             }
         }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
+    public delegate void SetAuditLogStoragePolicyCompletedEventHandler(object sender, SetAuditLogStoragePolicyCompletedEventArgs e);
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class SetAuditLogStoragePolicyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal SetAuditLogStoragePolicyCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
+    public delegate void GetAuditLogStoragePolicyCompletedEventHandler(object sender, GetAuditLogStoragePolicyCompletedEventArgs e);
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class GetAuditLogStoragePolicyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        internal GetAuditLogStoragePolicyCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
+        public System.UInt32 StoragePolicy { get { this.RaiseExceptionIfNecessary(); return ((System.UInt32)(this.results[1])); } }
+        public System.UInt32 DaysToKeep { get { this.RaiseExceptionIfNecessary(); return ((System.UInt32)(this.results[2])); } }
+        public bool DaysToKeepSpecified { get { this.RaiseExceptionIfNecessary(); return ((bool)(this.results[3])); } }
     }
 }

@@ -54,7 +54,7 @@ namespace ManageabilityStack
             {
                 streamBuffer = new byte[1024];
                 stream.BeginRead(streamBuffer, 0, 1024, new System.AsyncCallback(ProcessStreamData), null);
-                return AmtRedirectorWrapper.IMRResult.IMR_RES_OK;
+                return AmtRedirectorWrapper.IMRResult.SUCCESS;
             }
             else return AmtRedirectorWrapper.IMRResult.IMR_RES_UNKNOWN;
         }

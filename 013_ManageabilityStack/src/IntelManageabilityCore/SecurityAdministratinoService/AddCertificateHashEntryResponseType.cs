@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 
-namespace IntelManageabilityCore.SecurityAdministratinoService {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.SerializableAttribute()]
@@ -14,4 +13,3 @@ namespace IntelManageabilityCore.SecurityAdministratinoService {
         /// <remarks/>
         public uint RequestId;
     }
-}

@@ -6,8 +6,6 @@ using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Xml.Serialization;
 
-namespace IntelManageabilityCore.SecurityAdministratinoService
-{
     /// <remarks/>
     [GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [SerializableAttribute()]
@@ -51,11 +49,10 @@ namespace IntelManageabilityCore.SecurityAdministratinoService
         public string Metadata;
 
         /// <remarks/>
-        [XmlElementAttribute(IsNullable = true)]
+        [XmlElementAttribute()]
         public int ControlFlags;
 
         /// <remarks/>
-        [XmlElementAttribute(IsNullable = true)]
+        [XmlElementAttribute()]
         public int Failures;
     }
-}

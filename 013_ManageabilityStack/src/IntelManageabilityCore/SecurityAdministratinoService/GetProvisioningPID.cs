@@ -6,8 +6,6 @@ using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Xml.Serialization;
 
-namespace IntelManageabilityCore.SecurityAdministratinoService
-{
     /// <remarks/>
     [GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [SerializableAttribute()]
@@ -64,4 +62,3 @@ namespace IntelManageabilityCore.SecurityAdministratinoService
             }
         }
     }
-}

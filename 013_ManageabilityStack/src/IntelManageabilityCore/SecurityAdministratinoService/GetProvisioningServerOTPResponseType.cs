@@ -1,6 +1,5 @@
 using System.Xml.Serialization;
 
-namespace IntelManageabilityCore.SecurityAdministratinoService {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.SerializableAttribute()]
@@ -15,4 +14,3 @@ namespace IntelManageabilityCore.SecurityAdministratinoService {
         [XmlElementAttribute(DataType="base64Binary")]
         public byte[] OTP;
     }
-}

@@ -6,8 +6,6 @@ using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Xml.Serialization;
 
-namespace IntelManageabilityCore.SecurityAdministratinoService
-{
     /// <remarks/>
     [GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [SerializableAttribute()]
@@ -22,4 +20,3 @@ namespace IntelManageabilityCore.SecurityAdministratinoService
         /// <remarks/>
         public bool Enabled;
     }
-}

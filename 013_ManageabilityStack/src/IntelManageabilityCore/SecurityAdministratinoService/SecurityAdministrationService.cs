@@ -4,8 +4,6 @@ using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Xml.Serialization;
 
-namespace IntelManageabilityCore.SecurityAdministratinoService
-{
     /// <remarks/>
     public partial class SecurityAdministrationService : System.Web.Services.Protocols.SoapHttpClientProtocol
     {
@@ -817,4 +815,3 @@ namespace IntelManageabilityCore.SecurityAdministratinoService
             return ((uint)(results[0]));
         }
     }
-}

@@ -1,6 +1,5 @@
 #pragma warning disable 1591
 
-namespace ManageabilityStack.AMT_01 {
     using System;
     using System.Web.Services;
     using System.Diagnostics;
@@ -660,6 +659,5 @@ namespace ManageabilityStack.AMT_01 {
             return ((uint)(results[0]));
         }
     }
-}
 
 #pragma warning restore 1591

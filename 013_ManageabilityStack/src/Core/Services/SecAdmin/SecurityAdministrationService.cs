@@ -5,7 +5,6 @@ using System.Web.Services.Description;
 using System.Web.Services.Protocols;
 using System.Xml.Serialization;
 
-namespace Core.Services.SecAdmin {
 	#pragma warning disable 1591
 	
 	public partial class SecurityAdministrationService : SoapHttpClientProtocol {
@@ -637,4 +636,3 @@ namespace Core.Services.SecAdmin {
 	}
 	
 	#pragma warning restore 1591
-}

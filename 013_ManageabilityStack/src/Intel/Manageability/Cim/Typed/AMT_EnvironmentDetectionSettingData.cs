@@ -143,7 +143,7 @@ namespace Intel.Manageability.Cim.Typed
 		/// AMT_EnvironmentDetectionInterfacePolicy ) which is added to the defined
 		/// System Defense set, or NULL which causes the set to be cleared.
 		/// </param>
-		public virtual uint SetSystemDefensePolicy(Intel.Manageability.Cim.Typed.CimReference inPolicy)
+		public virtual uint SetSystemDefensePolicy(Intel.Manageability.Cim.CimReference inPolicy)
 		{
 			SetSystemDefensePolicy_INPUT input = new SetSystemDefensePolicy_INPUT(XmlNamespace);
 			// A null reference leaves Policy out of the request, which the method describes as

@@ -1,0 +1,59 @@
+// Client of the device's HardwareAsset SOAP service with its data type; the operation
+// AmtAssetManager calls.
+using System.Xml.Serialization;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Web.Services.WebServiceBindingAttribute(Name="HardwareAssetSoapBinding", Namespace="http://schemas.intel.com/platform/client/HardwareAsset/2004/01")]
+public partial class HardwareAssetService : System.Web.Services.Protocols.SoapHttpClientProtocol {
+    
+    protected object[] Invoke(string methodName, object[] parameters) {
+        bool success = false;
+        object[] invokeResult = null;
+        ManageabilityStack.AmtDebugForm.LogWebCall(this.Url, methodName, parameters, invokeResult);
+        try {
+            invokeResult = base.Invoke(methodName, parameters);
+            success = true;
+        }
+        catch (System.Net.WebException) {
+            ManageabilityStack.AmtDebugForm.LogEvent(this, ManageabilityStack.AmtDebugForm.EventType.CallWarning, methodName);
+        }
+        if (!success) {
+            try {
+                invokeResult = base.Invoke(methodName, parameters);
+                success = true;
+            }
+            catch (System.Net.WebException e) {
+                ManageabilityStack.AmtDebugForm.LogEvent(this, ManageabilityStack.AmtDebugForm.EventType.CallFailed, methodName);
+                ManageabilityStack.AmtDebugForm.LogException(this, e);
+            }
+        }
+        if (!success) invokeResult = base.Invoke(methodName, parameters);
+        ManageabilityStack.AmtDebugForm.LogWebCall(this.Url, methodName, parameters, invokeResult);
+        return invokeResult;
+    }
+    
+    public HardwareAssetService(string hostname) {
+        this.Url = "http://" + hostname + "/HardwareAssetService";
+    }
+    
+    [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://schemas.intel.com/platform/client/HardwareAsset/2004/01/GetAssetData", RequestNamespace="http://schemas.intel.com/platform/client/HardwareAsset/2004/01", ResponseNamespace="http://schemas.intel.com/platform/client/HardwareAsset/2004/01", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+    [return: System.Xml.Serialization.XmlElementAttribute("StatusCode")]
+    public uint GetAssetData(uint AssetType, out uint Count, [XmlElement("AssetData")] out AssetDataType[] AssetData) {
+        object[] results = this.Invoke("GetAssetData", new object[] {
+                    AssetType});
+        Count = ((uint)(results[1]));
+        AssetData = ((AssetDataType[])(results[2]));
+        return ((uint)(results[0]));
+    }
+}
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
+[System.SerializableAttribute()]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/HardwareAsset/2004/01")]
+public partial class AssetDataType {
+    public uint AssetType;
+    public uint AssetSize;
+    [XmlElement(DataType="base64Binary")] public byte[] AssetData;
+}

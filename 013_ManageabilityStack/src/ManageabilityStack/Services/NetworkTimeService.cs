@@ -1,0 +1,57 @@
+// Client of the device's NetworkTime SOAP service; the operations AmtNetworkTime calls.
+using System.Xml.Serialization;
+
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Web.Services.WebServiceBindingAttribute(Name="NetworkTimeSoapBinding", Namespace="http://schemas.intel.com/platform/client/NetworkTime/2004/01")]
+public partial class NetworkTimeService : System.Web.Services.Protocols.SoapHttpClientProtocol {
+    
+    protected object[] Invoke(string methodName, object[] parameters) {
+        bool success = false;
+        object[] invokeResult = null;
+        ManageabilityStack.AmtDebugForm.LogWebCall(this.Url, methodName, parameters, invokeResult);
+        try {
+            invokeResult = base.Invoke(methodName, parameters);
+            success = true;
+        }
+        catch (System.Net.WebException) {
+            ManageabilityStack.AmtDebugForm.LogEvent(this, ManageabilityStack.AmtDebugForm.EventType.CallWarning, methodName);
+        }
+        if (!success) {
+            try {
+                invokeResult = base.Invoke(methodName, parameters);
+                success = true;
+            }
+            catch (System.Net.WebException e) {
+                ManageabilityStack.AmtDebugForm.LogEvent(this, ManageabilityStack.AmtDebugForm.EventType.CallFailed, methodName);
+                ManageabilityStack.AmtDebugForm.LogException(this, e);
+            }
+        }
+        if (!success) invokeResult = base.Invoke(methodName, parameters);
+        ManageabilityStack.AmtDebugForm.LogWebCall(this.Url, methodName, parameters, invokeResult);
+        return invokeResult;
+    }
+    
+    public NetworkTimeService(string hostname) {
+        this.Url = "http://" + hostname + "/NetworkTimeService";
+    }
+    
+    [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://schemas.intel.com/platform/client/NetworkTime/2004/01/GetLowAccuracyTimeSynch", RequestNamespace="http://schemas.intel.com/platform/client/NetworkTime/2004/01", ResponseNamespace="http://schemas.intel.com/platform/client/NetworkTime/2004/01", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+    [return: System.Xml.Serialization.XmlElementAttribute("StatusCode")]
+    public uint GetLowAccuracyTimeSynch(out uint Ta0) {
+        object[] results = this.Invoke("GetLowAccuracyTimeSynch", new object[0]);
+        Ta0 = ((uint)(results[1]));
+        return ((uint)(results[0]));
+    }
+    
+    [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://schemas.intel.com/platform/client/NetworkTime/2004/01/SetHighAccuracyTimeSynch", RequestNamespace="http://schemas.intel.com/platform/client/NetworkTime/2004/01", ResponseNamespace="http://schemas.intel.com/platform/client/NetworkTime/2004/01", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+    [return: System.Xml.Serialization.XmlElementAttribute("StatusCode")]
+    public uint SetHighAccuracyTimeSynch(uint Ta0, uint Tm1, uint Tm2) {
+        object[] results = this.Invoke("SetHighAccuracyTimeSynch", new object[] {
+                    Ta0,
+                    Tm1,
+                    Tm2});
+        return ((uint)(results[0]));
+    }
+}

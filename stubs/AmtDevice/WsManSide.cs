@@ -1,0 +1,229 @@
+// The WS-Management side of the device stand-in: WS-Transfer Get/Put/Create/Delete,
+// WS-Enumeration Enumerate/Pull/Release and method invocation on the DeviceState instances.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Security;
+using System.Text;
+using System.Xml;
+
+namespace AmtDevice
+{
+    public partial class DeviceServer
+    {
+        public const string SoapNs = "http://www.w3.org/2003/05/soap-envelope";
+        private const string AddressingNs = "http://schemas.xmlsoap.org/ws/2004/08/addressing";
+        private const string WsManNs = "http://schemas.dmtf.org/wbem/wsman/1/wsman.xsd";
+        private const string TransferNs = "http://schemas.xmlsoap.org/ws/2004/09/transfer";
+        private const string EnumerationNs = "http://schemas.xmlsoap.org/ws/2004/09/enumeration";
+
+        private Dictionary<string, Queue<string>> enumerations = new Dictionary<string, Queue<string>>();
+
+        /// <summary>
+        /// Resource URI of a class, by its prefix.
+        /// </summary>
+        public static string ResourceUri(string cls)
+        {
+            if (cls.StartsWith("AMT_")) return "http://intel.com/wbem/wscim/1/amt-schema/1/" + cls;
+            if (cls.StartsWith("IPS_")) return "http://intel.com/wbem/wscim/1/ips-schema/1/" + cls;
+            return "http://schemas.dmtf.org/wbem/wscim/1/cim-schema/2/" + cls;
+        }
+
+        private class WsManFault : Exception
+        {
+            public string Code, Subcode, Detail;
+            public WsManFault(string code, string subcode, string reason, string detail) : base(reason) { Code = code; Subcode = subcode; Detail = detail; }
+        }
+
+        private string HandleWsMan(string request)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.LoadXml(request);
+            XmlElement header = doc.DocumentElement["Header", SoapNs], body = doc.DocumentElement["Body", SoapNs];
+            string action = header["Action", AddressingNs].InnerText.Trim();
+            string uri = header["ResourceURI", WsManNs].InnerText.Trim();
+            string cls = uri.Substring(uri.LastIndexOf('/') + 1);
+            Dictionary<string, string> selectors = ReadSelectors(header["SelectorSet", WsManNs]);
+            XmlElement input = body.ChildNodes.OfType<XmlElement>().FirstOrDefault();
+            try
+            {
+                string reply;
+                lock (State)
+                {
+                    if (action == TransferNs + "/Get") reply = InstanceXml(cls, Find(cls, selectors));
+                    else if (action == TransferNs + "/Put") reply = Put(cls, Find(cls, selectors), input);
+                    else if (action == TransferNs + "/Create") reply = Create(cls, input);
+                    else if (action == TransferNs + "/Delete") { State.Remove(cls, Find(cls, selectors)); reply = ""; }
+                    else if (action == EnumerationNs + "/Enumerate") reply = Enumerate(cls, input);
+                    else if (action == EnumerationNs + "/Pull") reply = Pull(input);
+                    else if (action == EnumerationNs + "/Release") { lock (enumerations) enumerations.Remove(Child(input, "EnumerationContext").InnerText); reply = "<n:ReleaseResponse xmlns:n=\"" + EnumerationNs + "\"/>"; }
+                    else if (action.StartsWith(uri + "/")) reply = Invoke(cls, Find(cls, selectors), action.Substring(uri.Length + 1), input);
+                    else throw new WsManFault("s:Sender", "a:ActionNotSupported", "The action is not supported: " + action, "");
+                }
+                return Envelope(action.StartsWith(uri + "/") ? action + "Response" : action + "Response", reply);
+            }
+            catch (WsManFault f)
+            {
+                return Envelope(AddressingNs + "/fault",
+                    "<s:Fault><s:Code><s:Value>" + f.Code + "</s:Value><s:Subcode><s:Value>" + f.Subcode + "</s:Value></s:Subcode></s:Code>" +
+                    "<s:Reason><s:Text xml:lang=\"en-US\">" + SecurityElement.Escape(f.Message) + "</s:Text></s:Reason>" +
+                    "<s:Detail><w:FaultDetail>" + f.Detail + "</w:FaultDetail></s:Detail></s:Fault>");
+            }
+        }
+
+        private static string Envelope(string action, string body)
+        {
+            return "<?xml version=\"1.0\" encoding=\"UTF-8\"?><s:Envelope xmlns:s=\"" + SoapNs + "\" xmlns:a=\"" + AddressingNs + "\" xmlns:w=\"" + WsManNs + "\">" +
+                "<s:Header><a:To>" + AddressingNs + "/role/anonymous</a:To><a:Action s:mustUnderstand=\"true\">" + SecurityElement.Escape(action) + "</a:Action>" +
+                "<a:MessageID>uuid:" + Guid.NewGuid() + "</a:MessageID></s:Header><s:Body>" + body + "</s:Body></s:Envelope>";
+        }
+
+        private static XmlElement Child(XmlElement parent, string localName)
+        {
+            return parent == null ? null : parent.ChildNodes.OfType<XmlElement>().FirstOrDefault(e => e.LocalName == localName);
+        }
+
+        /// <summary>
+        /// Selector name -> value; a selector holding an EndpointReference becomes a reference in
+        /// the store's form.
+        /// </summary>
+        private static Dictionary<string, string> ReadSelectors(XmlElement set)
+        {
+            Dictionary<string, string> selectors = new Dictionary<string, string>();
+            if (set != null)
+                foreach (XmlElement s in set.ChildNodes.OfType<XmlElement>())
+                    selectors[s.GetAttribute("Name")] = s.FirstChild is XmlElement ? ToRef((XmlElement)s.FirstChild) : s.InnerText.Trim();
+            return selectors;
+        }
+
+        /// <summary>
+        /// An EndpointReference (or the element holding its Address and ReferenceParameters) in the
+        /// store's form.
+        /// </summary>
+        private static string ToRef(XmlElement epr)
+        {
+            XmlElement parameters = epr.LocalName == "ReferenceParameters" ? epr : Child(epr, "ReferenceParameters") ?? Child(epr.ParentNode as XmlElement, "ReferenceParameters");
+            string uri = Child(parameters, "ResourceURI").InnerText.Trim();
+            return DeviceState.Ref(uri.Substring(uri.LastIndexOf('/') + 1), ReadSelectors(Child(parameters, "SelectorSet")));
+        }
+
+        private Dictionary<string, string> Find(string cls, Dictionary<string, string> selectors)
+        {
+            if (!State.HasClass(cls)) throw new WsManFault("s:Sender", "a:DestinationUnreachable", "No route can be determined to reach the destination role defined by the WS-Addressing To.", "http://schemas.dmtf.org/wbem/wsman/1/wsman/faultDetail/InvalidResourceURI");
+            Dictionary<string, string> instance = State.Get(cls, selectors);
+            if (instance == null) throw new WsManFault("s:Sender", "a:DestinationUnreachable", "No instance of " + cls + " matches the selectors.", "http://schemas.dmtf.org/wbem/wsman/1/wsman/faultDetail/InvalidResourceURI");
+            return instance;
+        }
+
+        private static string ValueXml(string value)
+        {
+            if (value.StartsWith("@"))
+            {
+                string cls;
+                Dictionary<string, string> selectors = DeviceState.ParseRef(value, out cls);
+                return "<a:Address>" + AddressingNs + "/role/anonymous</a:Address><a:ReferenceParameters><w:ResourceURI>" + ResourceUri(cls) + "</w:ResourceURI><w:SelectorSet>" +
+                    string.Concat(selectors.Select(s => "<w:Selector Name=\"" + SecurityElement.Escape(s.Key) + "\">" + (s.Value.StartsWith("@") ? "<a:EndpointReference>" + ValueXml(s.Value) + "</a:EndpointReference>" : SecurityElement.Escape(s.Value)) + "</w:Selector>")) +
+                    "</w:SelectorSet></a:ReferenceParameters>";
+            }
+            return value.StartsWith("<") ? value : SecurityElement.Escape(value);
+        }
+
+        private static string InstanceXml(string cls, Dictionary<string, string> instance)
+        {
+            StringBuilder sb = new StringBuilder("<p:" + cls + " xmlns:p=\"" + ResourceUri(cls) + "\">");
+            foreach (KeyValuePair<string, string> prop in instance)
+                foreach (string value in prop.Value.Split('\n'))
+                    sb.Append("<p:" + prop.Key + ">" + ValueXml(value) + "</p:" + prop.Key + ">");
+            return sb.Append("</p:" + cls + ">").ToString();
+        }
+
+        /// <summary>
+        /// Properties of a body element: text, references in the store's form, or other XML as is.
+        /// </summary>
+        private static Dictionary<string, string> ReadProperties(XmlElement element)
+        {
+            Dictionary<string, string> props = new Dictionary<string, string>();
+            if (element != null)
+                foreach (XmlElement e in element.ChildNodes.OfType<XmlElement>())
+                {
+                    string value = Child(e, "ReferenceParameters") != null ? ToRef(e) : e.FirstChild is XmlElement ? e.InnerXml : e.InnerText;
+                    props[e.LocalName] = props.ContainsKey(e.LocalName) ? props[e.LocalName] + "\n" + value : value;
+                }
+            return props;
+        }
+
+        /// <summary>
+        /// The sent representation replaces the instance; fields left out are removed.
+        /// </summary>
+        private string Put(string cls, Dictionary<string, string> instance, XmlElement input)
+        {
+            Dictionary<string, string> props = ReadProperties(input);
+            instance.Clear();
+            foreach (KeyValuePair<string, string> p in props) instance[p.Key] = p.Value;
+            return InstanceXml(cls, instance);
+        }
+
+        private string Create(string cls, XmlElement input)
+        {
+            Dictionary<string, string> instance = ReadProperties(input);
+            State.Add(cls, instance);
+            Dictionary<string, string> keys = instance.Where(p => p.Key == "InstanceID" || p.Key == "Name" || p.Key == "DeviceID").ToDictionary(p => p.Key, p => p.Value);
+            return "<t:ResourceCreated xmlns:t=\"" + TransferNs + "\">" + ValueXml(DeviceState.Ref(cls, keys)) + "</t:ResourceCreated>";
+        }
+
+        private string Enumerate(string cls, XmlElement input)
+        {
+            if (!State.HasClass(cls)) Find(cls, null);
+            XmlElement filter = Child(input, "Filter");
+            Dictionary<string, string> selectors = ReadSelectors(Child(filter, "SelectorSet"));
+            Queue<string> items = new Queue<string>(State.Find(cls).Where(i => selectors.All(s => i.ContainsKey(s.Key) && i[s.Key] == s.Value)).Select(i => InstanceXml(cls, i)));
+            string context = "uuid:" + Guid.NewGuid();
+            lock (enumerations) enumerations[context] = items;
+            return "<n:EnumerateResponse xmlns:n=\"" + EnumerationNs + "\"><n:EnumerationContext>" + context + "</n:EnumerationContext></n:EnumerateResponse>";
+        }
+
+        private string Pull(XmlElement input)
+        {
+            string context = Child(input, "EnumerationContext").InnerText.Trim();
+            XmlElement max = Child(input, "MaxElements");
+            int count = max == null ? 1 : int.Parse(max.InnerText);
+            Queue<string> items;
+            lock (enumerations)
+                if (!enumerations.TryGetValue(context, out items)) throw new WsManFault("s:Sender", "n:InvalidEnumerationContext", "The enumeration context is not valid.", "");
+            StringBuilder sb = new StringBuilder("<n:PullResponse xmlns:n=\"" + EnumerationNs + "\">");
+            sb.Append("<n:EnumerationContext>" + context + "</n:EnumerationContext><n:Items>");
+            for (int i = 0; i < count && items.Count > 0; i++) sb.Append(items.Dequeue());
+            sb.Append("</n:Items>");
+            if (items.Count == 0)
+            {
+                sb.Append("<n:EndOfSequence/>");
+                lock (enumerations) enumerations.Remove(context);
+            }
+            return sb.Append("</n:PullResponse>").ToString();
+        }
+
+        /// <summary>
+        /// Returns ReturnValue 0 plus the outputs the data file gives for Class/Method, after the
+        /// state change the method makes: RequestPowerStateChange sets the power state the next Get
+        /// of CIM_AssociatedPowerManagementService shows (cycles and resets end powered on), and
+        /// RequestStateChange sets the instance's EnabledState.
+        /// </summary>
+        private string Invoke(string cls, Dictionary<string, string> instance, string method, XmlElement input)
+        {
+            Dictionary<string, string> args = ReadProperties(input);
+            if (method == "RequestPowerStateChange" && args.ContainsKey("PowerState"))
+            {
+                string state = args["PowerState"];
+                if (state == "5" || state == "9" || state == "10" || state == "11" || state == "14") state = "2";
+                else if (state == "12") state = "8";
+                else if (state == "13") state = "6";
+                State.Set("CIM_AssociatedPowerManagementService", "PowerState", state);
+            }
+            if (method == "RequestStateChange" && args.ContainsKey("RequestedState")) instance["EnabledState"] = args["RequestedState"];
+            Dictionary<string, string> output = new Dictionary<string, string>(State.Get(cls + "/" + method) ?? new Dictionary<string, string>());
+            if (!output.ContainsKey("ReturnValue")) output["ReturnValue"] = "0";
+            string xml = InstanceXml(method + "_OUTPUT", output);
+            return xml.Replace(ResourceUri(method + "_OUTPUT"), ResourceUri(cls));
+        }
+    }
+}
