@@ -179,7 +179,7 @@ namespace ManageabilitySwitchboxControllerTool
         {
             // This runs from Load and on every tick, so the dialog closes as soon as the device
             // leaves the connected state. The return stops the list being refilled after Close.
-            if (switchbox.state != AmtSwitchBox.AmtSwitchBoxObjState.CONNECTED)
+            if (switchbox.state != AmtSwitchBox.AmtSwitchBoxObjState.Connected)
             {
                 this.Close();
                 return;

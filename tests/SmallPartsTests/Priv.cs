@@ -1,5 +1,8 @@
 using System.Reflection;
 
+// Forms are built on one thread at a time: Mono's Windows Forms is not safe for parallel test classes.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace SmallPartsTests
 {
     // Reaches the private fields and handlers of a form, as its own controls would.

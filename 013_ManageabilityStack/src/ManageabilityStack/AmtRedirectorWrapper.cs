@@ -33,7 +33,6 @@ namespace ManageabilityStack
         {
             public string server;
             public ushort port;
-            public SOCKSProxy() { }
         }
 
         public class AmtIdeStats

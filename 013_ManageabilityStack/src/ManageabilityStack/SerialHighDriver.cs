@@ -145,9 +145,9 @@ namespace ManageabilityStack
                                 }
                             } else {
                                 if (exitting || globalexit) return; // Exit requested, lets go!
-                                Thread.Sleep(LOOP_TIMEOUT);
                             }
                         }
+                        if (CurrentBlock == null) Thread.Sleep(LOOP_TIMEOUT);
                     }
 
                     if (CurrentBlock != null) {

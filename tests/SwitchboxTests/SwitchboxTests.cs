@@ -1,0 +1,160 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Threading;
+using System.Reflection;
+using System.Net.Sockets;
+using System.Net.WebSockets;
+using System.Windows.Forms;
+using System.Collections.Generic;
+using System.Security.Cryptography.X509Certificates;
+using AmtDevice;
+using Intel.Manageability.Cim.Typed;
+using ManageabilityStack;
+using ManageabilitySwitchbox;
+using ManageabilitySwitchboxControllerTool;
+using SwitchboxMonitorStandIn;
+using Xunit;
+
+/// <summary>
+/// The console's switchbox client against 016's relay server, started in-process on a free port,
+/// and the monitor-port stand-in. The tunnels dialog test needs a display (xvfb-run -a).
+/// </summary>
+public class SwitchboxTests : IDisposable
+{
+    private SwitchboxServer server = new SwitchboxServer();
+    private SwitchboxMonitor monitor = new SwitchboxMonitor(0, "admin", "secret", null);
+
+    public SwitchboxTests()
+    {
+        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+        l.Start();
+        server.HttpPort = ((IPEndPoint)l.LocalEndpoint).Port;
+        l.Stop();
+    }
+
+    public void Dispose()
+    {
+        server.Stop();
+        SwitchboxServer.WebServerCertificate = null;
+        monitor.Stop();
+    }
+
+    static void WaitFor(Func<bool> condition)
+    {
+        for (int i = 0; i < 100 && !condition(); i++) Thread.Sleep(100);
+        Assert.True(condition());
+    }
+
+    private AmtSwitchBox Connected(string password, bool tls)
+    {
+        server.Start();
+        AmtSwitchBox box = new AmtSwitchBox("127.0.0.1", server.HttpPort, monitor.Port, "admin", password, false, tls);
+        box.Connect();
+        WaitFor(() => box.state != AmtSwitchBox.AmtSwitchBoxObjState.Connecting);
+        return box;
+    }
+
+    [Fact]
+    public void ConnectReadsCertificateAndSessions()
+    {
+        X509Certificate2 cert = CertificateOperations.CreateSelfSignedCert("127.0.0.1", "Test", "US", 2048, CertificateOperations.SignatureAlgorithm.SHA256);
+        SwitchboxServer.WebServerCertificate = cert;
+        AmtSwitchBox box = Connected("secret", true);
+        Assert.Equal(AmtSwitchBox.AmtSwitchBoxObjState.Connected, box.state);
+        Assert.Equal(cert.Thumbprint, box.GetTlsCertificates()[0].Thumbprint);
+        Assert.NotEqual(0, (int)(box.Warnings & AmtSwitchBox.AmtConnectWarnings.CertificateNotTrusted));
+        Assert.Equal("Switchbox monitor stand-in 1.0", box.VersionString);
+        AmtSwitchBox.RemoteManagementSession[] sessions = box.GetRemoteManagementSessions();
+        Assert.Equal(5800, sessions[0].byterecv);
+        Assert.Equal(16994, sessions[0].mappings[0].channels[1].port);
+        box.Disconnect();
+        Assert.Equal(AmtSwitchBox.AmtSwitchBoxObjState.Disconnected, box.state);
+    }
+
+    [Fact]
+    public void WrongPasswordLeavesBoxDisconnected()
+    {
+        AmtSwitchBox box = Connected("wrong", false);
+        Assert.Equal(AmtSwitchBox.AmtSwitchBoxObjState.Disconnected, box.state);
+    }
+
+    [Fact]
+    public void InterceptorReceivesEventsAndCertificateIsSet()
+    {
+        string file = Path.GetTempFileName();
+        monitor.Stop();
+        monitor = new SwitchboxMonitor(0, "admin", "secret", file);
+        List<string> events = new List<string>();
+        server.Start();
+        AmtSwitchBox box = new AmtSwitchBox("127.0.0.1", server.HttpPort, monitor.Port, "admin", "secret", false, false);
+        box.OnEvent += delegate (int type, string header, string msg, int icon, byte[] buf) { lock (events) events.Add(type + " " + header); };
+        box.UpdateEventFilter(true, true, false, false, false);
+        box.Connect();
+        WaitFor(() => { lock (events) return events.Count > 0; });
+        Assert.StartsWith("2 admin logged in from 127.0.0.1:", events[0]);
+
+        X509Certificate2 cert = CertificateOperations.CreateSelfSignedCert("switchbox", null, null, 1024, CertificateOperations.SignatureAlgorithm.SHA256);
+        Assert.True(box.SetCertificate(cert));
+        WaitFor(() => { lock (events) return events.Contains("1 TLS certificate set: CN=switchbox"); });
+        Assert.Equal(cert.Thumbprint, new X509Certificate2(file).Thumbprint);
+        box.Disconnect();
+        File.Delete(file);
+    }
+
+    [Fact]
+    public void TunnelsDialogListsSession()
+    {
+        AmtSwitchBox box = Connected("secret", false);
+        RemoteTunnelsForm form = new RemoteTunnelsForm(box);
+        typeof(RemoteTunnelsForm).GetMethod("refreshTimer_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+        ListView list = (ListView)typeof(RemoteTunnelsForm).GetField("tunnelsListView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        Assert.Equal(4, list.Items.Count);
+        Assert.Equal("127.0.0.1", list.Items[0].Text);
+        Assert.Equal("2400 / 5800", list.Items[0].SubItems[1].Text);
+        Assert.Equal(1, list.Items[1].IndentCount);
+        Assert.Equal("REDIR/16994", list.Items[3].Text);
+        form.Dispose();
+        box.Disconnect();
+    }
+
+    [Fact]
+    public void WebRelayCarriesWsManToDevice()
+    {
+        DeviceServer device = new DeviceServer(0, "admin", "P@ssw0rd", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "device.txt"));
+        device.Start();
+        server.Start();
+        WsManCore core = WsManCore.CreateWsManCore(null, "127.0.0.1", (ushort)Bridge(server.HttpPort, device.Port), "admin", "P@ssw0rd", false, null, null, null);
+        AMT_GeneralSettings settings = new AMT_GeneralSettings(core.Client);
+        settings.Get();
+        Assert.Equal("standin", settings.HostName);
+        device.Stop();
+    }
+
+    // A local port whose connections are each carried over a WebSocket of the switchbox's
+    // /webrelay.ashx to 127.0.0.1:target, as a browser page would.
+    static int Bridge(int relayPort, int target)
+    {
+        TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+        l.Start();
+        new Thread(() => { while (true) { TcpClient c = l.AcceptTcpClient(); new Thread(() => Carry(c, relayPort, target)) { IsBackground = true }.Start(); } }) { IsBackground = true }.Start();
+        return ((IPEndPoint)l.LocalEndpoint).Port;
+    }
+
+    static void Carry(TcpClient c, int relayPort, int target)
+    {
+        ClientWebSocket ws = new ClientWebSocket();
+        ws.ConnectAsync(new Uri("ws://127.0.0.1:" + relayPort + "/webrelay.ashx?host=127.0.0.1&port=" + target + "&tls=0"), CancellationToken.None).Wait();
+        NetworkStream s = c.GetStream();
+        new Thread(() =>
+        {
+            byte[] b = new byte[65536];
+            try { while (true) { WebSocketReceiveResult r = ws.ReceiveAsync(new ArraySegment<byte>(b), CancellationToken.None).Result; if (r.MessageType == WebSocketMessageType.Close) break; s.Write(b, 0, r.Count); } } catch (Exception) { }
+            c.Close();
+        }) { IsBackground = true }.Start();
+        byte[] buf = new byte[65536];
+        int n;
+        try { while ((n = s.Read(buf, 0, buf.Length)) > 0) ws.SendAsync(new ArraySegment<byte>(buf, 0, n), WebSocketMessageType.Binary, true, CancellationToken.None).Wait(); } catch (Exception) { }
+        ws.Abort();
+    }
+}
