@@ -327,7 +327,7 @@ namespace ManageabilityCommanderTool
                 pasteToolStripMenuItem.Tag = true;
                 // Paste on Filters is disabled only when the clipboard holds no filter array, no
                 // single filter and no text.
-                pasteToolStripMenuItem.Enabled = !(((Utils.UnSerializeFromClipboard(typeof(CircuitBreakerFilterType[])) == null) && (Utils.UnSerializeFromClipboard(typeof(CircuitBreakerFilterType)) == null)) && (Clipboard.GetDataObject().GetData(typeof(string)) == null));
+                pasteToolStripMenuItem.Enabled = !(((Utils.UnSerializeFromClipboard(typeof(CircuitBreakerFilterType[])) == null) && (Utils.UnSerializeFromClipboard(typeof(CircuitBreakerFilterType)) == null)) && !Clipboard.ContainsText());
             }
             else if ((node.Tag == null) && node.Text.Equals(Resources.TreeNode_Watchdogs))
             {
@@ -339,7 +339,7 @@ namespace ManageabilityCommanderTool
                 pasteToolStripMenuItem.Tag = true;
                 // Paste on Policies is enabled when the clipboard holds a policy array, a single
                 // policy or any text.
-                pasteToolStripMenuItem.Enabled = !((Utils.UnSerializeFromClipboard(typeof(AmtCircuitBreaker.TotalCircuitBreakerPolicy[])) == null) && (Utils.UnSerializeFromClipboard(typeof(AmtCircuitBreaker.TotalCircuitBreakerPolicy)) == null)) || (Clipboard.GetDataObject().GetData(typeof(string)) != null);
+                pasteToolStripMenuItem.Enabled = !((Utils.UnSerializeFromClipboard(typeof(AmtCircuitBreaker.TotalCircuitBreakerPolicy[])) == null) && (Utils.UnSerializeFromClipboard(typeof(AmtCircuitBreaker.TotalCircuitBreakerPolicy)) == null)) || Clipboard.ContainsText();
             }
             else if (node == rootNode)
             {

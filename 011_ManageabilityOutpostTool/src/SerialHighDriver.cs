@@ -156,7 +156,7 @@ namespace ManageabilityOutpostTool
 								else
 								{
 									if (exitting) break;	// If exitting, exit now.
-									Thread.Sleep(LOOP_TIMEOUT);
+									Monitor.Wait(PendingBlocks, LOOP_TIMEOUT);	// Releases the queue while waiting, so WriteDataBlock is not starved
 								}
 							}
 						}

@@ -111,7 +111,9 @@ namespace ManageabilityControls
             toolStripMenuItem5.Visible = false;
             for (char drive = 'A'; drive <= 'Z'; drive++)
             {
-                DriveInfo di = new DriveInfo(drive.ToString());
+                // Where the system has no drive letters (Mono on Linux), DriveInfo rejects them.
+                DriveInfo di;
+                try { di = new DriveInfo(drive.ToString()); } catch (ArgumentException) { continue; }
                 // Only removable drives A and B are offered as floppy targets. Items are inserted
                 // at index 0, so the drives end up listed in reverse letter order, above any items
                 // the designer placed there.
@@ -358,9 +360,9 @@ namespace ManageabilityControls
         {
             if (powerPollState == true)
             {
-                // CurrentPowerState is used as an index into PowerStates, so that array needs one
-                // entry for every enum value the remote call can return, Unknown included.
-                string ps = PowerStates[(int)CurrentPowerState];
+                // CurrentPowerState is used as an index into PowerStates (0 to 16); the states
+                // above it (UNKNOWN, DISCONNECTED) show as the unknown state, entry 15.
+                string ps = PowerStates[((int)CurrentPowerState < PowerStates.Length) ? (int)CurrentPowerState : (int)AmtPowerStates.UNKNOWN15];
                 if (CurrentPowerState != AmtPowerStates.ERROR_GETTING_STATE)
                 {
                     if (computer.IsMobile)

@@ -179,6 +179,7 @@ namespace ManageabilityControls
             // 
             resources.ApplyResources(this.terminalAutoSizeControl, "terminalAutoSizeControl");
             this.terminalAutoSizeControl.Name = "terminalAutoSizeControl";
+            this.terminalAutoSizeControl.Terminal.KeyInput += new ManageabilityControls.TerminalControl.KeyInputHandler(this.terminalControl_KeyInput);
             // 
             // exitLabel
             // 
@@ -438,16 +439,19 @@ namespace ManageabilityControls
             // captureTerminalDataToolStripMenuItem
             // 
             this.captureTerminalDataToolStripMenuItem.Name = "captureTerminalDataToolStripMenuItem";
+            this.captureTerminalDataToolStripMenuItem.Click += new System.EventHandler(this.captureTerminalDataToolStripMenuItem_Click);
             resources.ApplyResources(this.captureTerminalDataToolStripMenuItem, "captureTerminalDataToolStripMenuItem");
             // 
             // binaryCaptureToolStripMenuItem
             // 
             this.binaryCaptureToolStripMenuItem.Name = "binaryCaptureToolStripMenuItem";
+            this.binaryCaptureToolStripMenuItem.Click += new System.EventHandler(this.binaryCaptureToolStripMenuItem_Click);
             resources.ApplyResources(this.binaryCaptureToolStripMenuItem, "binaryCaptureToolStripMenuItem");
             // 
             // replayFileToolStripMenuItem
             // 
             this.replayFileToolStripMenuItem.Name = "replayFileToolStripMenuItem";
+            this.replayFileToolStripMenuItem.Click += new System.EventHandler(this.replayFileToolStripMenuItem_Click);
             resources.ApplyResources(this.replayFileToolStripMenuItem, "replayFileToolStripMenuItem");
             // 
             // scriptingToolStripMenuItem
@@ -459,6 +463,7 @@ namespace ManageabilityControls
             // runScriptToolStripMenuItem
             // 
             this.runScriptToolStripMenuItem.Name = "runScriptToolStripMenuItem";
+            this.runScriptToolStripMenuItem.Click += new System.EventHandler(this.runScriptToolStripMenuItem_Click);
             resources.ApplyResources(this.runScriptToolStripMenuItem, "runScriptToolStripMenuItem");
             // 
             // userConsentToolStripMenuItem
@@ -474,6 +479,7 @@ namespace ManageabilityControls
             // launchDefaultTelnetToolStripMenuItem
             // 
             this.launchDefaultTelnetToolStripMenuItem.Name = "launchDefaultTelnetToolStripMenuItem";
+            this.launchDefaultTelnetToolStripMenuItem.Click += new System.EventHandler(this.launchDefaultTelnetToolStripMenuItem_Click);
             resources.ApplyResources(this.launchDefaultTelnetToolStripMenuItem, "launchDefaultTelnetToolStripMenuItem");
             // 
             // launchIAmtTermToolStripMenuItem
@@ -489,6 +495,7 @@ namespace ManageabilityControls
             // exitToolStripMenuItem
             // 
             this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
+            this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
             resources.ApplyResources(this.exitToolStripMenuItem, "exitToolStripMenuItem");
             // 
             // editToolStripMenuItem
@@ -510,11 +517,13 @@ namespace ManageabilityControls
             // copyScreenToolStripMenuItem
             // 
             this.copyScreenToolStripMenuItem.Name = "copyScreenToolStripMenuItem";
+            this.copyScreenToolStripMenuItem.Click += new System.EventHandler(this.copyScreenToolStripMenuItem_Click);
             resources.ApplyResources(this.copyScreenToolStripMenuItem, "copyScreenToolStripMenuItem");
             // 
             // pasteToolStripMenuItem
             // 
             this.pasteToolStripMenuItem.Name = "pasteToolStripMenuItem";
+            this.pasteToolStripMenuItem.Click += new System.EventHandler(this.pasteToolStripMenuItem_Click);
             resources.ApplyResources(this.pasteToolStripMenuItem, "pasteToolStripMenuItem");
             // 
             // sendSpecialKeysToolStripMenuItem
@@ -564,11 +573,13 @@ namespace ManageabilityControls
             // alternateToolStripMenuItem
             // 
             this.alternateToolStripMenuItem.Name = "alternateToolStripMenuItem";
+            this.alternateToolStripMenuItem.Click += new System.EventHandler(this.alternateToolStripMenuItem_Click);
             resources.ApplyResources(this.alternateToolStripMenuItem, "alternateToolStripMenuItem");
             // 
             // vT100F1ESCOPToolStripMenuItem
             // 
             this.vT100F1ESCOPToolStripMenuItem.Name = "vT100F1ESCOPToolStripMenuItem";
+            this.vT100F1ESCOPToolStripMenuItem.Click += new System.EventHandler(this.vT100F1ESCOPToolStripMenuItem_Click);
             resources.ApplyResources(this.vT100F1ESCOPToolStripMenuItem, "vT100F1ESCOPToolStripMenuItem");
             // 
             // terminalSizeToolStripMenuItem
@@ -584,21 +595,25 @@ namespace ManageabilityControls
             this.x25ToolStripMenuItem.Checked = true;
             this.x25ToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
             this.x25ToolStripMenuItem.Name = "x25ToolStripMenuItem";
+            this.x25ToolStripMenuItem.Click += new System.EventHandler(this.x25ToolStripMenuItem_Click);
             resources.ApplyResources(this.x25ToolStripMenuItem, "x25ToolStripMenuItem");
             // 
             // x25ToolStripMenuItem1
             // 
             this.x25ToolStripMenuItem1.Name = "x25ToolStripMenuItem1";
+            this.x25ToolStripMenuItem1.Click += new System.EventHandler(this.x25ToolStripMenuItem_Click);
             resources.ApplyResources(this.x25ToolStripMenuItem1, "x25ToolStripMenuItem1");
             // 
             // setFontToolStripMenuItem
             // 
             this.setFontToolStripMenuItem.Name = "setFontToolStripMenuItem";
+            this.setFontToolStripMenuItem.Click += new System.EventHandler(this.setFontToolStripMenuItem_Click);
             resources.ApplyResources(this.setFontToolStripMenuItem, "setFontToolStripMenuItem");
             // 
             // resetTerminalToolStripMenuItem
             // 
             this.resetTerminalToolStripMenuItem.Name = "resetTerminalToolStripMenuItem";
+            this.resetTerminalToolStripMenuItem.Click += new System.EventHandler(this.resetTerminalToolStripMenuItem_Click);
             resources.ApplyResources(this.resetTerminalToolStripMenuItem, "resetTerminalToolStripMenuItem");
             // 
             // toolStripMenuItem11
@@ -632,31 +647,37 @@ namespace ManageabilityControls
             // powerUpToolStripMenuItem
             // 
             this.powerUpToolStripMenuItem.Name = "powerUpToolStripMenuItem";
+            this.powerUpToolStripMenuItem.Click += new System.EventHandler(this.powerUpToolStripMenuItem_Click);
             resources.ApplyResources(this.powerUpToolStripMenuItem, "powerUpToolStripMenuItem");
             // 
             // powerDownToolStripMenuItem
             // 
             this.powerDownToolStripMenuItem.Name = "powerDownToolStripMenuItem";
+            this.powerDownToolStripMenuItem.Click += new System.EventHandler(this.powerDownToolStripMenuItem_Click);
             resources.ApplyResources(this.powerDownToolStripMenuItem, "powerDownToolStripMenuItem");
             // 
             // normalBootToolStripMenuItem
             // 
             this.normalBootToolStripMenuItem.Name = "normalBootToolStripMenuItem";
+            this.normalBootToolStripMenuItem.Click += new System.EventHandler(this.normalBootToolStripMenuItem_Click);
             resources.ApplyResources(this.normalBootToolStripMenuItem, "normalBootToolStripMenuItem");
             // 
             // remoteBIOSSetupToolStripMenuItem
             // 
             this.remoteBIOSSetupToolStripMenuItem.Name = "remoteBIOSSetupToolStripMenuItem";
+            this.remoteBIOSSetupToolStripMenuItem.Click += new System.EventHandler(this.remoteBIOSSetupToolStripMenuItem_Click);
             resources.ApplyResources(this.remoteBIOSSetupToolStripMenuItem, "remoteBIOSSetupToolStripMenuItem");
             // 
             // remoteBootToRedirectFloppyToolStripMenuItem
             // 
             this.remoteBootToRedirectFloppyToolStripMenuItem.Name = "remoteBootToRedirectFloppyToolStripMenuItem";
+            this.remoteBootToRedirectFloppyToolStripMenuItem.Click += new System.EventHandler(this.remoteBootToRedirectFloppyToolStripMenuItem_Click);
             resources.ApplyResources(this.remoteBootToRedirectFloppyToolStripMenuItem, "remoteBootToRedirectFloppyToolStripMenuItem");
             // 
             // remoteBootToRedirectCDToolStripMenuItem
             // 
             this.remoteBootToRedirectCDToolStripMenuItem.Name = "remoteBootToRedirectCDToolStripMenuItem";
+            this.remoteBootToRedirectCDToolStripMenuItem.Click += new System.EventHandler(this.remoteBootToRedirectCDToolStripMenuItem_Click);
             resources.ApplyResources(this.remoteBootToRedirectCDToolStripMenuItem, "remoteBootToRedirectCDToolStripMenuItem");
             // 
             // remotedBootToolStripMenuItem
@@ -672,21 +693,25 @@ namespace ManageabilityControls
             // remoteRebootToRedirectSecureCDToolStripMenuItem
             // 
             this.remoteRebootToRedirectSecureCDToolStripMenuItem.Name = "remoteRebootToRedirectSecureCDToolStripMenuItem";
+            this.remoteRebootToRedirectSecureCDToolStripMenuItem.Click += new System.EventHandler(this.remoteRebootToRedirectSecureCDToolStripMenuItem_Click);
             resources.ApplyResources(this.remoteRebootToRedirectSecureCDToolStripMenuItem, "remoteRebootToRedirectSecureCDToolStripMenuItem");
             // 
             // remoteRebootToPXEToolStripMenuItem
             // 
             this.remoteRebootToPXEToolStripMenuItem.Name = "remoteRebootToPXEToolStripMenuItem";
+            this.remoteRebootToPXEToolStripMenuItem.Click += new System.EventHandler(this.remoteRebootToPXEToolStripMenuItem_Click);
             resources.ApplyResources(this.remoteRebootToPXEToolStripMenuItem, "remoteRebootToPXEToolStripMenuItem");
             // 
             // remoteRebootToDiagnosticToolStripMenuItem
             // 
             this.remoteRebootToDiagnosticToolStripMenuItem.Name = "remoteRebootToDiagnosticToolStripMenuItem";
+            this.remoteRebootToDiagnosticToolStripMenuItem.Click += new System.EventHandler(this.remoteRebootToDiagnosticToolStripMenuItem_Click);
             resources.ApplyResources(this.remoteRebootToDiagnosticToolStripMenuItem, "remoteRebootToDiagnosticToolStripMenuItem");
             // 
             // remoteSecureEraseToolStripMenuItem
             // 
             this.remoteSecureEraseToolStripMenuItem.Name = "remoteSecureEraseToolStripMenuItem";
+            this.remoteSecureEraseToolStripMenuItem.Click += new System.EventHandler(this.remoteSecureEraseToolStripMenuItem_Click);
             resources.ApplyResources(this.remoteSecureEraseToolStripMenuItem, "remoteSecureEraseToolStripMenuItem");
             // 
             // softRemoteCommandsToolStripMenuItem
@@ -703,21 +728,25 @@ namespace ManageabilityControls
             // powerDownToolStripMenuItem1
             // 
             this.powerDownToolStripMenuItem1.Name = "powerDownToolStripMenuItem1";
+            this.powerDownToolStripMenuItem1.Click += new System.EventHandler(this.softRemoteCommandToolStripMenuItem_Click);
             resources.ApplyResources(this.powerDownToolStripMenuItem1, "powerDownToolStripMenuItem1");
             // 
             // sleepToolStripMenuItem1
             // 
             this.sleepToolStripMenuItem1.Name = "sleepToolStripMenuItem1";
+            this.sleepToolStripMenuItem1.Click += new System.EventHandler(this.softRemoteCommandToolStripMenuItem_Click);
             resources.ApplyResources(this.sleepToolStripMenuItem1, "sleepToolStripMenuItem1");
             // 
             // hibernateToolStripMenuItem
             // 
             this.hibernateToolStripMenuItem.Name = "hibernateToolStripMenuItem";
+            this.hibernateToolStripMenuItem.Click += new System.EventHandler(this.softRemoteCommandToolStripMenuItem_Click);
             resources.ApplyResources(this.hibernateToolStripMenuItem, "hibernateToolStripMenuItem");
             // 
             // resetToolStripMenuItem1
             // 
             this.resetToolStripMenuItem1.Name = "resetToolStripMenuItem1";
+            this.resetToolStripMenuItem1.Click += new System.EventHandler(this.softRemoteCommandToolStripMenuItem_Click);
             resources.ApplyResources(this.resetToolStripMenuItem1, "resetToolStripMenuItem1");
             // 
             // agentCommandsToolStripMenuItem
@@ -812,6 +841,7 @@ namespace ManageabilityControls
             // redirectToImageFileToolStripMenuItem
             // 
             this.redirectToImageFileToolStripMenuItem.Name = "redirectToImageFileToolStripMenuItem";
+            this.redirectToImageFileToolStripMenuItem.Click += new System.EventHandler(this.redirectToImageFileToolStripMenuItem_Click);
             resources.ApplyResources(this.redirectToImageFileToolStripMenuItem, "redirectToImageFileToolStripMenuItem");
             // 
             // changeTargetCDROMToolStripMenuItem
@@ -830,6 +860,7 @@ namespace ManageabilityControls
             // redirectToImageFileToolStripMenuItem1
             // 
             this.redirectToImageFileToolStripMenuItem1.Name = "redirectToImageFileToolStripMenuItem1";
+            this.redirectToImageFileToolStripMenuItem1.Click += new System.EventHandler(this.redirectToImageFileToolStripMenuItem_Click);
             resources.ApplyResources(this.redirectToImageFileToolStripMenuItem1, "redirectToImageFileToolStripMenuItem1");
             // 
             // toolStripMenuItem6
@@ -849,6 +880,7 @@ namespace ManageabilityControls
             // immediatelyToolStripMenuItem
             // 
             this.immediatelyToolStripMenuItem.Name = "immediatelyToolStripMenuItem";
+            this.immediatelyToolStripMenuItem.Click += new System.EventHandler(this.redirectStartToolStripMenuItem_Click);
             resources.ApplyResources(this.immediatelyToolStripMenuItem, "immediatelyToolStripMenuItem");
             // 
             // gracefullyToolStripMenuItem
@@ -856,11 +888,13 @@ namespace ManageabilityControls
             this.gracefullyToolStripMenuItem.Checked = true;
             this.gracefullyToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
             this.gracefullyToolStripMenuItem.Name = "gracefullyToolStripMenuItem";
+            this.gracefullyToolStripMenuItem.Click += new System.EventHandler(this.redirectStartToolStripMenuItem_Click);
             resources.ApplyResources(this.gracefullyToolStripMenuItem, "gracefullyToolStripMenuItem");
             // 
             // onResetToolStripMenuItem
             // 
             this.onResetToolStripMenuItem.Name = "onResetToolStripMenuItem";
+            this.onResetToolStripMenuItem.Click += new System.EventHandler(this.redirectStartToolStripMenuItem_Click);
             resources.ApplyResources(this.onResetToolStripMenuItem, "onResetToolStripMenuItem");
             // 
             // toolStripMenuItem7
@@ -871,6 +905,7 @@ namespace ManageabilityControls
             // showRedirectionStatsToolStripMenuItem
             // 
             this.showRedirectionStatsToolStripMenuItem.Name = "showRedirectionStatsToolStripMenuItem";
+            this.showRedirectionStatsToolStripMenuItem.Click += new System.EventHandler(this.showRedirectionStatsToolStripMenuItem_Click);
             resources.ApplyResources(this.showRedirectionStatsToolStripMenuItem, "showRedirectionStatsToolStripMenuItem");
             // 
             // serialPacketsToolStripMenuItem
@@ -914,11 +949,13 @@ namespace ManageabilityControls
             // deviceManagerToolStripMenuItem
             // 
             this.deviceManagerToolStripMenuItem.Name = "deviceManagerToolStripMenuItem";
+            this.deviceManagerToolStripMenuItem.Click += new System.EventHandler(this.deviceManagerToolStripMenuItem_Click);
             resources.ApplyResources(this.deviceManagerToolStripMenuItem, "deviceManagerToolStripMenuItem");
             // 
             // watchdogsToolStripMenuItem
             // 
             this.watchdogsToolStripMenuItem.Name = "watchdogsToolStripMenuItem";
+            this.watchdogsToolStripMenuItem.Click += new System.EventHandler(this.watchdogsToolStripMenuItem_Click);
             resources.ApplyResources(this.watchdogsToolStripMenuItem, "watchdogsToolStripMenuItem");
             // 
             // fileManagerToolStripMenuItem
@@ -938,11 +975,13 @@ namespace ManageabilityControls
             // refreshConsoleToolStripMenuItem
             // 
             this.refreshConsoleToolStripMenuItem.Name = "refreshConsoleToolStripMenuItem";
+            this.refreshConsoleToolStripMenuItem.Click += new System.EventHandler(this.refreshConsoleToolStripMenuItem_Click);
             resources.ApplyResources(this.refreshConsoleToolStripMenuItem, "refreshConsoleToolStripMenuItem");
             // 
             // exitConsoleToolStripMenuItem
             // 
             this.exitConsoleToolStripMenuItem.Name = "exitConsoleToolStripMenuItem";
+            this.exitConsoleToolStripMenuItem.Click += new System.EventHandler(this.exitConsoleToolStripMenuItem_Click);
             resources.ApplyResources(this.exitConsoleToolStripMenuItem, "exitConsoleToolStripMenuItem");
             // 
             // windowsManagementToolStripMenuItem
@@ -962,11 +1001,13 @@ namespace ManageabilityControls
             // showDebugInformationToolStripMenuItem
             // 
             this.showDebugInformationToolStripMenuItem.Name = "showDebugInformationToolStripMenuItem";
+            this.showDebugInformationToolStripMenuItem.Click += new System.EventHandler(this.showDebugInformationToolStripMenuItem_Click);
             resources.ApplyResources(this.showDebugInformationToolStripMenuItem, "showDebugInformationToolStripMenuItem");
             // 
             // terminalAnalyzerToolStripMenuItem
             // 
             this.terminalAnalyzerToolStripMenuItem.Name = "terminalAnalyzerToolStripMenuItem";
+            this.terminalAnalyzerToolStripMenuItem.Click += new System.EventHandler(this.terminalAnalyzerToolStripMenuItem_Click);
             resources.ApplyResources(this.terminalAnalyzerToolStripMenuItem, "terminalAnalyzerToolStripMenuItem");
             // 
             // sendKeyCodeToolStripMenuItem
@@ -987,6 +1028,7 @@ namespace ManageabilityControls
             // showDebugInformationToolStripMenuItem1
             // 
             this.showDebugInformationToolStripMenuItem1.Name = "showDebugInformationToolStripMenuItem1";
+            this.showDebugInformationToolStripMenuItem1.Click += new System.EventHandler(this.showDebugInformationToolStripMenuItem_Click);
             resources.ApplyResources(this.showDebugInformationToolStripMenuItem1, "showDebugInformationToolStripMenuItem1");
             // 
             // toolStripMenuItem12
@@ -997,6 +1039,7 @@ namespace ManageabilityControls
             // viewBootCapabilitiesToolStripMenuItem1
             // 
             this.viewBootCapabilitiesToolStripMenuItem1.Name = "viewBootCapabilitiesToolStripMenuItem1";
+            this.viewBootCapabilitiesToolStripMenuItem1.Click += new System.EventHandler(this.viewBootCapabilitiesToolStripMenuItem1_Click);
             resources.ApplyResources(this.viewBootCapabilitiesToolStripMenuItem1, "viewBootCapabilitiesToolStripMenuItem1");
             // 
             // hardDiskImageList

@@ -455,8 +455,9 @@ namespace ManageabilityControls
             if (computer != null) computer.ControlForm = null;
 
             // Only the constructor that builds its own AmtSystem sets computerOwner. A shared
-            // computer is left connected for its other users.
-            if (computerOwner)
+            // computer is left connected for its other users. Close() above has already released
+            // an owned computer in FormClosed when the form was open.
+            if (computerOwner && (computer != null))
             {
                 // We own "computer", release it now.
                 computer.Disconnect();

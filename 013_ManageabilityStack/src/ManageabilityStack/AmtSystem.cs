@@ -155,7 +155,7 @@ namespace ManageabilityStack
         /// <summary>
         /// Builds the SOAP client of one device service, pointed at this system.
         /// </summary>
-        internal T CreateService<T>() where T : SoapHttpClientProtocol
+        public T CreateService<T>() where T : SoapHttpClientProtocol
         {
             T service = (T)Activator.CreateInstance(typeof(T), HostName + ":" + Port);
             if (UseTls) service.Url = "https" + service.Url.Substring(4);

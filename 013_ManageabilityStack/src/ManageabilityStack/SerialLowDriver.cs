@@ -252,32 +252,32 @@ namespace ManageabilityStack
         }
 
         public void WriteEsc(byte code) {
-            lock (serial) {
-                serial.Write(new byte[] {0x1b, (byte)'[', code});
+            lock (this) {
+                Write(new byte[] {0x1b, (byte)'[', code});
             }
         }
 
         public void WriteEsc(byte code, string args) {
-            lock (serial) {
-                serial.Write("\x001B[" + args + (char)code);
+            lock (this) {
+                Write("\x001B[" + args + (char)code);
             }
         }
 
         public void WriteEsc(byte code, int arg) {
-            lock (serial) {
-                serial.Write("\x001B[" + arg.ToString() + (char)code);
+            lock (this) {
+                Write("\x001B[" + arg.ToString() + (char)code);
             }
         }
 
         public void WriteEsc(byte code, int arg1, int arg2) {
-            lock (serial) {
-                serial.Write("\x001B[" + arg1.ToString() + ";" + arg2.ToString() + (char)code);
+            lock (this) {
+                Write("\x001B[" + arg1.ToString() + ";" + arg2.ToString() + (char)code);
             }
         }
 
         public void WriteEsc(byte code, int arg1, int arg2, int arg3) {
-            lock (serial) {
-                serial.Write("\x001B[" + arg1.ToString() + ";" + arg2.ToString() + ";" + arg3.ToString() + (char)code);
+            lock (this) {
+                Write("\x001B[" + arg1.ToString() + ";" + arg2.ToString() + ";" + arg3.ToString() + (char)code);
             }
         }
 
