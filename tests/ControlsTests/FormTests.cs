@@ -24,13 +24,24 @@ namespace ControlsTests
                 new AboutForm("Product", "Sub"), new AddFilterForm(null), new AddSystemForm(false), new AddWatchdogForm(),
                 new CreateCertificateForm(null), new DeviceManagerForm(null, null), new DiagnosticViewerForm(), new MeInfoForm(null),
                 new NewCertificateForm(), new PasswordControl(), new StorageViewerForm(null, null), new SwitchBoxInterceptorForm(),
-                new WatchdogMonitorForm(null, null), new WsManBrowserForm((WsManCore)null)
+                new WatchdogMonitorForm(null, null), new WsManBrowserForm((WsManCore)null), new TerminalAnalyzer(), new ScriptCommandForm()
             };
             foreach (Control form in forms)
             {
                 Assert.False(form.Size.IsEmpty, form.GetType().Name);
                 form.Dispose();
             }
+            SerialHighDriver serial = new SerialHighDriver((System.Net.Sockets.NetworkStream)null);
+            using (TerminalForm terminal = new TerminalForm("Terminal"))
+            {
+                Control[] terminalForms = { new ScriptingForm(terminal), new sendKeyCodeForm(terminal), new ProcessMonitorForm(serial, null) };
+                foreach (Control form in terminalForms)
+                {
+                    Assert.False(form.Size.IsEmpty, form.GetType().Name);
+                    form.Dispose();
+                }
+            }
+            serial.Dispose();
         }
 
         [Fact]
