@@ -105,7 +105,7 @@ namespace ManageabilityMonitorTool
                 computerInfo.ForceUpdate = false;
                 computerInfo.NextUpdate = DateTime.Now.AddSeconds(ScanWait);
             }
-            else if (computer.State == AmtSystemObjState.NotConnected)
+            else if ((computer.State == AmtSystemObjState.NotConnected) || (computer.State == AmtSystemObjState.AmtSystemFailed))
             {
                 // Computer is not connected anymore, update the state in the database
                 AmtRemoteControl.AmtPowerStates state = AmtRemoteControl.AmtPowerStates.UNKNOWN;
@@ -178,7 +178,7 @@ namespace ManageabilityMonitorTool
                         if (computerInfo.NextUpdate.CompareTo(DateTime.Now) < 0)
                         {
                             // Get state
-                            if (c.State == AmtSystemObjState.NotConnected)
+                            if ((c.State == AmtSystemObjState.NotConnected) || (c.State == AmtSystemObjState.AmtSystemFailed))
                             {
                                 // Establish a connection
                                 c.WebServicesOnly = true;

@@ -1,3 +1,5 @@
+using ManageabilityControls;
+
 namespace ManageabilityMonitorTool
 {
     partial class MainForm

@@ -74,7 +74,7 @@ namespace ManageabilityMonitorTool
                 {
                     // The unreadable value is removed so the same error is not shown again on the
                     // next start. The user is told that the stored list was reset.
-                    Application.UserAppDataRegistry.DeleteSubKey("SystemsSettings", false);
+                    Application.UserAppDataRegistry.DeleteValue("SystemsSettings", false);
                     MessageBox.Show(Properties.Resources.MainForm_Reg_ErrStr, Properties.Resources.MainForm_RegSetting, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
                 else
@@ -104,9 +104,6 @@ namespace ManageabilityMonitorTool
             // The timeline bar bitmaps depend on CurrentPreferences, so they are built only after
             // the preferences are set.
             SetupPreferences();
-
-            // Disable the default web proxy.
-            WebRequest.DefaultWebProxy = null; 
 
             // Load languages
             if (Directory.Exists(Application.StartupPath + "\\ko"))
@@ -167,9 +164,9 @@ namespace ManageabilityMonitorTool
         private void MainForm_Load(object sender, EventArgs e)
         {
             // Set the language check marks
-            englishToolStripMenuItem.Checked = Thread.CurrentThread.CurrentUICulture.ToString().Substring(0, 2).Equals("en");
-            japaneseToolStripMenuItem.Checked = Thread.CurrentThread.CurrentUICulture.ToString().Substring(0, 2).Equals("ja");
-            koreanToolStripMenuItem.Checked = Thread.CurrentThread.CurrentUICulture.ToString().Substring(0, 2).Equals("ko");
+            englishToolStripMenuItem.Checked = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.Equals("en");
+            japaneseToolStripMenuItem.Checked = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.Equals("ja");
+            koreanToolStripMenuItem.Checked = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName.Equals("ko");
 
             // Initialize status text, title and tooltips
             mainToolStripStatusLabel.Text = mainToolStripStatusLabel.Text.Replace("0.00", AboutForm.VersionString);
@@ -598,7 +595,6 @@ namespace ManageabilityMonitorTool
             // writes to a closed store.
             Monitor.Stop();
             Monitor.OnStateChanged -= new AmtMonitor.StateUpdateHandler(StateUpdateHandler);
-            DataStore.Close();
             // Settings are saved while the list still holds every computer. The loop below empties
             // it.
             SaveSettings();
@@ -616,6 +612,7 @@ namespace ManageabilityMonitorTool
                 }
             }
             mainListView.EndUpdate();
+            DataStore.Close();
         }
 
         private void StateUpdateHandler(AmtMonitor sender, AmtSystem system)
@@ -662,7 +659,10 @@ namespace ManageabilityMonitorTool
             if (c.UseTls) tlsFlag = " -tls";
             // Each -h, -u and -p option is quoted as a whole, so spaces or quotes in a host name,
             // user name or password stay inside one argument.
-            Run("Manageability Commander Tool.exe", QuoteArgument("-h:" + c.HostName) + " " + QuoteArgument("-u:" + c.Username) + " " + QuoteArgument("-p:" + c.Password) + tlsFlag);
+            // The Commander's program beside this one, else where its own build puts it.
+            string commander = Path.Combine(Application.StartupPath, "ManageabilityCommanderTool.exe");
+            if (!File.Exists(commander)) commander = Path.Combine(Application.StartupPath, "../../../003_ManageabilityCommanderTool/bin/Debug/ManageabilityCommanderTool.exe");
+            Run(commander, QuoteArgument("-h:" + c.HostName) + " " + QuoteArgument("-u:" + c.Username) + " " + QuoteArgument("-p:" + c.Password) + tlsFlag);
         }
 
         /// <summary>
@@ -692,9 +692,10 @@ namespace ManageabilityMonitorTool
 
         private static bool Run(string fileName, string args)
         {
-            // The path is relative, so it is checked against the current directory. If the file is
-            // absent, nothing is started and false is returned.
+            // If the file is absent, nothing is started and false is returned.
             if (!File.Exists(fileName)) return false;
+            // Under Mono a managed program is started through the mono runtime.
+            if (Type.GetType("Mono.Runtime") != null) { args = QuoteArgument(fileName) + " " + args; fileName = "mono"; }
 
             System.Diagnostics.ProcessStartInfo startInfo = new System.Diagnostics.ProcessStartInfo(fileName, args);
             startInfo.CreateNoWindow = true;

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using Intel.Manageability;
+using ManageabilityStack;
 
 namespace ManageabilityNetworkDefenseTool
 {
@@ -25,7 +25,7 @@ namespace ManageabilityNetworkDefenseTool
         {
             string direction = ManageabilityNetworkDefenseTool.Properties.Resources.FilterOutDirection;
             // Only direction 1 counts as inbound. Every other value is shown as outbound.
-            if (Filter.Filter.FilterDirection == 1)
+            if (Filter.Filter.FilterDirection == EnterpriseNetworkTrafficDirection.RX)
             {
                 direction = ManageabilityNetworkDefenseTool.Properties.Resources.FilterInDirection;
             }

@@ -91,7 +91,8 @@ namespace OutpostTests
             Assert.True(Shows("Remote Process Monitor"));
             console.Write((byte)3);                     // ^C, back to the menu
             Send("PROC", null);                         // the process monitor window's list
-            Assert.Contains("|mono", Reply("PROC"));
+            string own = System.Diagnostics.Process.GetCurrentProcess().Id + "|";
+            Assert.Contains(Reply("PROC").Substring(5).Split('\r'), line => line.StartsWith(own));
 
             SerialAgentPermissionCtl.SetPermission(Permissions.RemoteDeviceDriverManagement, 1);
             Send("DEVC", null);
