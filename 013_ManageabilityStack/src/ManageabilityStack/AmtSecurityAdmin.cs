@@ -83,12 +83,6 @@ namespace ManageabilityStack
             service = system.CreateService<SecurityAdministrationService>();
         }
 
-        public void Dispose()
-        {
-            if (service != null) service.Dispose();
-            service = null;
-        }
-
         public string GetCoreVersion()
         {
             return system.Info.GetCoreVersion();

@@ -250,9 +250,6 @@ public partial class CircuitBreakerHardwarePolicyType {
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/CircuitBreaker/2004/01")]
 public partial class CircuitBreakerFilterStatisticsType {
-    public uint FilterCreationHandle;
-    public ulong ReadCount;
-    public bool FilterMatched;
 }
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]

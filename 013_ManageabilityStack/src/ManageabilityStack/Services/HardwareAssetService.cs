@@ -53,7 +53,6 @@ public partial class HardwareAssetService : System.Web.Services.Protocols.SoapHt
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/HardwareAsset/2004/01")]
 public partial class AssetDataType {
-    public uint AssetType;
     public uint AssetSize;
     [XmlElement(DataType="base64Binary")] public byte[] AssetData;
 }

@@ -46,23 +46,18 @@ public partial class AmtVersion {
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
 public partial class AdminAclEntryType {
-    public string Username;
-    public string Password;
 }
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
 public partial class AdminAclEntryExType {
-    public string Username;
-    [XmlElement(DataType="base64Binary")] public byte[] DigestPassword;
 }
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
 public partial class UserAclEntryExType {
-    public uint AccessPermission;
     [XmlElement("Realms")] public uint[] Realms;
     [XmlElement("DigestEntry", typeof(UserAclEntryExTypeDigestEntry))]
     [XmlElement("KerberosEntry", typeof(UserAclEntryExTypeKerberosEntry))]
@@ -74,7 +69,6 @@ public partial class UserAclEntryExType {
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
 public partial class UserAclEntryExTypeDigestEntry {
     public string DigestUsername;
-    [XmlElement(DataType="base64Binary")] public byte[] DigestPassword;
 }
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
@@ -88,12 +82,6 @@ public partial class UserAclEntryExTypeKerberosEntry {
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
 public partial class KerberosOptionsType {
-    public string KerberosRealmName;
-    [XmlElement("KerberosSpn")] public string[] KerberosSpn;
-    public uint KerberosKeyVersion;
-    public uint KerberosEncryption;
-    [XmlElement(DataType="base64Binary")] public byte[] KerberosMasterKey;
-    public uint KerberosMaximumClockTolerance;
 }
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
@@ -134,8 +122,6 @@ public enum TlsAthenticationType {
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
 public partial class CrlType {
-    public string CrlUrl;
-    [XmlElement("SerialNumber", DataType="base64Binary")] public byte[][] SerialNumber;
 }
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
@@ -167,9 +153,6 @@ public enum PowerStateType {
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
 public partial class EnvironmentDetectionType {
-    [XmlElement("LocalDomains")] public string[] LocalDomains;
-    public uint ExternalCircuitBreakerPolicy;
-    [XmlIgnore] public bool ExternalCircuitBreakerPolicySpecified;
 }
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
