@@ -72,13 +72,13 @@ namespace ManageabilityOutpostTool
         public AmtCallStatus GetEACStatus(out bool enabled)
         {
             // Use cache if available
-            if (GetEACStatusCached) { enabled = GetEACStatusCache; return AmtCallStatus.SUCCESS; }
+            if (GetEACStatusCached) { enabled = GetEACStatusCache; return AmtCallStatus.Success; }
 
             // Get EAC status
             AmtCallStatus ret = (AmtCallStatus)EAC.GetEACStatus(out enabled);
             // Only successful answers are cached, so a failure is retried on the next call instead
             // of being remembered.
-            if (ret == AmtCallStatus.SUCCESS) { GetEACStatusCache = enabled; GetEACStatusCached = true; }
+            if (ret == AmtCallStatus.Success) { GetEACStatusCache = enabled; GetEACStatusCached = true; }
             return ret;
         }
 
@@ -94,14 +94,14 @@ namespace ManageabilityOutpostTool
                 // GetPosture call.
                 signedPosture = (byte[])GetPostureCache[0];
                 postureChangeHash = (byte[])GetPostureCache[1];
-                return AmtCallStatus.SUCCESS;
+                return AmtCallStatus.Success;
             }
 
             // Get posture
             AmtCallStatus ret = (AmtCallStatus)EAC.GetPosture(PostureTypeType.SHA1, out signedPosture, out postureChangeHash);
             // Both outputs are stored together, so a cache hit always returns a pair from the same
             // call.
-            if (ret == AmtCallStatus.SUCCESS) { GetPostureCache = new object[] { signedPosture, postureChangeHash }; }
+            if (ret == AmtCallStatus.Success) { GetPostureCache = new object[] { signedPosture, postureChangeHash }; }
             return ret;
         }
 
@@ -114,14 +114,14 @@ namespace ManageabilityOutpostTool
             if (GetPostureHashCache != null)
             {
                 postureChangeHash = GetPostureHashCache;
-                return AmtCallStatus.SUCCESS;
+                return AmtCallStatus.Success;
             }
 
             // Get posture hash
             AmtCallStatus ret = (AmtCallStatus)EAC.GetPostureHash(PostureTypeType.SHA1, out postureChangeHash);
             // A cache hit returns the same array instance each time, so callers that modify it
             // change the cached copy.
-            if (ret == AmtCallStatus.SUCCESS) { GetPostureHashCache = postureChangeHash; }
+            if (ret == AmtCallStatus.Success) { GetPostureHashCache = postureChangeHash; }
             return ret;
         }
         #endregion

@@ -222,7 +222,13 @@ namespace ManageabilitySwitchbox
         {
             string auth = (headers == null) ? null : (string)headers["authorization"];
             if (auth == null || !auth.StartsWith("Digest ", StringComparison.OrdinalIgnoreCase)) return null;
-            foreach (string part in auth.Substring(7).Split(','))
+            return DigestValue(auth.Substring(7), name);
+        }
+
+        // A value of a Digest header's name=value list (quotes removed), or null.
+        public static string DigestValue(string list, string name)
+        {
+            foreach (string part in list.Split(','))
             {
                 int x = part.IndexOf('=');
                 if (x > 0 && string.Compare(part.Substring(0, x).Trim(), name, true) == 0) return part.Substring(x + 1).Trim().Trim('"');

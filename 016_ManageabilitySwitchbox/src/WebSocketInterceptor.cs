@@ -53,7 +53,7 @@ namespace ManageabilitySwitchbox
             if (i >= 0)
             {
                 string line = s.Substring(i + 25, s.IndexOf("\r\n", i) - i - 25);
-                realm = Value(line, "realm"); nonce = Value(line, "nonce"); qop = Value(line, "qop"); nc = 0;
+                realm = MicroWebServerSession.DigestValue(line, "realm"); nonce = MicroWebServerSession.DigestValue(line, "nonce"); qop = MicroWebServerSession.DigestValue(line, "qop"); nc = 0;
             }
             return Copy(buf, off, len);
         }
@@ -75,16 +75,6 @@ namespace ManageabilitySwitchbox
             Array.Copy(head, r, head.Length);
             Array.Copy(buf, off + eol + 2, r, head.Length, len - eol - 2);
             return r;
-        }
-
-        private static string Value(string line, string name)
-        {
-            foreach (string part in line.Split(','))
-            {
-                int x = part.IndexOf('=');
-                if (x > 0 && string.Compare(part.Substring(0, x).Trim(), name, true) == 0) return part.Substring(x + 1).Trim().Trim('"');
-            }
-            return null;
         }
     }
 

@@ -121,7 +121,7 @@ namespace MeshInterface
             lock (this) { if (CurrentState == State.Disconnected) return; CurrentState = State.Disconnected; }
             List<MeshTcpTunnelStream> streams;
             lock (TcpTunnels) { streams = new List<MeshTcpTunnelStream>(TcpTunnels.Values); }
-            foreach (MeshTcpTunnelStream s in streams) s.ProcessCommand(Frame(0, Short((short)TcpRelayOperation.DISCONNECT)), 4, 2);
+            foreach (MeshTcpTunnelStream s in streams) s.ProcessCommand(Short((short)TcpRelayOperation.DISCONNECT), 0, 2);
             if (OnConnectionStateChanged != null) OnConnectionStateChanged(this);
         }
 

@@ -14,6 +14,7 @@ using System.Threading;
 using System.Net.Sockets;
 using System.Collections.Generic;
 using System.Security.Cryptography;
+using MeshInterface;
 
 namespace MeshServiceStandIn
 {
@@ -102,7 +103,7 @@ namespace MeshServiceStandIn
                 Array.Copy(m, 8, node, 0, 32);
                 IPAddress addr = (op == 8) ? new IPAddress(new byte[] { m[40], m[41], m[42], m[43] }) : IPAddress.Loopback;
                 int port = (op == 8) ? Short(m, 44) : Short(m, 41);
-                if (!Same(node, Node1Id) && !Same(node, Node2Id)) { Send(s, 34, Bytes(id), Bytes(5), Bytes(2)); return; }    // ERROR, TargetNodeNotFound
+                if (!MeshUtils.ByteArrayCompare(node, Node1Id) && !MeshUtils.ByteArrayCompare(node, Node2Id)) { Send(s, 34, Bytes(id), Bytes(5), Bytes(2)); return; }    // ERROR, TargetNodeNotFound
                 if (!IPAddress.IsLoopback(addr)) { Send(s, 34, Bytes(id), Bytes(5), Bytes(16)); return; }                       // ERROR, AccessDenied
                 Send(s, 34, Bytes(id), Bytes(2));                                                                              // TRYING
                 target = new TcpClient();
@@ -148,7 +149,6 @@ namespace MeshServiceStandIn
         static byte[] Bytes(int v) { return new byte[] { (byte)(v >> 8), (byte)v }; }
         static byte[] Int(int v) { return new byte[] { (byte)(v >> 24), (byte)(v >> 16), (byte)(v >> 8), (byte)v }; }
         static int Short(byte[] b, int off) { return (b[off] << 8) | b[off + 1]; }
-        static bool Same(byte[] a, byte[] b) { for (int i = 0; i < 32; i++) { if (a[i] != b[i]) return false; } return true; }
         static byte[] Id(string s) { using (SHA256 sha = SHA256.Create()) { return sha.ComputeHash(Encoding.UTF8.GetBytes(s)); } }
         static bool Read(Stream s, byte[] b, int off, int len) { while (off < len) { int r = s.Read(b, off, len - off); if (r <= 0) return false; off += r; } return true; }
     }

@@ -2,10 +2,8 @@ using System;
 using System.Net;
 using System.Text;
 using System.Threading;
-using System.Threading.Tasks;
 using System.Collections;
 using System.Net.Sockets;
-using System.Net.WebSockets;
 using ManageabilitySwitchbox;
 using MeshInterface;
 using MeshServiceStandIn;
@@ -92,21 +90,6 @@ public class MeshTests
         tunnel.Close();
         server.Disconnect();
         standin.Stop();
-    }
-
-    [Fact]
-    public async Task SwitchboxRelaysWebSocketToPort()
-    {
-        SwitchboxServer switchbox = new SwitchboxServer();
-        switchbox.HttpPort = FreePort();
-        switchbox.Start();
-        ClientWebSocket ws = new ClientWebSocket();
-        await ws.ConnectAsync(new Uri("ws://127.0.0.1:" + switchbox.HttpPort + "/webrelay.ashx?host=127.0.0.1&port=" + StartEcho() + "&tls=0"), CancellationToken.None);
-        await ws.SendAsync(new ArraySegment<byte>(Encoding.ASCII.GetBytes("hello")), WebSocketMessageType.Binary, true, CancellationToken.None);
-        byte[] b = new byte[100];
-        WebSocketReceiveResult r = await ws.ReceiveAsync(new ArraySegment<byte>(b), CancellationToken.None);
-        Assert.Equal("hello", Encoding.ASCII.GetString(b, 0, r.Count));
-        switchbox.Stop();
     }
 
     [Fact]

@@ -4,16 +4,11 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using AmtDevice;
 using ManageabilityMonitorTool;
 using ManageabilityStack;
 using Xunit;
-
-// Forms are built on one thread at a time: Mono's Windows Forms is not safe for parallel test classes.
-[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
 
 namespace MonitorTests
 {
@@ -59,7 +54,7 @@ namespace MonitorTests
                     AmtStorageInterface store = Priv.Get<AmtStorageInterface>(form, "DataStore");
                     ListViewItem row = Priv.Get<ListView>(form, "mainListView").Items[0];
                     // The first poll is recorded, and shown once the window has taken the update.
-                    Assert.True(Pump(() => Values(store, system.PlatformId) == "0" && row.SubItems[1].Text != "."));
+                    Priv.Pump(() => Values(store, system.PlatformId) == "0" && row.SubItems[1].Text != ".");
                     Assert.Equal(0, row.ImageIndex);
 
                     // The stand-in is switched off; the next poll records the change.
@@ -184,14 +179,6 @@ namespace MonitorTests
             Priv.Call(form, "MainForm_FormClosing", form, new FormClosingEventArgs(CloseReason.UserClosing, false));
         }
 
-        // Runs the window's messages until the condition holds, for at most a minute.
-        private static bool Pump(Func<bool> done)
-        {
-            DateTime end = DateTime.Now.AddMinutes(1);
-            while (!done()) { if (DateTime.Now > end) return false; Application.DoEvents(); Thread.Sleep(50); }
-            return true;
-        }
-
         // The timeline cell of the first row, as the list view asks the window to draw it, 240 px wide.
         private static Bitmap Draw(MainForm form)
         {
@@ -216,14 +203,5 @@ namespace MonitorTests
             public override bool SetCurrentState(Guid platformId, AmtStoredEventType eventType, string value, bool force) { return false; }
             public override AmtStoredEvent[] GetPastState(Guid platformId, AmtStoredEventType eventType, DateTime from, DateTime to) { return (platformId == this.platformId) ? events.Where(e => e.Time >= from && e.Time < to).ToArray() : null; }
         }
-    }
-
-    // Reaches the private fields and handlers of a form, as its own controls would.
-    static class Priv
-    {
-        const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
-        public static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, All).GetValue(o); }
-        public static void Set(object o, string name, object value) { o.GetType().GetField(name, All).SetValue(o, value); }
-        public static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, All).Invoke(o, args); }
     }
 }

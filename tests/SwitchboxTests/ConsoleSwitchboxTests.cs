@@ -1,10 +1,7 @@
 using System;
-using System.Diagnostics;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using ManageabilityControls;
 using ManageabilityStack;
@@ -14,10 +11,6 @@ using Xunit;
 using MainForm = ManageabilityCommanderTool.MainForm;
 using SwitchboxPanel = ManageabilityCommanderTool.Panels.ManageabilitySwitchboxControllerTool;
 
-// The windows run their handlers on the test thread; two tests building windows at once would
-// share Mono's one X11 connection.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 /// <summary>
 /// 003's switchbox panel, on a tree node holding a switchbox pointed at 016's relay server and the
 /// monitor-port stand-in (in-process, free ports), and 015's interceptor window it opens. Needs a
@@ -25,18 +18,6 @@ using SwitchboxPanel = ManageabilityCommanderTool.Panels.ManageabilitySwitchboxC
 /// </summary>
 public class ConsoleSwitchboxTests
 {
-    const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
-    static object Call(object o, string name, params object[] args) { return o.GetType().GetMethod(name, All).Invoke(o, args); }
-    static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, All).GetValue(o); }
-
-    // Runs the window's messages (the reports that other threads Invoke) until done() holds.
-    static void Pump(Func<bool> done)
-    {
-        Stopwatch watch = Stopwatch.StartNew();
-        while (!done() && watch.ElapsedMilliseconds < 30000) { Application.DoEvents(); Thread.Sleep(20); }
-        Assert.True(done());
-    }
-
     [Fact]
     public void PanelConnectsAndInterceptorShowsEvents()
     {
@@ -56,21 +37,21 @@ public class ConsoleSwitchboxTests
             AmtSwitchBox box = new AmtSwitchBox("127.0.0.1", server.HttpPort, monitor.Port, "admin", "secret", false, false);
             TreeNode node = new TreeNode("box");
             node.Tag = box;
-            Get<TreeNode>(form, "rootNode").Nodes.Add(node);
+            Priv.Get<TreeNode>(form, "rootNode").Nodes.Add(node);
             form.GetTreeView().SelectedNode = node;
-            SwitchboxPanel panel = Get<SwitchboxPanel>(form, "CurrentPanelControl");
-            Call(panel, "sbConnectButton_Click", panel, EventArgs.Empty);
-            Pump(() => box.state == AmtSwitchBox.AmtSwitchBoxObjState.Connected);
+            SwitchboxPanel panel = Priv.Get<SwitchboxPanel>(form, "CurrentPanelControl");
+            Priv.Call(panel, "sbConnectButton_Click", panel, EventArgs.Empty);
+            Priv.Pump(() => box.state == AmtSwitchBox.AmtSwitchBoxObjState.Connected);
             form.UpdateTreeView();
-            Assert.Equal("Disconnect", Get<Button>(panel, "sbConnectButton").Text);
-            Assert.Equal("Switchbox monitor stand-in 1.0", Get<Label>(panel, "switchboxVersionLabel").Text);
-            Assert.True(Get<Button>(panel, "sbInterceptorButton").Enabled);
+            Assert.Equal("Disconnect", Priv.Get<Button>(panel, "sbConnectButton").Text);
+            Assert.Equal("Switchbox monitor stand-in 1.0", Priv.Get<Label>(panel, "switchboxVersionLabel").Text);
+            Assert.True(Priv.Get<Button>(panel, "sbInterceptorButton").Enabled);
 
-            Call(panel, "sbInterceptorButton_Click", panel, EventArgs.Empty);
+            Priv.Call(panel, "sbInterceptorButton_Click", panel, EventArgs.Empty);
             SwitchBoxInterceptorForm interceptor = Application.OpenForms.OfType<SwitchBoxInterceptorForm>().Single();
             Assert.True(box.SetCertificate(CertificateOperations.CreateSelfSignedCert("switchbox", null, null, 1024, CertificateOperations.SignatureAlgorithm.SHA256)));
-            ListView list = Get<ListView>(interceptor, "mainListView");
-            Pump(() => list.Items.Cast<ListViewItem>().Any(i => i.SubItems[1].Text == "Event" && i.SubItems[2].Text == "TLS certificate set: CN=switchbox"));
+            ListView list = Priv.Get<ListView>(interceptor, "mainListView");
+            Priv.Pump(() => list.Items.Cast<ListViewItem>().Any(i => i.SubItems[1].Text == "Event" && i.SubItems[2].Text == "TLS certificate set: CN=switchbox"));
             interceptor.Close();
             box.Disconnect();
         }

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Net;
 using System.Threading;
-using System.Reflection;
 using System.Net.Sockets;
 using System.Net.WebSockets;
 using System.Windows.Forms;
@@ -107,8 +106,8 @@ public class SwitchboxTests : IDisposable
     {
         AmtSwitchBox box = Connected("secret", false);
         RemoteTunnelsForm form = new RemoteTunnelsForm(box);
-        typeof(RemoteTunnelsForm).GetMethod("refreshTimer_Tick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-        ListView list = (ListView)typeof(RemoteTunnelsForm).GetField("tunnelsListView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        Priv.Call(form, "refreshTimer_Tick", null, EventArgs.Empty);
+        ListView list = Priv.Get<ListView>(form, "tunnelsListView");
         Assert.Equal(4, list.Items.Count);
         Assert.Equal("127.0.0.1", list.Items[0].Text);
         Assert.Equal("2400 / 5800", list.Items[0].SubItems[1].Text);
