@@ -180,13 +180,20 @@ namespace AmtDevice
         private void Respond(Stream s, int status, string reason, string extraHeaders, string body, bool headOnly)
         {
             byte[] data = Encoding.UTF8.GetBytes(body == null ? "" : body);
-            Dictionary<string, string> amt = State.Get("CIM_SoftwareIdentity", new Dictionary<string, string> { { "InstanceID", "AMT" } });
-            string version = amt != null && amt.ContainsKey("VersionString") ? amt["VersionString"] : "";
-            Write(s, "HTTP/1.1 " + status + " " + reason + "\r\nServer: Intel(R) Active Management Technology " + version + "\r\n" + (extraHeaders ?? "") +
+            Write(s, "HTTP/1.1 " + status + " " + reason + "\r\nServer: Intel(R) Active Management Technology " + AmtVersion("") + "\r\n" + (extraHeaders ?? "") +
                 "Content-Type: " + (body != null && body.Contains(SoapNs) ? "application/soap+xml; charset=UTF-8" : "text/xml; charset=UTF-8") + "\r\n" +
                 "Content-Length: " + data.Length + "\r\nConnection: close\r\n\r\n");
             if (!headOnly) s.Write(data, 0, data.Length);
             s.Flush();
+        }
+
+        /// <summary>
+        /// The firmware version: VersionString of the CIM_SoftwareIdentity instance "AMT".
+        /// </summary>
+        private string AmtVersion(string fallback)
+        {
+            Dictionary<string, string> amt = State.Get("CIM_SoftwareIdentity", new Dictionary<string, string> { { "InstanceID", "AMT" } });
+            return amt != null && amt.ContainsKey("VersionString") ? amt["VersionString"] : fallback;
         }
 
         /// <summary>

@@ -7,7 +7,6 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
 
@@ -47,7 +46,7 @@ namespace AmtDevice
                     SendRedirectionMessage(s, MSG_START_REPLY, Encoding.ASCII.GetBytes("\0" + nonce));
                     msg = ReadRedirectionMessage(s, out type);
                     string[] auth = Encoding.UTF8.GetString(msg).Split('\0');
-                    string expected = BitConverter.ToString(MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(User + ":" + nonce + ":" + Password))).Replace("-", "");
+                    string expected = Md5(User + ":" + nonce + ":" + Password);
                     bool ok = type == MSG_AUTH && auth.Length == 2 && auth[0] == User && string.Equals(auth[1], expected, StringComparison.OrdinalIgnoreCase);
                     SendRedirectionMessage(s, MSG_AUTH_REPLY, new byte[] { (byte)(ok ? 0 : 1) });
                     if (!ok) return;

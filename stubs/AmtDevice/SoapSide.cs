@@ -113,7 +113,7 @@ namespace AmtDevice
                     // ----- general information -----
                     case "GeneralInfoService/GetCoreVersion":
                     case "SecurityAdministrationService/GetCoreVersion":
-                        Out("Version", CoreVersion()); return 0;
+                        Out("Version", Server.AmtVersion("8.1.0")); return 0;
                     case "GeneralInfoService/GetCodeVersions":
                         Out("BiosVersion", Cim("CIM_BIOSElement", "Version", ""));
                         foreach (Dictionary<string, string> v in S.Find("CIM_SoftwareIdentity"))
@@ -132,8 +132,6 @@ namespace AmtDevice
                     case "GeneralInfoService/GetPasswordModel":
                         Out("PasswordModel", new[] { "PasswordModelCoupled", "PasswordModelSeperate", "PasswordModelSeperateHash" }[int.Parse(Cim("AMT_SetupAndConfigurationService", "PasswordModel", "1"))]); return 0;
                     case "GeneralInfoService/GetEnabledInterfaces":
-                        foreach (string i in EnabledInterfaces()) Out("EnabledInterfaces", i);
-                        return 0;
                     case "SecurityAdministrationService/GetEnabledInterfaces":
                         foreach (string i in EnabledInterfaces()) Out("EnabledInterfaces", i);
                         return 0;
@@ -558,11 +556,6 @@ namespace AmtDevice
             }
 
             // --- values shared with the WS-Management side ---
-            private string CoreVersion()
-            {
-                Dictionary<string, string> amt = S.Find("CIM_SoftwareIdentity").FirstOrDefault(v => v.ContainsKey("InstanceID") && v["InstanceID"] == "AMT");
-                return amt != null && amt.ContainsKey("VersionString") ? amt["VersionString"] : "8.1.0";
-            }
             private string ProvisioningState()
             {
                 return new[] { "ProvisioningStatePre", "ProvisioningStateIn", "ProvisioningStatePost" }[int.Parse(Cim("AMT_SetupAndConfigurationService", "ProvisioningState", "2"))];

@@ -60,7 +60,7 @@ namespace AmtDevice
                     else if (action.StartsWith(uri + "/")) reply = Invoke(cls, Find(cls, selectors), action.Substring(uri.Length + 1), input);
                     else throw new WsManFault("s:Sender", "a:ActionNotSupported", "The action is not supported: " + action, "");
                 }
-                return Envelope(action.StartsWith(uri + "/") ? action + "Response" : action + "Response", reply);
+                return Envelope(action + "Response", reply);
             }
             catch (WsManFault f)
             {

@@ -95,7 +95,7 @@ namespace ManageabilityStack
                 byte[] reply = ReadMessage(MSG_START_REPLY);
                 if (reply.Length < 1 || reply[0] != 0) { Close(); return IMRResult.IMR_RES_SOL_REFUSED; }
                 string nonce = Encoding.ASCII.GetString(reply, 1, reply.Length - 1);
-                string response = BitConverter.ToString(MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(system.Username + ":" + nonce + ":" + system.Password))).Replace("-", "");
+                string response = Utils.BytesToHex(MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(system.Username + ":" + nonce + ":" + system.Password)));
                 Send(MSG_AUTH, Encoding.UTF8.GetBytes(system.Username + "\0" + response));
                 reply = ReadMessage(MSG_AUTH_REPLY);
                 if (reply.Length < 1 || reply[0] != 0) { Close(); return IMRResult.IMR_RES_AUTH_FAILED; }

@@ -6,33 +6,7 @@ using System.Xml.Serialization;
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 [System.Web.Services.WebServiceBindingAttribute(Name="EventManagerSoapBinding", Namespace="http://schemas.intel.com/platform/client/EventManager/2004/01")]
-public partial class EventManagerService : System.Web.Services.Protocols.SoapHttpClientProtocol {
-    
-    protected object[] Invoke(string methodName, object[] parameters) {
-        bool success = false;
-        object[] invokeResult = null;
-        ManageabilityStack.AmtDebugForm.LogWebCall(this.Url, methodName, parameters, invokeResult);
-        try {
-            invokeResult = base.Invoke(methodName, parameters);
-            success = true;
-        }
-        catch (System.Net.WebException) {
-            ManageabilityStack.AmtDebugForm.LogEvent(this, ManageabilityStack.AmtDebugForm.EventType.CallWarning, methodName);
-        }
-        if (!success) {
-            try {
-                invokeResult = base.Invoke(methodName, parameters);
-                success = true;
-            }
-            catch (System.Net.WebException e) {
-                ManageabilityStack.AmtDebugForm.LogEvent(this, ManageabilityStack.AmtDebugForm.EventType.CallFailed, methodName);
-                ManageabilityStack.AmtDebugForm.LogException(this, e);
-            }
-        }
-        if (!success) invokeResult = base.Invoke(methodName, parameters);
-        ManageabilityStack.AmtDebugForm.LogWebCall(this.Url, methodName, parameters, invokeResult);
-        return invokeResult;
-    }
+public partial class EventManagerService : AmtSoapClient {
     
     public EventManagerService(string hostname) {
         this.Url = "http://" + hostname + "/EventManagerService";

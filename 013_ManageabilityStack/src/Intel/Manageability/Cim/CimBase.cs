@@ -292,15 +292,20 @@ namespace Intel.Manageability.Cim
             sb.Append("<a:Address xmlns:a=\"" + AddressingNs + "\">").Append(System.Security.SecurityElement.Escape(Address)).Append("</a:Address>");
             sb.Append("<a:ReferenceParameters xmlns:a=\"" + AddressingNs + "\" xmlns:w=\"" + WsManNs + "\"><w:ResourceURI>");
             sb.Append(System.Security.SecurityElement.Escape(referenceParameters.ResourceURI)).Append("</w:ResourceURI>");
-            if (Selectors.Count > 0)
-            {
-                sb.Append("<w:SelectorSet>");
-                foreach (KeyValuePair<string, string> s in Selectors)
-                    sb.Append("<w:Selector Name=\"").Append(System.Security.SecurityElement.Escape(s.Key)).Append("\">").Append(CimData.ValueXml(s.Value)).Append("</w:Selector>");
-                sb.Append("</w:SelectorSet>");
-            }
-            sb.Append("</a:ReferenceParameters>");
+            sb.Append(SelectorSetXml()).Append("</a:ReferenceParameters>");
             return wrapped ? "<a:EndpointReference xmlns:a=\"" + AddressingNs + "\">" + sb + "</a:EndpointReference>" : sb.ToString();
+        }
+
+        /// <summary>
+        /// The w:SelectorSet element (the enclosing XML binds the prefix w); empty without selectors.
+        /// </summary>
+        internal string SelectorSetXml()
+        {
+            if (Selectors.Count == 0) return string.Empty;
+            System.Text.StringBuilder sb = new System.Text.StringBuilder("<w:SelectorSet>");
+            foreach (KeyValuePair<string, string> s in Selectors)
+                sb.Append("<w:Selector Name=\"").Append(System.Security.SecurityElement.Escape(s.Key)).Append("\">").Append(CimData.ValueXml(s.Value)).Append("</w:Selector>");
+            return sb.Append("</w:SelectorSet>").ToString();
         }
 
         /// <summary>

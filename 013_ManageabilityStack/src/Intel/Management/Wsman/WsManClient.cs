@@ -100,10 +100,7 @@ namespace Intel.Management.Wsman
             {
                 CimReference filterSet = new CimReference(resourceUri.ToString());
                 foreach (KeyValuePair<string, string> s in selectors) filterSet.Selectors.Add(s.Key, s.Value);
-                string set = filterSet.Serialize(false);
-                set = set.Substring(set.IndexOf("<w:SelectorSet>"));
-                set = set.Substring(0, set.IndexOf("</a:ReferenceParameters>"));
-                body += "<w:Filter xmlns:w=\"" + CimReference.WsManNs + "\" Dialect=\"http://schemas.dmtf.org/wbem/wsman/1/wsman/SelectorFilter\">" + set + "</w:Filter>";
+                body += "<w:Filter xmlns:w=\"" + CimReference.WsManNs + "\" Dialect=\"http://schemas.dmtf.org/wbem/wsman/1/wsman/SelectorFilter\">" + filterSet.SelectorSetXml() + "</w:Filter>";
             }
             else if (filter != null) body += filter.OuterXml;
             body += "</n:Enumerate>";
@@ -156,11 +153,7 @@ namespace Intel.Management.Wsman
             sb.Append("<w:MaxEnvelopeSize s:mustUnderstand=\"true\">153600</w:MaxEnvelopeSize>");
             sb.Append("<a:MessageID>uuid:").Append(Guid.NewGuid().ToString().ToUpperInvariant()).Append("</a:MessageID>");
             sb.Append("<w:OperationTimeout>PT60S</w:OperationTimeout>");
-            if (epr.Selectors.Count > 0)
-            {
-                string set = epr.Serialize(false);
-                sb.Append(set.Substring(set.IndexOf("<w:SelectorSet>")).Replace("</a:ReferenceParameters>", ""));
-            }
+            sb.Append(epr.SelectorSetXml());
             sb.Append("</s:Header><s:Body>").Append(body).Append("</s:Body></s:Envelope>");
             byte[] data = Encoding.UTF8.GetBytes(sb.ToString());
 
