@@ -339,6 +339,9 @@ namespace ManageabilityStack
             if (Watchdog != null) Watchdog.Dispose();
             if (Redirection != null) Redirection.Dispose();
             if (Assets != null) Assets.Dispose();
+            if (Network != null) Network.Dispose();
+            if (AuditLog != null) AuditLog.Dispose();
+            if (Events != null) Events.Dispose();
             Info = null; Remote = null; CircuitBreaker = null; Watchdog = null; Redirection = null; Assets = null;
             Network = null; SecurityAdmin = null; AuditLog = null; Events = null; UserConsent = null; RedirectorWrapper = null;
             WsMan = null;
