@@ -77,17 +77,32 @@ namespace ManageabilityCommanderTool
             if (list == null) return;
             foreach (object o in list)
             {
-                if (o is AmtSerialSystemSettings)
-                {
-                    AmtMpsServer mps = ((AmtSerialSystemSettings)o).GetMPS();
-                    if (mps != null) AddMps(mps); else AddComputer(((AmtSerialSystemSettings)o).GetSystem(), rootNode);
-                }
+                if (o is AmtSerialSystemSettings) AddSystemSettings((AmtSerialSystemSettings)o);
                 else if (o is MeshSwarmServer.MeshSwarmServerSettings)
                 {
                     MeshSwarmServer.MeshSwarmServerSettings s = (MeshSwarmServer.MeshSwarmServerSettings)o;
                     AddService(new MeshSwarmServer(s.ServiceInfo, s.Username, s.Password));
                 }
             }
+        }
+
+        /// <summary>
+        /// A saved or copied entry is an MPS server with its computers, or one computer.
+        /// </summary>
+        private void AddSystemSettings(AmtSerialSystemSettings settings)
+        {
+            AmtMpsServer mps = settings.GetMPS();
+            if (mps != null) AddMps(mps); else AddComputer(settings.GetSystem(), rootNode);
+        }
+
+        /// <summary>
+        /// Unhooks a computer that leaves the tree and closes it.
+        /// </summary>
+        private void ReleaseComputer(AmtSystem computer)
+        {
+            computer.OnStateChanged -= new AmtSystem.ObjectStateHandler(SystemStateChangedHandler);
+            computer.OnFetchCompleted -= new AmtSystem.FetchHandler(FetchHandler);
+            computer.Dispose();
         }
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
@@ -99,12 +114,7 @@ namespace ManageabilityCommanderTool
             {
                 if (node.Tag is MeshSwarmServer) DisconnectService((MeshSwarmServer)node.Tag);
             }
-            foreach (AmtSystem computer in Utils.GetNodeTagsofTypeRec(rootNode, typeof(AmtSystem)))
-            {
-                computer.OnStateChanged -= new AmtSystem.ObjectStateHandler(SystemStateChangedHandler);
-                computer.OnFetchCompleted -= new AmtSystem.FetchHandler(FetchHandler);
-                computer.Dispose();
-            }
+            foreach (AmtSystem computer in Utils.GetNodeTagsofTypeRec(rootNode, typeof(AmtSystem))) ReleaseComputer(computer);
         }
 
         public TreeView GetTreeView()
@@ -494,9 +504,7 @@ namespace ManageabilityCommanderTool
         {
             TreeNode node = mainTreeView.SelectedNode;
             AmtSystem computer = (AmtSystem)node.Tag;
-            computer.OnStateChanged -= new AmtSystem.ObjectStateHandler(SystemStateChangedHandler);
-            computer.OnFetchCompleted -= new AmtSystem.FetchHandler(FetchHandler);
-            computer.Dispose();
+            ReleaseComputer(computer);
             if (node.Parent.Tag is AmtMpsServer) ((AmtMpsServer)node.Parent.Tag).RemoveComputer(computer);
             node.Remove();
             SaveSettings();
@@ -505,12 +513,7 @@ namespace ManageabilityCommanderTool
         private void removeMPSToolStripMenuItem_Click(object sender, EventArgs e)
         {
             TreeNode node = mainTreeView.SelectedNode;
-            foreach (AmtSystem computer in ((AmtMpsServer)node.Tag).Computers)
-            {
-                computer.OnStateChanged -= new AmtSystem.ObjectStateHandler(SystemStateChangedHandler);
-                computer.OnFetchCompleted -= new AmtSystem.FetchHandler(FetchHandler);
-                computer.Dispose();
-            }
+            foreach (AmtSystem computer in ((AmtMpsServer)node.Tag).Computers) ReleaseComputer(computer);
             node.Remove();
             SaveSettings();
         }
@@ -578,18 +581,18 @@ namespace ManageabilityCommanderTool
 
         private void wiredNICToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ActivatePolicy(wiredNICToolStripMenuItem, 0);
+            ActivatePolicy(0);
         }
 
         private void wirelessNICToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ActivatePolicy(wirelessNICToolStripMenuItem, 1);
+            ActivatePolicy(1);
         }
 
         /// <summary>
         /// Turns the selected policy on for the interface, or off when it is the active one.
         /// </summary>
-        private void ActivatePolicy(ToolStripMenuItem item, uint hardwareId)
+        private void ActivatePolicy(uint hardwareId)
         {
             CircuitBreakerPolicyInfoType policy = (CircuitBreakerPolicyInfoType)mainTreeView.SelectedNode.Tag;
             AmtSystem computer = GetNodeComputer(mainTreeView.SelectedNode);
@@ -714,11 +717,7 @@ namespace ManageabilityCommanderTool
             AmtSystem computer = GetNodeComputer(node);
             if (node == rootNode)
             {
-                foreach (AmtSerialSystemSettings settings in GetClipboardList(typeof(AmtSerialSystemSettings), false))
-                {
-                    AmtMpsServer mps = settings.GetMPS();
-                    if (mps != null) AddMps(mps); else AddComputer(settings.GetSystem(), rootNode);
-                }
+                foreach (AmtSerialSystemSettings settings in GetClipboardList(typeof(AmtSerialSystemSettings), false)) AddSystemSettings(settings);
                 SaveSettings();
             }
             else if (node.Text == Resources.TreeNode_Filters)

@@ -54,7 +54,6 @@ namespace ManageabilityControls
         }
 
         public int TermWidth { get { return termWidth; } }
-        public int TermHeight { get { return termHeight; } }
 
         /// <summary>
         /// Changes the number of columns and rows; the screen is cleared.

@@ -101,42 +101,37 @@ namespace ManageabilityControls
         #region Capture and replay
         private void captureTerminalDataToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (CaptureStream != null)
-            {
-                CaptureStream.Close();
-                CaptureStream = null;
-                captureTerminalDataToolStripMenuItem.Checked = false;
-                toolStripStatusLabel.Text = Properties.Resources.CaptureTextStopped;
-                return;
-            }
-            captureFileDialog.Filter = Properties.Resources.TextCaptureFilter;
-            captureFileDialog.FileName = Properties.Resources.TextCaptureFilename;
-            if (captureFileDialog.ShowDialog(this) != DialogResult.OK) return;
-            try { CaptureStream = new FileStream(captureFileDialog.FileName, FileMode.Create); }
-            catch (Exception ex) { Utils.FileErrorMessageBox(this, ex); return; }
-            captureTerminalDataToolStripMenuItem.Checked = true;
-            toolStripStatusLabel.Text = Properties.Resources.CaptureTextStarted;
+            CaptureStream = ToggleCapture(CaptureStream, captureTerminalDataToolStripMenuItem, Properties.Resources.TextCaptureFilter, Properties.Resources.TextCaptureFilename, Properties.Resources.CaptureTextStarted, Properties.Resources.CaptureTextStopped);
         }
 
         private void binaryCaptureToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // The raw capture records the bytes as received, before the driver parses them.
             if (serial == null) return;
-            if (serial.RawCaptureStream != null)
+            serial.RawCaptureStream = ToggleCapture(serial.RawCaptureStream, binaryCaptureToolStripMenuItem, Properties.Resources.BinaryCaptureFilter, Properties.Resources.BinaryCaptureFilename, Properties.Resources.CaptureBinaryStarted, Properties.Resources.CaptureBinaryStopped);
+        }
+
+        /// <summary>
+        /// Ends a running capture (null is returned), or asks for a file and returns the stream of
+        /// a new capture into it (null when none was started).
+        /// </summary>
+        private FileStream ToggleCapture(FileStream stream, ToolStripMenuItem item, string filter, string fileName, string started, string stopped)
+        {
+            if (stream != null)
             {
-                serial.RawCaptureStream.Close();
-                serial.RawCaptureStream = null;
-                binaryCaptureToolStripMenuItem.Checked = false;
-                toolStripStatusLabel.Text = Properties.Resources.CaptureBinaryStopped;
-                return;
+                item.Checked = false;
+                toolStripStatusLabel.Text = stopped;
+                stream.Close();
+                return null;
             }
-            captureFileDialog.Filter = Properties.Resources.BinaryCaptureFilter;
-            captureFileDialog.FileName = Properties.Resources.BinaryCaptureFilename;
-            if (captureFileDialog.ShowDialog(this) != DialogResult.OK) return;
-            try { serial.RawCaptureStream = new FileStream(captureFileDialog.FileName, FileMode.Create); }
-            catch (Exception ex) { Utils.FileErrorMessageBox(this, ex); return; }
-            binaryCaptureToolStripMenuItem.Checked = true;
-            toolStripStatusLabel.Text = Properties.Resources.CaptureBinaryStarted;
+            captureFileDialog.Filter = filter;
+            captureFileDialog.FileName = fileName;
+            if (captureFileDialog.ShowDialog(this) != DialogResult.OK) return null;
+            try { stream = new FileStream(captureFileDialog.FileName, FileMode.Create); }
+            catch (Exception ex) { Utils.FileErrorMessageBox(this, ex); return null; }
+            item.Checked = true;
+            toolStripStatusLabel.Text = started;
+            return stream;
         }
 
         private void replayFileToolStripMenuItem_Click(object sender, EventArgs e)
