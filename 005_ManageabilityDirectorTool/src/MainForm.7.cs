@@ -405,10 +405,7 @@ namespace ManageabilityDirectorTool
                     AddProvisioningServerLog(string.Format(Resources.Log_Unex_Hello, msg.Address, msg.Pid));
                     return;
                 }
-                X509Chain chain = new X509Chain();
-                chain.ChainPolicy.RevocationMode = X509RevocationMode.NoCheck;
-                chain.Build(cert);
-                result = OneTouchPush.PkiPushConfig(null, name, domain, addr, AmtSetupPort, password, chain, template, GetCertFromThumpprint(template.TLSCertificateIssuerTP));
+                result = OneTouchPush.PkiPushConfig(null, name, domain, addr, AmtSetupPort, password, CertificateOperations.BuildChain(cert), template, GetCertFromThumpprint(template.TLSCertificateIssuerTP));
             }
 
             // -1: the configuration server program is not in the ConfigServer folder beside this tool.
@@ -897,10 +894,7 @@ namespace ManageabilityDirectorTool
             saveFileDialog.Title = exportRemoteConfigButton.Text.Replace("&", "");
             saveFileDialog.FileName = CertificateOperations.GetCertificateString(cert.Subject);
             if (saveFileDialog.ShowDialog(this) != DialogResult.OK) return;
-            X509Chain chain = new X509Chain();
-            chain.ChainPolicy.RevocationMode = X509RevocationMode.NoCheck;
-            chain.Build(cert);
-            CertificateOperations.ChainAndKeyToPemFile(chain, saveFileDialog.FileName);
+            CertificateOperations.ChainAndKeyToPemFile(CertificateOperations.BuildChain(cert), saveFileDialog.FileName);
         }
 
         private void zeroTouchAuthCertListView_SelectedIndexChanged(object sender, EventArgs e)

@@ -233,7 +233,10 @@ namespace ManageabilityStack
             }
         }
 
-        private static X509Chain BuildChain(X509Certificate2 cert)
+        /// <summary>
+        /// The certificate's chain as this machine's stores build it, without revocation checks.
+        /// </summary>
+        public static X509Chain BuildChain(X509Certificate2 cert)
         {
             X509Chain chain = new X509Chain();
             chain.ChainPolicy.RevocationMode = X509RevocationMode.NoCheck;
