@@ -2,7 +2,6 @@
 // AmtWatchdogRemote calls.
 using System.Xml.Serialization;
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 [System.Web.Services.WebServiceBindingAttribute(Name="AgentWatchdogRemoteSoapBinding", Namespace="http://schemas.intel.com/platform/client/AgentWatchdogRemote/2004/01")]
@@ -82,7 +81,6 @@ public partial class AgentWatchdogRemoteService : AmtSoapClient {
     }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/AgentWatchdogRemote/2004/01")]
 public partial class ConsoleWatchdogEntryType {
@@ -94,7 +92,6 @@ public partial class ConsoleWatchdogEntryType {
     public byte State;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/AgentWatchdogRemote/2004/01")]
 public partial class ConsoleWatchdogActionType {
@@ -105,7 +102,6 @@ public partial class ConsoleWatchdogActionType {
     [XmlIgnore] public bool ActionCbSpecified;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/AgentWatchdogRemote/2004/01")]
 public partial class CircuitBreakerWGHardwarePolicyType {
@@ -113,7 +109,6 @@ public partial class CircuitBreakerWGHardwarePolicyType {
     public uint PolicyCreationHandle;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/AgentWatchdogRemote/2004/01")]
 public partial class AgentPresenceCapabilitiesType {

@@ -2,7 +2,6 @@
 // generated style of the present clients; the operations AmtCircuitBreaker calls.
 using System.Xml.Serialization;
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 [System.Web.Services.WebServiceBindingAttribute(Name="CircuitBreakerSoapBinding", Namespace="http://schemas.intel.com/platform/client/CircuitBreaker/2004/01")]
@@ -157,7 +156,6 @@ public partial class CircuitBreakerService : AmtSoapClient {
     }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/CircuitBreaker/2004/01")]
 public partial class CircuitBreakerCapabilitiesType {
@@ -176,7 +174,6 @@ public partial class CircuitBreakerCapabilitiesType {
     public uint IPv6_To_IPv4_Ratio;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/CircuitBreaker/2004/01")]
 public partial class CircuitBreakerPolicyInfoType {
@@ -184,7 +181,6 @@ public partial class CircuitBreakerPolicyInfoType {
     public uint PolicyCreationHandle;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/CircuitBreaker/2004/01")]
 public partial class CircuitBreakerPolicyType {
@@ -196,7 +192,6 @@ public partial class CircuitBreakerPolicyType {
     public CircuitBreakerDefaultFilterType DefaultRXFilter;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/CircuitBreaker/2004/01")]
 [System.Xml.Serialization.XmlIncludeAttribute(typeof(CircuitBreakerDefaultFilterType))]
@@ -205,14 +200,12 @@ public partial class CircuitBreakerAntiSpoofingFilterType {
     public bool ActionCount;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/CircuitBreaker/2004/01")]
 public partial class CircuitBreakerDefaultFilterType : CircuitBreakerAntiSpoofingFilterType {
     public bool ActionDrop;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/CircuitBreaker/2004/01")]
 public partial class CircuitBreakerHardwarePolicyType {
@@ -220,13 +213,11 @@ public partial class CircuitBreakerHardwarePolicyType {
     public uint PolicyCreationHandle;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/CircuitBreaker/2004/01")]
 public partial class CircuitBreakerFilterStatisticsType {
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/CircuitBreaker/2004/01")]
 public partial class CircuitBreakerFilterInfoType {
@@ -234,7 +225,6 @@ public partial class CircuitBreakerFilterInfoType {
     public uint FilterCreationHandle;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/CircuitBreaker/2004/01")]
 public partial class CircuitBreakerFilterType {
@@ -253,7 +243,6 @@ public static class EnterpriseNetworkTrafficDirection {
     public const ushort RX = 1;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/CircuitBreaker/2004/01")]
 public partial class CircuitBreakerPacketType {
@@ -264,14 +253,12 @@ public partial class CircuitBreakerPacketType {
     public object Item;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/CircuitBreaker/2004/01")]
 public partial class CircuitBreakerPacketETHType {
     public ushort EthernetFrameType;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/CircuitBreaker/2004/01")]
 public partial class CircuitBreakerPacketIPType {
@@ -280,7 +267,6 @@ public partial class CircuitBreakerPacketIPType {
     [XmlIgnore] public bool NextProtocolSpecified;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/CircuitBreaker/2004/01")]
 public partial class CircuitBreakerPacketTCPType {
@@ -289,7 +275,6 @@ public partial class CircuitBreakerPacketTCPType {
     public CircuitBreakerIPLayeredTCPFlagsType TCPFlags;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/CircuitBreaker/2004/01")]
 public partial class CircuitBreakerPacketUDPType {
@@ -297,7 +282,6 @@ public partial class CircuitBreakerPacketUDPType {
     public CircuitBreakerIPLayeredPortType IPLayeredPort;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/CircuitBreaker/2004/01")]
 public partial class CircuitBreakerIPPacketType {
@@ -306,21 +290,18 @@ public partial class CircuitBreakerIPPacketType {
     public object Item;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/CircuitBreaker/2004/01")]
 public partial class CircuitBreakerIPv4Type {
     public CircuitBreakerIPv4AddressAndMaskType IPv4Desc;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/CircuitBreaker/2004/01")]
 public partial class CircuitBreakerIPv6Type {
     public CircuitBreakerIPv6AddressAndMaskType IPv6Desc;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/CircuitBreaker/2004/01")]
 public partial class CircuitBreakerIPv4AddressAndMaskType {
@@ -329,7 +310,6 @@ public partial class CircuitBreakerIPv4AddressAndMaskType {
     public string AddressMask;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/CircuitBreaker/2004/01")]
 public partial class CircuitBreakerIPv6AddressAndMaskType {
@@ -338,7 +318,6 @@ public partial class CircuitBreakerIPv6AddressAndMaskType {
     public string AddressMask;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/CircuitBreaker/2004/01")]
 public partial class CircuitBreakerIPLayeredPortType {
@@ -350,7 +329,6 @@ public partial class CircuitBreakerIPLayeredPortType {
     [XmlIgnore] public ItemChoiceType ItemElementName;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/CircuitBreaker/2004/01")]
 public enum ItemChoiceType {
@@ -359,7 +337,6 @@ public enum ItemChoiceType {
     IPLayeredPortRangeDestination,
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/CircuitBreaker/2004/01")]
 public partial class CircuitBreakerIPLayeredPortSimpleType {
@@ -367,7 +344,6 @@ public partial class CircuitBreakerIPLayeredPortSimpleType {
     public ushort DestinationPort;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/CircuitBreaker/2004/01")]
 public partial class CircuitBreakerIPLayeredPortRangeType {
@@ -375,7 +351,6 @@ public partial class CircuitBreakerIPLayeredPortRangeType {
     public ushort PortMax;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/CircuitBreaker/2004/01")]
 public partial class CircuitBreakerIPLayeredTCPFlagsType {
@@ -399,13 +374,11 @@ public partial class CircuitBreakerIPLayeredTCPFlagsType {
     [XmlIgnore] public bool TCP_FLAG_NSSpecified;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/CircuitBreaker/2004/01")]
 public partial class HcbOptionsType {
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/CircuitBreaker/2004/01")]
 public partial class BlockedPortInfoType {

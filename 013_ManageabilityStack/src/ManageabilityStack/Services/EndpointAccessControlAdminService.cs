@@ -2,7 +2,6 @@
 // operations AmtNetworkAccessControlAdmin calls.
 using System.Xml.Serialization;
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 [System.Web.Services.WebServiceBindingAttribute(Name="EndpointAccessControlAdminSoapBinding", Namespace="http://schemas.intel.com/platform/client/EndpointAccessControlAdmin/2006/01")]
@@ -55,7 +54,6 @@ public partial class EndpointAccessControlAdminService : AmtSoapClient {
     }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/EndpointAccessControlAdmin/2006/01")]
 public partial class PostureUpdateType {

@@ -2,7 +2,6 @@
 // AmtNetworkAccessControl calls.
 using System.Xml.Serialization;
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 [System.Web.Services.WebServiceBindingAttribute(Name="EndpointAccessControlSoapBinding", Namespace="http://schemas.intel.com/platform/client/EndpointAccessControl/2006/01")]
@@ -40,7 +39,6 @@ public partial class EndpointAccessControlService : AmtSoapClient {
     }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/EndpointAccessControl/2006/01")]
 public enum PostureTypeType {

@@ -3,7 +3,6 @@
 // so every part finds them; EnabledInterfacesType is SecurityAdministrationService's.
 using System.Xml.Serialization;
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/GeneralInfo/2004/01")]
 public partial class FirmwareVersionType {
@@ -11,7 +10,6 @@ public partial class FirmwareVersionType {
     public string Version;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/GeneralInfo/2004/01")]
 public enum ProvisioningStateType {
@@ -20,7 +18,6 @@ public enum ProvisioningStateType {
     ProvisioningStatePost,
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/GeneralInfo/2004/01")]
 public enum PasswordModelType {
@@ -29,13 +26,11 @@ public enum PasswordModelType {
     PasswordModelSeperateHash,
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/GeneralInfo/2004/01")]
 public partial class CapabilityDataType {
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/GeneralInfo/2004/01")]
 public partial class GenInfoIderSessionLogEntryType {
@@ -46,10 +41,8 @@ public partial class GenInfoIderSessionLogEntryType {
 
 namespace ManageabilityStack.GeneralInfo {
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetCoreVersionCompletedEventHandler(object sender, GetCoreVersionCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetCoreVersionCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -62,10 +55,8 @@ namespace ManageabilityStack.GeneralInfo {
         public string Version { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetCodeVersionsCompletedEventHandler(object sender, GetCodeVersionsCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetCodeVersionsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -79,10 +70,8 @@ namespace ManageabilityStack.GeneralInfo {
         public FirmwareVersionType[] Versions { get { this.RaiseExceptionIfNecessary(); return ((FirmwareVersionType[])(this.results[2])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetProvisioningModeCompletedEventHandler(object sender, GetProvisioningModeCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetProvisioningModeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -95,10 +84,8 @@ namespace ManageabilityStack.GeneralInfo {
         public uint ProvisioningMode { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[1])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetProvisioningStateCompletedEventHandler(object sender, GetProvisioningStateCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetProvisioningStateCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -111,10 +98,8 @@ namespace ManageabilityStack.GeneralInfo {
         public ProvisioningStateType ProvisioningState { get { this.RaiseExceptionIfNecessary(); return ((ProvisioningStateType)(this.results[1])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetVlanParametersCompletedEventHandler(object sender, GetVlanParametersCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetVlanParametersCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -128,10 +113,8 @@ namespace ManageabilityStack.GeneralInfo {
         public ushort VlanTag { get { this.RaiseExceptionIfNecessary(); return ((ushort)(this.results[2])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetHostNameCompletedEventHandler(object sender, GetHostNameCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetHostNameCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -144,10 +127,8 @@ namespace ManageabilityStack.GeneralInfo {
         public string HostName { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetConfigServerInfoCompletedEventHandler(object sender, GetConfigServerInfoCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetConfigServerInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -161,10 +142,8 @@ namespace ManageabilityStack.GeneralInfo {
         public ushort Port { get { this.RaiseExceptionIfNecessary(); return ((ushort)(this.results[2])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetAdminAclEntryStatusCompletedEventHandler(object sender, GetAdminAclEntryStatusCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetAdminAclEntryStatusCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -177,10 +156,8 @@ namespace ManageabilityStack.GeneralInfo {
         public bool IsDefault { get { this.RaiseExceptionIfNecessary(); return ((bool)(this.results[1])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetAdminNetAclEntryStatusCompletedEventHandler(object sender, GetAdminNetAclEntryStatusCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetAdminNetAclEntryStatusCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -193,10 +170,8 @@ namespace ManageabilityStack.GeneralInfo {
         public bool IsDefault { get { this.RaiseExceptionIfNecessary(); return ((bool)(this.results[1])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetPasswordModelCompletedEventHandler(object sender, GetPasswordModelCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetPasswordModelCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -209,10 +184,8 @@ namespace ManageabilityStack.GeneralInfo {
         public PasswordModelType PasswordModel { get { this.RaiseExceptionIfNecessary(); return ((PasswordModelType)(this.results[1])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetEnabledInterfacesCompletedEventHandler(object sender, GetEnabledInterfacesCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetEnabledInterfacesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -225,10 +198,8 @@ namespace ManageabilityStack.GeneralInfo {
         public EnabledInterfacesType[] EnabledInterfaces { get { this.RaiseExceptionIfNecessary(); return ((EnabledInterfacesType[])(this.results[1])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetNetworkStateCompletedEventHandler(object sender, GetNetworkStateCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetNetworkStateCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -241,10 +212,8 @@ namespace ManageabilityStack.GeneralInfo {
         public bool IsEnabled { get { this.RaiseExceptionIfNecessary(); return ((bool)(this.results[1])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetSecurityParametersCompletedEventHandler(object sender, GetSecurityParametersCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetSecurityParametersCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -265,10 +234,8 @@ namespace ManageabilityStack.GeneralInfo {
         public bool LinkIsUp { get { this.RaiseExceptionIfNecessary(); return ((bool)(this.results[9])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetIderSessionLogCompletedEventHandler(object sender, GetIderSessionLogCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetIderSessionLogCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -281,10 +248,8 @@ namespace ManageabilityStack.GeneralInfo {
         public GenInfoIderSessionLogEntryType[] LogData { get { this.RaiseExceptionIfNecessary(); return ((GenInfoIderSessionLogEntryType[])(this.results[1])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetAuditPolicyCompletedEventHandler(object sender, GetAuditPolicyCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetAuditPolicyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -297,10 +262,8 @@ namespace ManageabilityStack.GeneralInfo {
         public AuditPolicyType[] AuditPolicyRecords { get { this.RaiseExceptionIfNecessary(); return ((AuditPolicyType[])(this.results[1])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetAuditLogStatusCompletedEventHandler(object sender, GetAuditLogStatusCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetAuditLogStatusCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -317,10 +280,8 @@ namespace ManageabilityStack.GeneralInfo {
         public uint MaxAllowedAuditors { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[5])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void ReadAuditLogRecordsCompletedEventHandler(object sender, ReadAuditLogRecordsCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class ReadAuditLogRecordsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -334,10 +295,8 @@ namespace ManageabilityStack.GeneralInfo {
         public byte[][] EventRecords { get { this.RaiseExceptionIfNecessary(); return ((byte[][])(this.results[2])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetMeCapabilitiesCompletedEventHandler(object sender, GetMeCapabilitiesCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetMeCapabilitiesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -350,10 +309,8 @@ namespace ManageabilityStack.GeneralInfo {
         public CapabilityDataType[] Data { get { this.RaiseExceptionIfNecessary(); return ((CapabilityDataType[])(this.results[1])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetMeCapabilityInfoCompletedEventHandler(object sender, GetMeCapabilityInfoCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetMeCapabilityInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -366,10 +323,8 @@ namespace ManageabilityStack.GeneralInfo {
         public byte[] Response { get { this.RaiseExceptionIfNecessary(); return ((byte[])(this.results[1])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetUuidCompletedEventHandler(object sender, GetUuidCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetUuidCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {

@@ -2,7 +2,6 @@
 // AmtAssetManager calls.
 using System.Xml.Serialization;
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 [System.Web.Services.WebServiceBindingAttribute(Name="HardwareAssetSoapBinding", Namespace="http://schemas.intel.com/platform/client/HardwareAsset/2004/01")]
@@ -23,7 +22,6 @@ public partial class HardwareAssetService : AmtSoapClient {
     }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/HardwareAsset/2004/01")]
 public partial class AssetDataType {

@@ -3,7 +3,6 @@
 // AmtNetworkAdminInterface and AmtNetworkAdmin call.
 using System.Xml.Serialization;
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 [System.Web.Services.WebServiceBindingAttribute(Name="NetworkAdministrationSoapBinding", Namespace="http://schemas.intel.com/platform/client/NetworkAdministration/2004/01")]
@@ -106,7 +105,6 @@ public partial class NetworkAdministrationService : AmtSoapClient {
     }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/NetworkAdministration/2004/01")]
 public partial class StaticIPv4ParametersType {
@@ -118,7 +116,6 @@ public partial class StaticIPv4ParametersType {
     public string DomainName;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/NetworkAdministration/2004/01")]
 public partial class IPv4ParametersType {
@@ -129,7 +126,6 @@ public partial class IPv4ParametersType {
     public uint SecondaryDnsAddress;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/NetworkAdministration/2004/01")]
 public partial class InterfaceDescriptorGetType {
@@ -140,14 +136,12 @@ public partial class InterfaceDescriptorGetType {
     public IPv4ParametersType IPv4Parameters;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/NetworkAdministration/2004/01")]
 public partial class InterfaceDescriptorSetType {
     public IPv4ParametersType IPv4Parameters;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/NetworkAdministration/2004/01")]
 public enum InterfaceModeType {
@@ -155,7 +149,6 @@ public enum InterfaceModeType {
     SHARED_MAC_ADDRESS,
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/XProfiles/2006/01")]
 public partial class XProfileType {
@@ -169,7 +162,6 @@ public partial class XProfileType {
     public object Item;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/XProfiles/2006/01")]
 public partial class XProfileTLSType {
@@ -178,7 +170,6 @@ public partial class XProfileTLSType {
     public uint ClientCertificate;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/XProfiles/2006/01")]
 public partial class XProfileTTLS_MSCHAPv2Type {
@@ -189,7 +180,6 @@ public partial class XProfileTTLS_MSCHAPv2Type {
     [XmlIgnore] public bool ClientCertificateSpecified;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/XProfiles/2006/01")]
 public partial class XProfilePEAP_MSCHAPv2Type {
@@ -200,14 +190,12 @@ public partial class XProfilePEAP_MSCHAPv2Type {
     [XmlIgnore] public bool ClientCertificateSpecified;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/XProfiles/2006/01")]
 public partial class XProfileEAP_GTCType {
     public UserCredentialsType UserCredentials;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/XProfiles/2006/01")]
 public partial class XProfileEAPFAST_MSCHAPv2Type {
@@ -219,7 +207,6 @@ public partial class XProfileEAPFAST_MSCHAPv2Type {
     [XmlIgnore] public bool ClientCertificateSpecified;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/XProfiles/2006/01")]
 public partial class XProfileEAPFAST_GTCType {
@@ -231,7 +218,6 @@ public partial class XProfileEAPFAST_GTCType {
     [XmlIgnore] public bool ClientCertificateSpecified;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/XProfiles/2006/01")]
 public partial class XProfileEAPFAST_TLSType {
@@ -242,7 +228,6 @@ public partial class XProfileEAPFAST_TLSType {
     public uint ClientCertificate;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/XProfiles/2006/01")]
 public partial class ServerIdentityType {
@@ -251,7 +236,6 @@ public partial class ServerIdentityType {
     public CertificateNameType ServerNameOptions;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/XProfiles/2006/01")]
 public partial class CertificateNameType {
@@ -259,7 +243,6 @@ public partial class CertificateNameType {
     public CertNameOptionsType Options;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/XProfiles/2006/01")]
 public enum CertNameOptionsType {
@@ -267,7 +250,6 @@ public enum CertNameOptionsType {
     HostNameMatch,
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/XProfiles/2006/01")]
 public partial class UserCredentialsType {
@@ -276,7 +258,6 @@ public partial class UserCredentialsType {
     public string Domain;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/XProfiles/2006/01")]
 public partial class ManualPACType {

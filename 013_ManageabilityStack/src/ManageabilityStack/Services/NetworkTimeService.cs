@@ -1,7 +1,6 @@
 // Client of the device's NetworkTime SOAP service; the operations AmtNetworkTime calls.
 using System.Xml.Serialization;
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 [System.Web.Services.WebServiceBindingAttribute(Name="NetworkTimeSoapBinding", Namespace="http://schemas.intel.com/platform/client/NetworkTime/2004/01")]

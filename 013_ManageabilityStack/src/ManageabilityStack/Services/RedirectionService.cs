@@ -2,7 +2,6 @@
 // calls.
 using System.Xml.Serialization;
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 [System.Web.Services.WebServiceBindingAttribute(Name="RedirectionSoapBinding", Namespace="http://schemas.intel.com/platform/client/Redirection/2004/01")]
@@ -37,7 +36,6 @@ public partial class RedirectionService : AmtSoapClient {
     }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/Redirection/2004/01")]
 public partial class IderSessionLogEntryType {

@@ -2,7 +2,6 @@
 // style of the present clients.
 using System.Xml.Serialization;
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/RemoteAccessAdmin/2008/01")]
 public partial class MpsAddressType {
@@ -11,7 +10,6 @@ public partial class MpsAddressType {
     public object Item;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/RemoteAccessAdmin/2008/01")]
 public partial class IpAddressType {
@@ -19,7 +17,6 @@ public partial class IpAddressType {
     public string CN;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/RemoteAccessAdmin/2008/01")]
 public partial class NodeAddressType {
@@ -30,7 +27,6 @@ public partial class NodeAddressType {
     [XmlIgnore] public EventItemChoiceType ItemElementName;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/RemoteAccessAdmin/2008/01")]
 public enum EventItemChoiceType {
@@ -38,7 +34,6 @@ public enum EventItemChoiceType {
     IPv6Address,
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/RemoteAccessAdmin/2008/01")]
 public partial class AuthType {
@@ -47,7 +42,6 @@ public partial class AuthType {
     public object Item;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/RemoteAccessAdmin/2008/01")]
 public partial class UserNamePwdType {
@@ -55,7 +49,6 @@ public partial class UserNamePwdType {
     public string Password;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/RemoteAccessAdmin/2008/01")]
 public partial class MutualAuthType {
@@ -64,10 +57,8 @@ public partial class MutualAuthType {
 
 namespace ManageabilityStack {
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void EnumerateMpServersCompletedEventHandler(object sender, EnumerateMpServersCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class EnumerateMpServersCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -80,10 +71,8 @@ namespace ManageabilityStack {
         public uint[] Handles { get { this.RaiseExceptionIfNecessary(); return ((uint[])(this.results[1])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void AddMpServerCompletedEventHandler(object sender, AddMpServerCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class AddMpServerCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -96,10 +85,8 @@ namespace ManageabilityStack {
         public uint Handle { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[1])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void RemoveMpServerCompletedEventHandler(object sender, RemoveMpServerCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class RemoveMpServerCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -111,10 +98,8 @@ namespace ManageabilityStack {
         public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetMpServerCompletedEventHandler(object sender, GetMpServerCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetMpServerCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -129,10 +114,8 @@ namespace ManageabilityStack {
         public AuthType Authentication { get { this.RaiseExceptionIfNecessary(); return ((AuthType)(this.results[3])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void UpdateMpServerCompletedEventHandler(object sender, UpdateMpServerCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class UpdateMpServerCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -144,10 +127,8 @@ namespace ManageabilityStack {
         public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void EnumerateRemoteAccessPoliciesCompletedEventHandler(object sender, EnumerateRemoteAccessPoliciesCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class EnumerateRemoteAccessPoliciesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -160,10 +141,8 @@ namespace ManageabilityStack {
         public uint[] Handles { get { this.RaiseExceptionIfNecessary(); return ((uint[])(this.results[1])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void AddRemoteAccessPolicyCompletedEventHandler(object sender, AddRemoteAccessPolicyCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class AddRemoteAccessPolicyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -176,10 +155,8 @@ namespace ManageabilityStack {
         public uint Handle { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[1])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void RemoveRemoteAccessPolicyCompletedEventHandler(object sender, RemoveRemoteAccessPolicyCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class RemoveRemoteAccessPolicyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -191,10 +168,8 @@ namespace ManageabilityStack {
         public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetRemoteAccessPolicyCompletedEventHandler(object sender, GetRemoteAccessPolicyCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetRemoteAccessPolicyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -210,10 +185,8 @@ namespace ManageabilityStack {
         public byte[] ExtendedData { get { this.RaiseExceptionIfNecessary(); return ((byte[])(this.results[4])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void UpdateRemoteAccessPolicyCompletedEventHandler(object sender, UpdateRemoteAccessPolicyCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class UpdateRemoteAccessPolicyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -225,10 +198,8 @@ namespace ManageabilityStack {
         public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void CloseRemoteAccessConnectionCompletedEventHandler(object sender, CloseRemoteAccessConnectionCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class CloseRemoteAccessConnectionCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -240,10 +211,8 @@ namespace ManageabilityStack {
         public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void EnableUserInitiatedInterfaceCompletedEventHandler(object sender, EnableUserInitiatedInterfaceCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class EnableUserInitiatedInterfaceCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -255,10 +224,8 @@ namespace ManageabilityStack {
         public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
     }
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     public delegate void GetUserInitiatedInterfaceConfigurationCompletedEventHandler(object sender, GetUserInitiatedInterfaceConfigurationCompletedEventArgs e);
     
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetUserInitiatedInterfaceConfigurationCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {

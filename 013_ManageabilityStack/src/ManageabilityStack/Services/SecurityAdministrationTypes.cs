@@ -4,57 +4,48 @@
 // operations and their callers use.
 using System.Xml.Serialization;
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
 public partial class CertificateType {
     [XmlElement(DataType="base64Binary")] public byte[] X509cert;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
 public partial class CertificateChainType {
     [XmlElement("Certificate")] public CertificateType[] Certificate;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
 public partial class RsaKeyType {
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
 public partial class RngKeyType {
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
 public partial class UpdateCoreUrlKeyType {
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
 public partial class AmtVersion {
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
 public partial class AdminAclEntryType {
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
 public partial class AdminAclEntryExType {
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
 public partial class UserAclEntryExType {
@@ -64,27 +55,23 @@ public partial class UserAclEntryExType {
     public object Item;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
 public partial class UserAclEntryExTypeDigestEntry {
     public string DigestUsername;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
 public partial class UserAclEntryExTypeKerberosEntry {
     [XmlElement(DataType="base64Binary")] public byte[] Sid;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
 public partial class KerberosOptionsType {
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
 public enum EnabledInterfacesType {
@@ -93,7 +80,6 @@ public enum EnabledInterfacesType {
     IdeRedirection,
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
 public partial class TlsOptionsType {
@@ -101,7 +87,6 @@ public partial class TlsOptionsType {
     public TlsAthenticationType TlsAuthentication;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
 public enum InterfaceType {
@@ -109,7 +94,6 @@ public enum InterfaceType {
     LocalHostInterface,
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
 public enum TlsAthenticationType {
@@ -118,13 +102,11 @@ public enum TlsAthenticationType {
     ServerAndMutualAuth,
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
 public partial class CrlType {
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
 public partial class PkiCapsType {
@@ -137,7 +119,6 @@ public partial class PkiCapsType {
     [XmlElement("SupportedKeyLengths")] public uint[] SupportedKeyLengths;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
 public enum PowerStateType {
@@ -149,16 +130,13 @@ public enum PowerStateType {
     PowerStateS5,
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/SecurityAdministration/2004/01")]
 public partial class EnvironmentDetectionType {
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void ResetFlashWearOutProtectionCompletedEventHandler(object sender, ResetFlashWearOutProtectionCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class ResetFlashWearOutProtectionCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -170,10 +148,8 @@ public class ResetFlashWearOutProtectionCompletedEventArgs : System.ComponentMod
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetAdminAclEntryCompletedEventHandler(object sender, GetAdminAclEntryCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetAdminAclEntryCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -186,10 +162,8 @@ public class GetAdminAclEntryCompletedEventArgs : System.ComponentModel.AsyncCom
     public string Username { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void AddUserAclEntryCompletedEventHandler(object sender, AddUserAclEntryCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class AddUserAclEntryCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -202,10 +176,8 @@ public class AddUserAclEntryCompletedEventArgs : System.ComponentModel.AsyncComp
     public uint Handle { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void SetAdminAclEntryCompletedEventHandler(object sender, SetAdminAclEntryCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class SetAdminAclEntryCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -217,10 +189,8 @@ public class SetAdminAclEntryCompletedEventArgs : System.ComponentModel.AsyncCom
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetUserAclEntryCompletedEventHandler(object sender, GetUserAclEntryCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetUserAclEntryCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -233,10 +203,8 @@ public class GetUserAclEntryCompletedEventArgs : System.ComponentModel.AsyncComp
     public UserAclEntryType Entry { get { this.RaiseExceptionIfNecessary(); return ((UserAclEntryType)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void UpdateUserAclEntryCompletedEventHandler(object sender, UpdateUserAclEntryCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class UpdateUserAclEntryCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -248,10 +216,8 @@ public class UpdateUserAclEntryCompletedEventArgs : System.ComponentModel.AsyncC
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void SetTlsEnabledCompletedEventHandler(object sender, SetTlsEnabledCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class SetTlsEnabledCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -263,10 +229,8 @@ public class SetTlsEnabledCompletedEventArgs : System.ComponentModel.AsyncComple
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void UpdateCoreFromUrlCompletedEventHandler(object sender, UpdateCoreFromUrlCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class UpdateCoreFromUrlCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -278,10 +242,8 @@ public class UpdateCoreFromUrlCompletedEventArgs : System.ComponentModel.AsyncCo
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void EnumerateUserAclEntriesCompletedEventHandler(object sender, EnumerateUserAclEntriesCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class EnumerateUserAclEntriesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -296,10 +258,8 @@ public class EnumerateUserAclEntriesCompletedEventArgs : System.ComponentModel.A
     public uint[] Handles { get { this.RaiseExceptionIfNecessary(); return ((uint[])(this.results[3])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void RemoveUserAclEntryCompletedEventHandler(object sender, RemoveUserAclEntryCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class RemoveUserAclEntryCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -311,10 +271,8 @@ public class RemoveUserAclEntryCompletedEventArgs : System.ComponentModel.AsyncC
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void SetRngKeyCompletedEventHandler(object sender, SetRngKeyCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class SetRngKeyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -326,10 +284,8 @@ public class SetRngKeyCompletedEventArgs : System.ComponentModel.AsyncCompletedE
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void SetTLSKeyAndCertificateCompletedEventHandler(object sender, SetTLSKeyAndCertificateCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class SetTLSKeyAndCertificateCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -341,10 +297,8 @@ public class SetTLSKeyAndCertificateCompletedEventArgs : System.ComponentModel.A
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void SetTLSCertificateCompletedEventHandler(object sender, SetTLSCertificateCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class SetTLSCertificateCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -356,10 +310,8 @@ public class SetTLSCertificateCompletedEventArgs : System.ComponentModel.AsyncCo
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetTLSCertificateCompletedEventHandler(object sender, GetTLSCertificateCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetTLSCertificateCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -372,10 +324,8 @@ public class GetTLSCertificateCompletedEventArgs : System.ComponentModel.AsyncCo
     public CertificateChainType CertificateChain { get { this.RaiseExceptionIfNecessary(); return ((CertificateChainType)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetProvisioningModeCompletedEventHandler(object sender, GetProvisioningModeCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetProvisioningModeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -388,10 +338,8 @@ public class GetProvisioningModeCompletedEventArgs : System.ComponentModel.Async
     public uint ProvisioningMode { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void SetProvisioningModeCompletedEventHandler(object sender, SetProvisioningModeCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class SetProvisioningModeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -403,10 +351,8 @@ public class SetProvisioningModeCompletedEventArgs : System.ComponentModel.Async
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void UnprovisionCompletedEventHandler(object sender, UnprovisionCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class UnprovisionCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -418,10 +364,8 @@ public class UnprovisionCompletedEventArgs : System.ComponentModel.AsyncComplete
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void CommitChangesCompletedEventHandler(object sender, CommitChangesCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class CommitChangesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -433,10 +377,8 @@ public class CommitChangesCompletedEventArgs : System.ComponentModel.AsyncComple
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetCoreVersionCompletedEventHandler(object sender, GetCoreVersionCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetCoreVersionCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -449,10 +391,8 @@ public class GetCoreVersionCompletedEventArgs : System.ComponentModel.AsyncCompl
     public string Version { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void AddUserAclEntryExCompletedEventHandler(object sender, AddUserAclEntryExCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class AddUserAclEntryExCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -465,10 +405,8 @@ public class AddUserAclEntryExCompletedEventArgs : System.ComponentModel.AsyncCo
     public uint Handle { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetUserAclEntryExCompletedEventHandler(object sender, GetUserAclEntryExCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetUserAclEntryExCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -481,10 +419,8 @@ public class GetUserAclEntryExCompletedEventArgs : System.ComponentModel.AsyncCo
     public UserAclEntryExType EntryEx { get { this.RaiseExceptionIfNecessary(); return ((UserAclEntryExType)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void UpdateUserAclEntryExCompletedEventHandler(object sender, UpdateUserAclEntryExCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class UpdateUserAclEntryExCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -496,10 +432,8 @@ public class UpdateUserAclEntryExCompletedEventArgs : System.ComponentModel.Asyn
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void SetAdminAclEntryExCompletedEventHandler(object sender, SetAdminAclEntryExCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class SetAdminAclEntryExCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -511,10 +445,8 @@ public class SetAdminAclEntryExCompletedEventArgs : System.ComponentModel.AsyncC
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetDigestRealmCompletedEventHandler(object sender, GetDigestRealmCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetDigestRealmCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -527,10 +459,8 @@ public class GetDigestRealmCompletedEventArgs : System.ComponentModel.AsyncCompl
     public string DigestRealm { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void SetKerberosOptionsCompletedEventHandler(object sender, SetKerberosOptionsCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class SetKerberosOptionsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -542,10 +472,8 @@ public class SetKerberosOptionsCompletedEventArgs : System.ComponentModel.AsyncC
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetKerberosOptionsCompletedEventHandler(object sender, GetKerberosOptionsCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetKerberosOptionsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -558,10 +486,8 @@ public class GetKerberosOptionsCompletedEventArgs : System.ComponentModel.AsyncC
     public KerberosOptionsType KerberosOptions { get { this.RaiseExceptionIfNecessary(); return ((KerberosOptionsType)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void SetEnabledInterfacesCompletedEventHandler(object sender, SetEnabledInterfacesCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class SetEnabledInterfacesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -573,10 +499,8 @@ public class SetEnabledInterfacesCompletedEventArgs : System.ComponentModel.Asyn
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetEnabledInterfacesCompletedEventHandler(object sender, GetEnabledInterfacesCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetEnabledInterfacesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -589,10 +513,8 @@ public class GetEnabledInterfacesCompletedEventArgs : System.ComponentModel.Asyn
     public EnabledInterfacesType[] EnabledInterfaces { get { this.RaiseExceptionIfNecessary(); return ((EnabledInterfacesType[])(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void SetTlsOptionsCompletedEventHandler(object sender, SetTlsOptionsCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class SetTlsOptionsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -604,10 +526,8 @@ public class SetTlsOptionsCompletedEventArgs : System.ComponentModel.AsyncComple
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetTlsOptionsCompletedEventHandler(object sender, GetTlsOptionsCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetTlsOptionsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -620,10 +540,8 @@ public class GetTlsOptionsCompletedEventArgs : System.ComponentModel.AsyncComple
     public TlsOptionsType[] TlsOptions { get { this.RaiseExceptionIfNecessary(); return ((TlsOptionsType[])(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void AddTrustedRootCertificateCompletedEventHandler(object sender, AddTrustedRootCertificateCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class AddTrustedRootCertificateCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -636,10 +554,8 @@ public class AddTrustedRootCertificateCompletedEventArgs : System.ComponentModel
     public uint CertHandle { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetTrustedRootCertificateCompletedEventHandler(object sender, GetTrustedRootCertificateCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetTrustedRootCertificateCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -652,10 +568,8 @@ public class GetTrustedRootCertificateCompletedEventArgs : System.ComponentModel
     public CertificateType Certificate { get { this.RaiseExceptionIfNecessary(); return ((CertificateType)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void DeleteTrustedRootCertificateCompletedEventHandler(object sender, DeleteTrustedRootCertificateCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class DeleteTrustedRootCertificateCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -667,10 +581,8 @@ public class DeleteTrustedRootCertificateCompletedEventArgs : System.ComponentMo
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void EnumerateTrustedRootCertificatesCompletedEventHandler(object sender, EnumerateTrustedRootCertificatesCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class EnumerateTrustedRootCertificatesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -683,10 +595,8 @@ public class EnumerateTrustedRootCertificatesCompletedEventArgs : System.Compone
     public uint[] CertHandle { get { this.RaiseExceptionIfNecessary(); return ((uint[])(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void SetTrustedFqdnCNCompletedEventHandler(object sender, SetTrustedFqdnCNCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class SetTrustedFqdnCNCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -698,10 +608,8 @@ public class SetTrustedFqdnCNCompletedEventArgs : System.ComponentModel.AsyncCom
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetTrustedFqdnCNCompletedEventHandler(object sender, GetTrustedFqdnCNCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetTrustedFqdnCNCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -714,10 +622,8 @@ public class GetTrustedFqdnCNCompletedEventArgs : System.ComponentModel.AsyncCom
     public string[] FqdnSuffix { get { this.RaiseExceptionIfNecessary(); return ((string[])(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void SetCRLCompletedEventHandler(object sender, SetCRLCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class SetCRLCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -729,10 +635,8 @@ public class SetCRLCompletedEventArgs : System.ComponentModel.AsyncCompletedEven
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetCRLCompletedEventHandler(object sender, GetCRLCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetCRLCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -745,10 +649,8 @@ public class GetCRLCompletedEventArgs : System.ComponentModel.AsyncCompletedEven
     public CrlType[] Crl { get { this.RaiseExceptionIfNecessary(); return ((CrlType[])(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetServerCertificateReqCompletedEventHandler(object sender, GetServerCertificateReqCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetServerCertificateReqCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -761,10 +663,8 @@ public class GetServerCertificateReqCompletedEventArgs : System.ComponentModel.A
     public byte[] CertReq { get { this.RaiseExceptionIfNecessary(); return ((byte[])(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetPkiCapabilitiesCompletedEventHandler(object sender, GetPkiCapabilitiesCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetPkiCapabilitiesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -777,10 +677,8 @@ public class GetPkiCapabilitiesCompletedEventArgs : System.ComponentModel.AsyncC
     public PkiCapsType PkiCaps { get { this.RaiseExceptionIfNecessary(); return ((PkiCapsType)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void SetPowerSavingOptionsCompletedEventHandler(object sender, SetPowerSavingOptionsCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class SetPowerSavingOptionsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -792,10 +690,8 @@ public class SetPowerSavingOptionsCompletedEventArgs : System.ComponentModel.Asy
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetPowerSavingOptionsCompletedEventHandler(object sender, GetPowerSavingOptionsCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetPowerSavingOptionsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -812,10 +708,8 @@ public class GetPowerSavingOptionsCompletedEventArgs : System.ComponentModel.Asy
     public bool WakeOnNetAccessSleepTimerSpecified { get { this.RaiseExceptionIfNecessary(); return ((bool)(this.results[5])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void SetTLSPSKCompletedEventHandler(object sender, SetTLSPSKCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class SetTLSPSKCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -827,10 +721,8 @@ public class SetTLSPSKCompletedEventArgs : System.ComponentModel.AsyncCompletedE
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void PartialUnprovisionCompletedEventHandler(object sender, PartialUnprovisionCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class PartialUnprovisionCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -842,10 +734,8 @@ public class PartialUnprovisionCompletedEventArgs : System.ComponentModel.AsyncC
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void SetMEBxPasswordCompletedEventHandler(object sender, SetMEBxPasswordCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class SetMEBxPasswordCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -857,10 +747,8 @@ public class SetMEBxPasswordCompletedEventArgs : System.ComponentModel.AsyncComp
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void SetProvisioningServerOTPCompletedEventHandler(object sender, SetProvisioningServerOTPCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class SetProvisioningServerOTPCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -872,10 +760,8 @@ public class SetProvisioningServerOTPCompletedEventArgs : System.ComponentModel.
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetProvisioningServerOTPCompletedEventHandler(object sender, GetProvisioningServerOTPCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetProvisioningServerOTPCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -888,10 +774,8 @@ public class GetProvisioningServerOTPCompletedEventArgs : System.ComponentModel.
     public byte[] OTP { get { this.RaiseExceptionIfNecessary(); return ((byte[])(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void EnumerateCertificateHashEntriesCompletedEventHandler(object sender, EnumerateCertificateHashEntriesCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class EnumerateCertificateHashEntriesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -904,10 +788,8 @@ public class EnumerateCertificateHashEntriesCompletedEventArgs : System.Componen
     public uint[] Handles { get { this.RaiseExceptionIfNecessary(); return ((uint[])(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetCertificateHashEntryCompletedEventHandler(object sender, GetCertificateHashEntryCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetCertificateHashEntryCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -920,10 +802,8 @@ public class GetCertificateHashEntryCompletedEventArgs : System.ComponentModel.A
     public CertHashEntryType CertHashEntry { get { this.RaiseExceptionIfNecessary(); return ((CertHashEntryType)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void AddCertificateHashEntryCompletedEventHandler(object sender, AddCertificateHashEntryCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class AddCertificateHashEntryCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -936,10 +816,8 @@ public class AddCertificateHashEntryCompletedEventArgs : System.ComponentModel.A
     public uint Handle { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void DeleteCertificateHashEntryCompletedEventHandler(object sender, DeleteCertificateHashEntryCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class DeleteCertificateHashEntryCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -951,10 +829,8 @@ public class DeleteCertificateHashEntryCompletedEventArgs : System.ComponentMode
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void EnableCertificateHashEntryCompletedEventHandler(object sender, EnableCertificateHashEntryCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class EnableCertificateHashEntryCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -966,10 +842,8 @@ public class EnableCertificateHashEntryCompletedEventArgs : System.ComponentMode
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetZeroTouchConfigurationModeCompletedEventHandler(object sender, GetZeroTouchConfigurationModeCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetZeroTouchConfigurationModeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -982,10 +856,8 @@ public class GetZeroTouchConfigurationModeCompletedEventArgs : System.ComponentM
     public bool Enabled { get { this.RaiseExceptionIfNecessary(); return ((bool)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void SetZeroTouchConfigurationModeCompletedEventHandler(object sender, SetZeroTouchConfigurationModeCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class SetZeroTouchConfigurationModeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -997,10 +869,8 @@ public class SetZeroTouchConfigurationModeCompletedEventArgs : System.ComponentM
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetProvisioningAuditRecordCompletedEventHandler(object sender, GetProvisioningAuditRecordCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetProvisioningAuditRecordCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -1013,10 +883,8 @@ public class GetProvisioningAuditRecordCompletedEventArgs : System.ComponentMode
     public ProvisioningAuditRecordType ProvisioningAuditRecord { get { this.RaiseExceptionIfNecessary(); return ((ProvisioningAuditRecordType)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetProvisioningPIDCompletedEventHandler(object sender, GetProvisioningPIDCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetProvisioningPIDCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -1029,10 +897,8 @@ public class GetProvisioningPIDCompletedEventArgs : System.ComponentModel.AsyncC
     public byte[] PID { get { this.RaiseExceptionIfNecessary(); return ((byte[])(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void ExtendProvisioningPeriodCompletedEventHandler(object sender, ExtendProvisioningPeriodCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class ExtendProvisioningPeriodCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -1044,10 +910,8 @@ public class ExtendProvisioningPeriodCompletedEventArgs : System.ComponentModel.
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetRealmAuthOptionsCompletedEventHandler(object sender, GetRealmAuthOptionsCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetRealmAuthOptionsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -1060,10 +924,8 @@ public class GetRealmAuthOptionsCompletedEventArgs : System.ComponentModel.Async
     public HTTPAuthOptionType HTTPAuthOption { get { this.RaiseExceptionIfNecessary(); return ((HTTPAuthOptionType)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void SetRealmAuthOptionsCompletedEventHandler(object sender, SetRealmAuthOptionsCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class SetRealmAuthOptionsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -1075,10 +937,8 @@ public class SetRealmAuthOptionsCompletedEventArgs : System.ComponentModel.Async
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void SetEnvironmentDetectionCompletedEventHandler(object sender, SetEnvironmentDetectionCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class SetEnvironmentDetectionCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -1090,10 +950,8 @@ public class SetEnvironmentDetectionCompletedEventArgs : System.ComponentModel.A
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetEnvironmentDetectionCompletedEventHandler(object sender, GetEnvironmentDetectionCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetEnvironmentDetectionCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -1106,10 +964,8 @@ public class GetEnvironmentDetectionCompletedEventArgs : System.ComponentModel.A
     public EnvironmentDetectionType Params { get { this.RaiseExceptionIfNecessary(); return ((EnvironmentDetectionType)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void EnumeratePowerPackagesCompletedEventHandler(object sender, EnumeratePowerPackagesCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class EnumeratePowerPackagesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -1122,10 +978,8 @@ public class EnumeratePowerPackagesCompletedEventArgs : System.ComponentModel.As
     public byte[][] PolicyGUID { get { this.RaiseExceptionIfNecessary(); return ((byte[][])(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetPowerPackageCompletedEventHandler(object sender, GetPowerPackageCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetPowerPackageCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -1138,10 +992,8 @@ public class GetPowerPackageCompletedEventArgs : System.ComponentModel.AsyncComp
     public string PolicyDescriptor { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetActivePowerPackageCompletedEventHandler(object sender, GetActivePowerPackageCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetActivePowerPackageCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -1154,10 +1006,8 @@ public class GetActivePowerPackageCompletedEventArgs : System.ComponentModel.Asy
     public byte[] PolicyGUID { get { this.RaiseExceptionIfNecessary(); return ((byte[])(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void SetActivePowerPackageCompletedEventHandler(object sender, SetActivePowerPackageCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class SetActivePowerPackageCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -1169,10 +1019,8 @@ public class SetActivePowerPackageCompletedEventArgs : System.ComponentModel.Asy
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void SetGlobalPowerPolicyCompletedEventHandler(object sender, SetGlobalPowerPolicyCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class SetGlobalPowerPolicyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -1184,10 +1032,8 @@ public class SetGlobalPowerPolicyCompletedEventArgs : System.ComponentModel.Asyn
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetGlobalPowerPolicyCompletedEventHandler(object sender, GetGlobalPowerPolicyCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetGlobalPowerPolicyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -1200,10 +1046,8 @@ public class GetGlobalPowerPolicyCompletedEventArgs : System.ComponentModel.Asyn
     public GlobalPowerPolicyType GlobalPowerPolicy { get { this.RaiseExceptionIfNecessary(); return ((GlobalPowerPolicyType)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void CertStoreAddKeyCompletedEventHandler(object sender, CertStoreAddKeyCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class CertStoreAddKeyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -1216,10 +1060,8 @@ public class CertStoreAddKeyCompletedEventArgs : System.ComponentModel.AsyncComp
     public uint KeyPairHandle { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void CertStoreGetKeyCompletedEventHandler(object sender, CertStoreGetKeyCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class CertStoreGetKeyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -1232,10 +1074,8 @@ public class CertStoreGetKeyCompletedEventArgs : System.ComponentModel.AsyncComp
     public KeyPairType PublicKey { get { this.RaiseExceptionIfNecessary(); return ((KeyPairType)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void CertStoreEnumerateKeysCompletedEventHandler(object sender, CertStoreEnumerateKeysCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class CertStoreEnumerateKeysCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -1248,10 +1088,8 @@ public class CertStoreEnumerateKeysCompletedEventArgs : System.ComponentModel.As
     public uint[] KeyPairHandles { get { this.RaiseExceptionIfNecessary(); return ((uint[])(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void CertStoreRemoveKeyCompletedEventHandler(object sender, CertStoreRemoveKeyCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class CertStoreRemoveKeyCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -1263,10 +1101,8 @@ public class CertStoreRemoveKeyCompletedEventArgs : System.ComponentModel.AsyncC
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void CertStoreGetPKCS10RequestCompletedEventHandler(object sender, CertStoreGetPKCS10RequestCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class CertStoreGetPKCS10RequestCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -1279,10 +1115,8 @@ public class CertStoreGetPKCS10RequestCompletedEventArgs : System.ComponentModel
     public byte[] CertificateRequest { get { this.RaiseExceptionIfNecessary(); return ((byte[])(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void CertStoreAddCertificateCompletedEventHandler(object sender, CertStoreAddCertificateCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class CertStoreAddCertificateCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -1295,10 +1129,8 @@ public class CertStoreAddCertificateCompletedEventArgs : System.ComponentModel.A
     public uint CertHandle { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void CertStoreGetCertificateCompletedEventHandler(object sender, CertStoreGetCertificateCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class CertStoreGetCertificateCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -1311,10 +1143,8 @@ public class CertStoreGetCertificateCompletedEventArgs : System.ComponentModel.A
     public CertificateType Certificate { get { this.RaiseExceptionIfNecessary(); return ((CertificateType)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void CertStoreUpdateCertificateCompletedEventHandler(object sender, CertStoreUpdateCertificateCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class CertStoreUpdateCertificateCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -1326,10 +1156,8 @@ public class CertStoreUpdateCertificateCompletedEventArgs : System.ComponentMode
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void CertStoreEnumerateCertificatesCompletedEventHandler(object sender, CertStoreEnumerateCertificatesCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class CertStoreEnumerateCertificatesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -1342,10 +1170,8 @@ public class CertStoreEnumerateCertificatesCompletedEventArgs : System.Component
     public uint[] CertHandles { get { this.RaiseExceptionIfNecessary(); return ((uint[])(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void CertStoreRemoveCertificateCompletedEventHandler(object sender, CertStoreRemoveCertificateCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class CertStoreRemoveCertificateCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -1357,10 +1183,8 @@ public class CertStoreRemoveCertificateCompletedEventArgs : System.ComponentMode
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void SetTLSCredentialsCompletedEventHandler(object sender, SetTLSCredentialsCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class SetTLSCredentialsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -1372,10 +1196,8 @@ public class SetTLSCredentialsCompletedEventArgs : System.ComponentModel.AsyncCo
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetTLSCredentialsCompletedEventHandler(object sender, GetTLSCredentialsCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetTLSCredentialsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -1389,10 +1211,8 @@ public class GetTLSCredentialsCompletedEventArgs : System.ComponentModel.AsyncCo
     public bool CertHandleSpecified { get { this.RaiseExceptionIfNecessary(); return ((bool)(this.results[2])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void EnableVpnRoutingCompletedEventHandler(object sender, EnableVpnRoutingCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class EnableVpnRoutingCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -1404,10 +1224,8 @@ public class EnableVpnRoutingCompletedEventArgs : System.ComponentModel.AsyncCom
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetConfigurationServerFQDNCompletedEventHandler(object sender, GetConfigurationServerFQDNCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetConfigurationServerFQDNCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -1420,10 +1238,8 @@ public class GetConfigurationServerFQDNCompletedEventArgs : System.ComponentMode
     public string fqdn { get { this.RaiseExceptionIfNecessary(); return ((string)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void SetConfigurationServerFQDNCompletedEventHandler(object sender, SetConfigurationServerFQDNCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class SetConfigurationServerFQDNCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -1435,10 +1251,8 @@ public class SetConfigurationServerFQDNCompletedEventArgs : System.ComponentMode
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void SetAclEnabledStateCompletedEventHandler(object sender, SetAclEnabledStateCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class SetAclEnabledStateCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -1450,10 +1264,8 @@ public class SetAclEnabledStateCompletedEventArgs : System.ComponentModel.AsyncC
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetAclEnabledStateCompletedEventHandler(object sender, GetAclEnabledStateCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetAclEnabledStateCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {

@@ -2,7 +2,6 @@
 // style of the present clients.
 using System.Xml.Serialization;
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/StorageAdministration/2004/01")]
 public partial class GlobalStorageAttributesType {
@@ -19,7 +18,6 @@ public partial class GlobalStorageAttributesType {
     public uint MaxNonPartnerTotalAllocationSize;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/StorageAdministration/2004/01")]
 public partial class StorageApplicationAttributesType {
@@ -30,7 +28,6 @@ public partial class StorageApplicationAttributesType {
     public bool Partner;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/StorageAdministration/2004/01")]
 public partial class StorageSnrpApplicationAttributeType {
@@ -40,14 +37,12 @@ public partial class StorageSnrpApplicationAttributeType {
     public string EnterpriseName;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/StorageAdministration/2004/01")]
 public partial class StorageEaclEntryType {
     public string EnterpriseName;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/StorageAdministration/2004/01")]
 public partial class StorageAllocEntryType {
@@ -57,7 +52,6 @@ public partial class StorageAllocEntryType {
     public uint TotalAllocationSize;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/StorageAdministration/2004/01")]
 public partial class StorageAllocSnrpEntryType {
@@ -65,10 +59,8 @@ public partial class StorageAllocSnrpEntryType {
     public string VendorName;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetGlobalStorageAttributesCompletedEventHandler(object sender, GetGlobalStorageAttributesCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetGlobalStorageAttributesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -81,10 +73,8 @@ public class GetGlobalStorageAttributesCompletedEventArgs : System.ComponentMode
     public GlobalStorageAttributesType Attributes { get { this.RaiseExceptionIfNecessary(); return ((GlobalStorageAttributesType)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void SetGlobalStorageAttributesCompletedEventHandler(object sender, SetGlobalStorageAttributesCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class SetGlobalStorageAttributesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -96,10 +86,8 @@ public class SetGlobalStorageAttributesCompletedEventArgs : System.ComponentMode
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void AdminGetRegisteredApplicationsCompletedEventHandler(object sender, AdminGetRegisteredApplicationsCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class AdminGetRegisteredApplicationsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -114,10 +102,8 @@ public class AdminGetRegisteredApplicationsCompletedEventArgs : System.Component
     public uint[] ApplicationHandles { get { this.RaiseExceptionIfNecessary(); return ((uint[])(this.results[3])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void AdminGetApplicationAttributesCompletedEventHandler(object sender, AdminGetApplicationAttributesCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class AdminGetApplicationAttributesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -130,10 +116,8 @@ public class AdminGetApplicationAttributesCompletedEventArgs : System.ComponentM
     public StorageApplicationAttributesType Attributes { get { this.RaiseExceptionIfNecessary(); return ((StorageApplicationAttributesType)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void AdminRemoveApplicationCompletedEventHandler(object sender, AdminRemoveApplicationCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class AdminRemoveApplicationCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -145,10 +129,8 @@ public class AdminRemoveApplicationCompletedEventArgs : System.ComponentModel.As
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void AddStorageEaclEntryCompletedEventHandler(object sender, AddStorageEaclEntryCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class AddStorageEaclEntryCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -161,10 +143,8 @@ public class AddStorageEaclEntryCompletedEventArgs : System.ComponentModel.Async
     public uint Handle { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void EnumerateStorageEaclEntriesCompletedEventHandler(object sender, EnumerateStorageEaclEntriesCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class EnumerateStorageEaclEntriesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -179,10 +159,8 @@ public class EnumerateStorageEaclEntriesCompletedEventArgs : System.ComponentMod
     public uint[] Handles { get { this.RaiseExceptionIfNecessary(); return ((uint[])(this.results[3])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetStorageEaclEntryCompletedEventHandler(object sender, GetStorageEaclEntryCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetStorageEaclEntryCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -195,10 +173,8 @@ public class GetStorageEaclEntryCompletedEventArgs : System.ComponentModel.Async
     public StorageEaclEntryType Entry { get { this.RaiseExceptionIfNecessary(); return ((StorageEaclEntryType)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void RemoveStorageEaclEntryCompletedEventHandler(object sender, RemoveStorageEaclEntryCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class RemoveStorageEaclEntryCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -210,10 +186,8 @@ public class RemoveStorageEaclEntryCompletedEventArgs : System.ComponentModel.As
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void AddStorageFpaclEntryCompletedEventHandler(object sender, AddStorageFpaclEntryCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class AddStorageFpaclEntryCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -226,10 +200,8 @@ public class AddStorageFpaclEntryCompletedEventArgs : System.ComponentModel.Asyn
     public uint Handle { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void EnumerateStorageAllocEntriesCompletedEventHandler(object sender, EnumerateStorageAllocEntriesCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class EnumerateStorageAllocEntriesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -244,10 +216,8 @@ public class EnumerateStorageAllocEntriesCompletedEventArgs : System.ComponentMo
     public uint[] Handles { get { this.RaiseExceptionIfNecessary(); return ((uint[])(this.results[3])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void GetStorageAllocEntryCompletedEventHandler(object sender, GetStorageAllocEntryCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class GetStorageAllocEntryCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -260,10 +230,8 @@ public class GetStorageAllocEntryCompletedEventArgs : System.ComponentModel.Asyn
     public StorageAllocEntryType Entry { get { this.RaiseExceptionIfNecessary(); return ((StorageAllocEntryType)(this.results[1])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void UpdateStorageFpaclEntryCompletedEventHandler(object sender, UpdateStorageFpaclEntryCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class UpdateStorageFpaclEntryCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
@@ -275,10 +243,8 @@ public class UpdateStorageFpaclEntryCompletedEventArgs : System.ComponentModel.A
     public uint Result { get { this.RaiseExceptionIfNecessary(); return ((uint)(this.results[0])); } }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 public delegate void RemoveStorageFpaclEntryCompletedEventHandler(object sender, RemoveStorageFpaclEntryCompletedEventArgs e);
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 public class RemoveStorageFpaclEntryCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {

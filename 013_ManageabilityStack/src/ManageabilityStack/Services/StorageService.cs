@@ -2,7 +2,6 @@
 // AmtStorageWrapper calls.
 using System.Xml.Serialization;
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 [System.Web.Services.WebServiceBindingAttribute(Name="StorageSoapBinding", Namespace="http://schemas.intel.com/platform/client/Storage/2004/01")]

@@ -2,7 +2,6 @@
 // AmtWireless calls.
 using System.Xml.Serialization;
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
 [System.Web.Services.WebServiceBindingAttribute(Name="WirelessConfigurationSoapBinding", Namespace="http://schemas.intel.com/platform/client/WirelessConfiguration/2006/01")]
@@ -70,7 +69,6 @@ public partial class WirelessConfigurationService : AmtSoapClient {
     }
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/WirelessConfiguration/2006/01")]
 public partial class ProfileType {
@@ -80,7 +78,6 @@ public partial class ProfileType {
     public ProfileSecuritySettingsType Security;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/WirelessConfiguration/2006/01")]
 public partial class ProfileSecuritySettingsType {
@@ -89,7 +86,6 @@ public partial class ProfileSecuritySettingsType {
     public object Item;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/WirelessConfiguration/2006/01")]
 public partial class ProfileSecuritySettingWPAType {
@@ -98,7 +94,6 @@ public partial class ProfileSecuritySettingWPAType {
     public object Item;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/WirelessConfiguration/2006/01")]
 public partial class ProfileSecuritySettingRSNType {
@@ -107,7 +102,6 @@ public partial class ProfileSecuritySettingRSNType {
     public object Item;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/WirelessConfiguration/2006/01")]
 public partial class DataEncryptionTKIPType {
@@ -117,7 +111,6 @@ public partial class DataEncryptionTKIPType {
     public object Item;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/WirelessConfiguration/2006/01")]
 public partial class DataEncryptionCCMPType {
@@ -127,7 +120,6 @@ public partial class DataEncryptionCCMPType {
     public object Item;
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/WirelessConfiguration/2006/01")]
 public enum FeatureType {
@@ -137,7 +129,6 @@ public enum FeatureType {
     [XmlEnum("802.11n")] Item80211n,
 }
 
-[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/WirelessConfiguration/2006/01")]
 public partial class WirelessSettingsType {
