@@ -2,7 +2,7 @@
  * Stand-in for the management-engine driver library (HeciWrapper32.dll / HeciWrapper64.dll).
  * No engine is here: this library answers the requests of ManageabilityStack.HeciWrapper
  * (see HeciWrapper.cs for the message layout) from the fixed device state below.
- * Build: see build.sh. Mono finds it through the dllmap in ManageabilityStack.dll.config.
+ * Build: see build.sh. Mono finds it as libHeciWrapper64.so, the name it probes for HeciWrapper64.dll.
  */
 #include <stdint.h>
 #include <string.h>
