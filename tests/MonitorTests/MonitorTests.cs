@@ -84,6 +84,15 @@ namespace MonitorTests
         }
 
         [Fact]
+        public void MonitorStartsOnANewUserProfile()
+        {
+            // A new profile has no local application-data folder yet.
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(dataDir, "new"));
+            using (MainForm form = new MainForm()) Quit(form);
+            Assert.True(File.Exists(Path.Combine(dataDir, "new", "Timeline.dat")));
+        }
+
+        [Fact]
         public void RemovedSystemIsRecordedUnknown()
         {
             AmtStorageInterface store = new AmtSimpleFileStorage();

@@ -63,6 +63,7 @@ public class AmtSimpleFileStorage : AmtStorageInterface
         lock (this)
         {
             fileName = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), name + ".dat");
+            Directory.CreateDirectory(Path.GetDirectoryName(fileName));
             events.Clear();
             if (File.Exists(fileName))
             {
