@@ -105,7 +105,7 @@ namespace ManageabilityMonitorTool
                 computerInfo.ForceUpdate = false;
                 computerInfo.NextUpdate = DateTime.Now.AddSeconds(ScanWait);
             }
-            else if ((computer.State == AmtSystemObjState.NotConnected) || (computer.State == AmtSystemObjState.AmtSystemFailed))
+            else if (((computer.State == AmtSystemObjState.NotConnected) || (computer.State == AmtSystemObjState.AmtSystemFailed)) && (computer.PlatformId.Equals(Guid.Empty) == false))
             {
                 // Computer is not connected anymore, update the state in the database
                 AmtRemoteControl.AmtPowerStates state = AmtRemoteControl.AmtPowerStates.UNKNOWN;
