@@ -107,8 +107,8 @@ namespace ManageabilityAutomationTool
             state.LogEvent(text);
             ComputerState.LogFile(computer, DateTime.Now.ToString() + " - " + computer.HostName + " - " + text + "\r\n");
             if (computer.State != AmtSystemObjState.Ready && computer.State != AmtSystemObjState.AmtSystemFailed) return;
-            computer.OnStateChanged -= new AmtSystem.ObjectStateHandler(ComputerStateChanged);
             computer.Disconnect();
+            computer.OnStateChanged -= new AmtSystem.ObjectStateHandler(ComputerStateChanged);
             state.operationcompleted = true;
             state.OperationCompleted();
         }

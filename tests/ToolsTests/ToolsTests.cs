@@ -46,12 +46,14 @@ namespace ToolsTests
                 Priv.Pump(() => !stop.Enabled);
 
                 ListView list = Priv.Get<ListView>(form, "computerListView");
-                Assert.Equal("Ready (9.0)", list.Items[0].SubItems[1].Text);
-                Assert.Equal("AmtSystemFailed", list.Items[1].SubItems[1].Text);
+                // Each row ends on the closing state; the log file keeps every state.
+                Assert.Equal("NotConnected", list.Items[0].SubItems[1].Text);
+                Assert.Equal("NotConnected", list.Items[1].SubItems[1].Text);
                 Assert.Equal(2, form.AutomationCount);
                 string text = File.ReadAllText(log);
                 Assert.Contains("127.0.0.1 - Ready (9.0)", text);
                 Assert.Contains("localhost - AmtSystemFailed", text);
+                Assert.Contains("localhost - NotConnected", text);
                 File.Delete(log);
             }
         }
