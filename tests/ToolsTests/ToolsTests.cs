@@ -119,6 +119,12 @@ namespace ToolsTests
                 CircuitBreakerPolicyInfoType policy = cb.GetCircuitBreakerPolicies().Single();
                 Assert.Equal(new uint[] { 1 }, policy.Policy.FilterCreationHandles);
                 Assert.True(cb.IsPolicyActive(policy.PolicyCreationHandle, 0));
+
+                // The second filter is gone from the device: the policy with it is refused, the working one stays.
+                device.State.Remove("Soap:CircuitBreakerService/Filter", device.State.Find("Soap:CircuitBreakerService/Filter")[1]);
+                Priv.Call(rows[1], "actionButton_Click", rows[1], EventArgs.Empty);
+                Assert.False(rows[1].State);
+                Assert.True(cb.IsPolicyActive(policy.PolicyCreationHandle, 0));
             }
         }
     }

@@ -349,10 +349,9 @@ namespace ManageabilityStack
 		public UInt32 CircuitBreakerCreatePolicy(CircuitBreakerPolicyType policy) {
 			CircuitBreakerEnabledPolicies = null;
 			CircuitBreakerPoliciesCache = null;
-			// 0xFFFFFFFF is the initial value, returned as is if the service does not assign an
-			// out value.
-			UInt32 handle = 0xFFFFFFFF;
-			service.CbPolicyCreate(policy, out handle);
+			// 0xFFFFFFFF when the service made no policy.
+			UInt32 handle;
+			if ((AmtCallStatus)service.CbPolicyCreate(policy, out handle) != AmtCallStatus.SUCCESS) handle = 0xFFFFFFFF;
 			return handle;
 		}
 
