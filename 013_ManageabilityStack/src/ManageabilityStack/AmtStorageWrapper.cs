@@ -12,7 +12,7 @@ namespace ManageabilityStack
     {
         /// <summary>
         /// Status of a storage call: the device's status code, or INTERNAL_ERROR when the call
-        /// did not get through.
+        /// did not get through or wrote fewer bytes than given.
         /// </summary>
         public enum AmtStorageStatus : uint
         {
@@ -185,7 +185,9 @@ namespace ManageabilityStack
             try
             {
                 uint written;
-                return (AmtStorageStatus)storageService.WriteBlock(sessionHandle, blockHandle, 0, data, out written);
+                AmtStorageStatus status = (AmtStorageStatus)storageService.WriteBlock(sessionHandle, blockHandle, 0, data, out written);
+                if ((status == AmtStorageStatus.SUCCESS) && (written < data.Length)) return AmtStorageStatus.INTERNAL_ERROR;
+                return status;
             }
             catch (Exception e)
             {
