@@ -245,6 +245,7 @@ namespace ManageabilitySwitchbox
                 if (session.setupTls == false)
                 {
                     // Non TLS connection.
+                    if (session.interceptor.Start(session.relayClient.GetStream()) == false) { session.Close(); return; }
                     session.Release();
                     lock (session)
                     {
@@ -288,6 +289,7 @@ namespace ManageabilitySwitchbox
                 session.Close();
                 return;
             }
+            if (session.interceptor.Start(session.secureClientStream) == false) { session.Close(); return; }
             session.Release();
             lock (session)
             {

@@ -1,6 +1,8 @@
 using System;
+using System.IO;
 using System.Text;
 using System.Collections;
+using ManageabilityStack;
 
 namespace ManageabilitySwitchbox
 {
@@ -11,6 +13,8 @@ namespace ManageabilitySwitchbox
     /// </summary>
     public class WebSocketInterceptor
     {
+        // Runs once the relay to the device is open, before any data passes; false ends the relay.
+        public virtual bool Start(Stream relayStream) { return true; }
         public virtual byte[] processBrowserData(byte[] buf, int off, int len, out bool close) { close = false; return Copy(buf, off, len); }
         public virtual byte[] processAmtData(byte[] buf, int off, int len, out bool close) { close = false; return Copy(buf, off, len); }
 
@@ -79,12 +83,23 @@ namespace ManageabilitySwitchbox
     }
 
     /// <summary>
-    /// Redirection (serial-over-LAN, IDE-R, KVM) relay with server-side authentication. The
-    /// redirection login that would be made here on the browser's behalf is not in this build,
-    /// so the data passes unchanged and the browser logs in itself.
+    /// Redirection relay with server-side authentication: the relay opens the serial-over-LAN
+    /// session and logs in on the browser's behalf, with the user and password given here or in
+    /// the query (user=, pass=), then the data passes unchanged.
     /// </summary>
     public class WebSocketInterceptorREDIR : WebSocketInterceptor
     {
-        public WebSocketInterceptorREDIR(string host, int port, Hashtable query, string user, string pass) { }
+        private string user, pass;
+
+        public WebSocketInterceptorREDIR(string host, int port, Hashtable query, string user, string pass)
+        {
+            this.user = user ?? (string)query["user"];
+            this.pass = pass ?? (string)query["pass"];
+        }
+
+        public override bool Start(Stream relayStream)
+        {
+            try { return AmtRedirectorWrapper.Login(relayStream, user, pass) == AmtRedirectorWrapper.IMRResult.SUCCESS; } catch (Exception) { return false; }
+        }
     }
 }

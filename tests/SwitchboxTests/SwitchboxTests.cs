@@ -1,7 +1,9 @@
 using System;
 using System.IO;
 using System.Net;
+using System.Text;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Net.Sockets;
 using System.Net.WebSockets;
 using System.Windows.Forms;
@@ -127,6 +129,22 @@ public class SwitchboxTests : IDisposable
         AMT_GeneralSettings settings = new AMT_GeneralSettings(core.Client);
         settings.Get();
         Assert.Equal("standin", settings.HostName);
+        device.Stop();
+    }
+
+    [Fact]
+    public void RedirectionRelayLogsInForBrowser()
+    {
+        DeviceServer device = new DeviceServer(0, "admin", "P@ssw0rd", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "device.txt"));
+        device.Start();
+        server.Start();
+        ClientWebSocket ws = new ClientWebSocket();
+        ws.ConnectAsync(new Uri("ws://127.0.0.1:" + server.HttpPort + "/webrelay.ashx?host=127.0.0.1&port=" + (device.Port + 2) + "&tls=0&p=2&serverauth=1&user=admin&pass=P@ssw0rd"), CancellationToken.None).Wait();
+        byte[] b = new byte[4096];
+        Task<WebSocketReceiveResult> r = ws.ReceiveAsync(new ArraySegment<byte>(b), CancellationToken.None);
+        Assert.True(r.Wait(10000));
+        Assert.Contains("serial console", Encoding.ASCII.GetString(b, 3, r.Result.Count - 3));
+        ws.Abort();
         device.Stop();
     }
 

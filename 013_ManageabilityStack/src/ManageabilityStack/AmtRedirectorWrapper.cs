@@ -91,14 +91,8 @@ namespace ManageabilityStack
                     ssl.AuthenticateAsClient(system.HostName);
                     stream = ssl;
                 }
-                Send(MSG_START, Encoding.ASCII.GetBytes("SOL"));
-                byte[] reply = ReadMessage(MSG_START_REPLY);
-                if (reply.Length < 1 || reply[0] != 0) { Close(); return IMRResult.IMR_RES_SOL_REFUSED; }
-                string nonce = Encoding.ASCII.GetString(reply, 1, reply.Length - 1);
-                string response = Utils.BytesToHex(MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(system.Username + ":" + nonce + ":" + system.Password)));
-                Send(MSG_AUTH, Encoding.UTF8.GetBytes(system.Username + "\0" + response));
-                reply = ReadMessage(MSG_AUTH_REPLY);
-                if (reply.Length < 1 || reply[0] != 0) { Close(); return IMRResult.IMR_RES_AUTH_FAILED; }
+                IMRResult login = Login(stream, system.Username, system.Password);
+                if (login != IMRResult.SUCCESS) { Close(); return login; }
             }
             catch (Exception ex)
             {
@@ -111,6 +105,26 @@ namespace ManageabilityStack
             Stream s = stream;
             if (UseAlternateTransport) new Thread(delegate() { ReadLoop(s); }).Start();
             else s.BeginRead(readBuffer, 0, readBuffer.Length, new AsyncCallback(ReadCallback), s);
+            return IMRResult.SUCCESS;
+        }
+
+        /// <summary>
+        /// Opens the serial-over-LAN session on a connected redirection stream and authenticates,
+        /// for StartSerialRedirect and for relays that log in on another client's behalf; throws
+        /// when the connection fails.
+        /// </summary>
+        public static IMRResult Login(Stream stream, string username, string password)
+        {
+            AmtRedirectorWrapper session = new AmtRedirectorWrapper(null);
+            session.stream = stream;
+            session.Send(MSG_START, Encoding.ASCII.GetBytes("SOL"));
+            byte[] reply = session.ReadMessage(MSG_START_REPLY);
+            if (reply.Length < 1 || reply[0] != 0) return IMRResult.IMR_RES_SOL_REFUSED;
+            string nonce = Encoding.ASCII.GetString(reply, 1, reply.Length - 1);
+            string response = Utils.BytesToHex(MD5.Create().ComputeHash(Encoding.UTF8.GetBytes(username + ":" + nonce + ":" + password)));
+            session.Send(MSG_AUTH, Encoding.UTF8.GetBytes(username + "\0" + response));
+            reply = session.ReadMessage(MSG_AUTH_REPLY);
+            if (reply.Length < 1 || reply[0] != 0) return IMRResult.IMR_RES_AUTH_FAILED;
             return IMRResult.SUCCESS;
         }
 
