@@ -5,13 +5,17 @@
 //   under 32: the event filter (1 events, 2 connections, 4 SOAP, 8 redirection, 16 other HTTP);
 //     the connection then gets event records of those types ("zzzz", length u32 = 6 + text,
 //     type, direction, time u32, text; big-endian) and may send new filters the same way;
-//   "v": the version line; "s": a fixed sample session list ("session host sent received",
-//     "mapping host", "channel port sent received", "end"); "c" + base64 PFX (empty password) +
-//     "\n": the new TLS certificate, written to the certificate file if one was given (016 loads
-//     it with -cert:FILE -certpass: at its next start), answered "ok". Each closes the connection.
+//   "v": the version line; "s": the list of the sessions now going through the stand-in
+//     ("session client sent received", "mapping host", "channel port sent received", "end"; no
+//     session: just "end"); "c" + base64 PFX (empty password) + "\n": the new TLS certificate,
+//     written to the certificate file if one was given (016 loads it with -cert:FILE -certpass:
+//     at its next start), answered "ok". Each closes the connection.
+// "SOL to:" answered with "host:port" instead opens a session through the stand-in: it connects
+// to that port (e.g. a device's redirection port) and relays both ways, counting the bytes, until
+// either side closes.
 // The events are its own: a connections record for each login (sent when its first command
 // arrives, to every event connection, itself included) and an events record when the
-// certificate is set. No SOAP or redirection traffic passes through it.
+// certificate is set. It does not look into the relayed traffic.
 // Start: mono SwitchboxMonitor.exe <port> <user> <password> [certificate file]
 using System;
 using System.IO;
@@ -30,6 +34,9 @@ namespace SwitchboxMonitorStandIn
         private string user, pass, certFile;
         private TcpListener listener;
         private Dictionary<NetworkStream, int> filters = new Dictionary<NetworkStream, int>();
+        private List<Session> sessions = new List<Session>();
+
+        class Session { public string client, host; public int port; public long sent, received; }
 
         public SwitchboxMonitor(int port, string user, string pass, string certFile)
         {
@@ -64,7 +71,13 @@ namespace SwitchboxMonitorStandIn
                 int b;
                 while ((b = s.ReadByte()) >= 0)
                 {
-                    if (b != '`') continue;
+                    if (b != '`')
+                    {
+                        if (b <= ' ') continue;
+                        Broadcast(2, login);
+                        Relay(c, (char)b + ReadLine(s));
+                        break;
+                    }
                     int cmd = s.ReadByte();
                     if (cmd < 32)
                     {
@@ -77,7 +90,12 @@ namespace SwitchboxMonitorStandIn
                     string arg = ReadLine(s);
                     Broadcast(2, login);
                     if (cmd == 'v') Send(s, "Switchbox monitor stand-in 1.0\r\n");
-                    else if (cmd == 's') Send(s, "session 127.0.0.1:0 2400 5800\r\nmapping 127.0.0.1\r\nchannel 16992 2000 5000\r\nchannel 16994 400 800\r\nend\r\n");
+                    else if (cmd == 's')
+                    {
+                        StringBuilder list = new StringBuilder();
+                        lock (sessions) { foreach (Session r in sessions) list.Append("session " + r.client + " " + r.sent + " " + r.received + "\r\nmapping " + r.host + "\r\nchannel " + r.port + " " + r.sent + " " + r.received + "\r\n"); }
+                        Send(s, list + "end\r\n");
+                    }
                     else if (cmd == 'c')
                     {
                         byte[] pfx = Convert.FromBase64String(arg);
@@ -95,6 +113,33 @@ namespace SwitchboxMonitorStandIn
                 lock (filters) { filters.Remove(s); }
                 c.Close();
             }
+        }
+
+        // A session to host:port through the stand-in, listed while it runs.
+        private void Relay(TcpClient c, string target)
+        {
+            int i = target.LastIndexOf(':');
+            Session r = new Session { client = c.Client.RemoteEndPoint.ToString(), host = target.Substring(0, i), port = int.Parse(target.Substring(i + 1)) };
+            TcpClient t = new TcpClient(r.host, r.port);
+            lock (sessions) { sessions.Add(r); }
+            try
+            {
+                Thread back = new Thread(() => Pipe(t.GetStream(), c.GetStream(), ref r.received)) { IsBackground = true };
+                back.Start();
+                Pipe(c.GetStream(), t.GetStream(), ref r.sent);
+                back.Join();
+            }
+            finally { lock (sessions) { sessions.Remove(r); } }
+        }
+
+        // Copies until either side ends, counting each block before it is passed on; then closes both.
+        static void Pipe(NetworkStream from, NetworkStream to, ref long count)
+        {
+            byte[] buf = new byte[65536];
+            int n;
+            try { while ((n = from.Read(buf, 0, buf.Length)) > 0) { Interlocked.Add(ref count, n); to.Write(buf, 0, n); } } catch (Exception) { }
+            from.Close();
+            to.Close();
         }
 
         private void Broadcast(int type, string text)

@@ -57,7 +57,7 @@ public class SwitchboxTests : IDisposable
     }
 
     [Fact]
-    public void ConnectReadsCertificateAndSessions()
+    public void ConnectReadsCertificateAndVersion()
     {
         X509Certificate2 cert = CertificateOperations.CreateSelfSignedCert("127.0.0.1", "Test", "US", 2048, CertificateOperations.SignatureAlgorithm.SHA256);
         SwitchboxServer.WebServerCertificate = cert;
@@ -66,9 +66,6 @@ public class SwitchboxTests : IDisposable
         Assert.Equal(cert.Thumbprint, box.GetTlsCertificates()[0].Thumbprint);
         Assert.NotEqual(0, (int)(box.Warnings & AmtSwitchBox.AmtConnectWarnings.CertificateNotTrusted));
         Assert.Equal("Switchbox monitor stand-in 1.0", box.VersionString);
-        AmtSwitchBox.RemoteManagementSession[] sessions = box.GetRemoteManagementSessions();
-        Assert.Equal(5800, sessions[0].byterecv);
-        Assert.Equal(16994, sessions[0].mappings[0].channels[1].port);
         box.Disconnect();
         Assert.Equal(AmtSwitchBox.AmtSwitchBoxObjState.Disconnected, box.state);
     }
@@ -104,19 +101,28 @@ public class SwitchboxTests : IDisposable
     }
 
     [Fact]
-    public void TunnelsDialogListsSession()
+    public void TunnelsDialogListsSessionThroughMonitor()
     {
+        DeviceServer device = new DeviceServer(0, "admin", "P@ssw0rd", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "device.txt"));
+        device.Start();
         AmtSwitchBox box = Connected("secret", false);
         RemoteTunnelsForm form = new RemoteTunnelsForm(box);
-        Priv.Call(form, "refreshTimer_Tick", null, EventArgs.Empty);
         ListView list = Priv.Get<ListView>(form, "tunnelsListView");
-        Assert.Equal(4, list.Items.Count);
-        Assert.Equal("127.0.0.1", list.Items[0].Text);
-        Assert.Equal("2400 / 5800", list.Items[0].SubItems[1].Text);
-        Assert.Equal(1, list.Items[1].IndentCount);
-        Assert.Equal("REDIR/16994", list.Items[3].Text);
+        Priv.Call(form, "refreshTimer_Tick", null, EventArgs.Empty);
+        Assert.Single(list.Items);
+        // A serial-over-LAN start through the monitor to the device's redirection port: 6 bytes
+        // out, the 36 byte start reply (after the 25 bytes of prompts) back.
+        TcpClient c = new TcpClient("127.0.0.1", monitor.Port) { ReceiveTimeout = 10000 };
+        byte[] b = Encoding.ASCII.GetBytes("admin\nsecret\n127.0.0.1:" + (device.Port + 2) + "\n\x10\x00\x03SOL");
+        c.GetStream().Write(b, 0, b.Length);
+        for (int n = 0; n < 61; ) n += c.GetStream().Read(new byte[61], 0, 61 - n);
+        Priv.Call(form, "refreshTimer_Tick", null, EventArgs.Empty);
+        Assert.Equal("6 / 36", list.Items[0].SubItems[1].Text);
+        Assert.Equal((device.Port + 2).ToString(), list.Items[2].Text);
+        c.Close();
         form.Dispose();
         box.Disconnect();
+        device.Stop();
     }
 
     [Fact]
