@@ -42,8 +42,10 @@ namespace MeshInterface
                 // Create the IPv4 socket
                 client4 = new UdpClient(AddressFamily.InterNetwork);
                 // Stops an ICMP port-unreachable reply from a previous send from surfacing as a
-                // reset error on later sends from this shared socket.
-                client4.Client.IOControl(SIO_UDP_CONNRESET, dwIn, dwOut);
+                // reset error on later sends from this shared socket (Windows only: elsewhere the
+                // option is refused and the socket is used without it).
+                try { client4.Client.IOControl(SIO_UDP_CONNRESET, dwIn, dwOut); }
+                catch (SocketException) { }
             }
 
             // Create the UDP socket if needed
