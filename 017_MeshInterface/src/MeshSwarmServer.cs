@@ -66,6 +66,7 @@ namespace MeshInterface
         public delegate void OnNodeInfoChangedHandler(MeshSwarmServer sender, MeshSummaryInfo mesh, NodeSummaryInfo node);
         public delegate void OnErrorCodeHandler(MeshSwarmServer sender, MeshErrorCodes code, int extra);
         public delegate void MessageHandler(MeshSwarmServer sender, MeshMessage message);
+        public delegate void OnTunnelsChangedHandler(MeshSwarmServer sender, MeshTcpTunnel[] tunnels);
         public event OnServerChangedHandler OnConnectionStateChanged;
         public event OnServerChangedHandler OnMeshListChanged;
         public event OnMeshChangedHandler OnMeshInfoChanged;
@@ -73,6 +74,7 @@ namespace MeshInterface
         public event OnNodeInfoChangedHandler OnNodeInfoChanged;
         public event OnErrorCodeHandler OnError;
         public event MessageHandler OnMessage;   // Messages this class does not handle itself
+        public event OnTunnelsChangedHandler OnTunnelsChanged;   // All tunnels, on any tunnel's change
 
         public MeshServiceInfo ServiceInfo;
         public string Username;
@@ -87,6 +89,7 @@ namespace MeshInterface
         public bool AutoUseProxy = true;         // Kept for callers; this client connects directly
         public Dictionary<ushort, MeshTcpTunnelStream> TcpTunnels = new Dictionary<ushort, MeshTcpTunnelStream>();
         public List<MeshAgentUdpTunnel> UdpTunnels = new List<MeshAgentUdpTunnel>();
+        public List<MeshTcpTunnel> TcpTunnelList = new List<MeshTcpTunnel>();   // Every tunnel that reported, closed ones too
 
         private TcpClient client = null;
         private Stream stream = null;
@@ -290,9 +293,16 @@ namespace MeshInterface
             return count;
         }
 
-        // Called on every change of a tunnel's counters; the tunnel list window that would redraw
-        // here is not part of this library.
-        public void TriggerFullTunnelUpdate(MeshTcpTunnel tunnel) { }
+        // Called on every change of a tunnel's counters: the tunnel joins TcpTunnelList, each listed
+        // tunnel's stream count is read again from TcpTunnels, and the whole list goes to
+        // OnTunnelsChanged (e.g. for a tunnel list window to redraw).
+        public void TriggerFullTunnelUpdate(MeshTcpTunnel tunnel)
+        {
+            MeshTcpTunnel[] tunnels;
+            lock (TcpTunnelList) { if (!TcpTunnelList.Contains(tunnel)) TcpTunnelList.Add(tunnel); tunnels = TcpTunnelList.ToArray(); }
+            foreach (MeshTcpTunnel t in tunnels) t.TunnelCount = GetTunnelStreamCount(t);
+            if (OnTunnelsChanged != null) OnTunnelsChanged(this, tunnels);
+        }
 
         private MeshAgentUdpTunnel FindUdpTunnel(int requestId)
         {
