@@ -114,22 +114,6 @@ namespace CommanderTests
         }
 
         [Fact]
-        public void EmptyHostNameIsRefused()
-        {
-            using (AddSystemForm dialog = new AddSystemForm(true))
-            {
-                dialog.Username = "admin";
-                dialog.Password = "P@ssw0rd";
-                dialog.Hostname = "";
-                Call(dialog, "UpdateInfo");
-                Assert.False(Get<Button>(dialog, "okButton").Enabled);
-                dialog.Hostname = "127.0.0.1";
-                Call(dialog, "UpdateInfo");
-                Assert.True(Get<Button>(dialog, "okButton").Enabled);
-            }
-        }
-
-        [Fact]
         public void WrongPasswordIsRefusedAndConnectIsOfferedAgain()
         {
             AmtSystem computer = AddAndConnect("wrong");

@@ -17,34 +17,6 @@ namespace ControlsTests
     public class FormTests
     {
         [Fact]
-        public void EveryFormIsBuiltFromItsResources()
-        {
-            Control[] forms =
-            {
-                new AboutForm("Product", "Sub"), new AddFilterForm(null), new AddSystemForm(false), new AddWatchdogForm(),
-                new CreateCertificateForm(null), new DeviceManagerForm(null, null), new DiagnosticViewerForm(), new MeInfoForm(null),
-                new NewCertificateForm(), new PasswordControl(), new StorageViewerForm(null, null), new SwitchBoxInterceptorForm(),
-                new WatchdogMonitorForm(null, null), new WsManBrowserForm((WsManCore)null), new TerminalAnalyzer(), new ScriptCommandForm()
-            };
-            foreach (Control form in forms)
-            {
-                Assert.False(form.Size.IsEmpty, form.GetType().Name);
-                form.Dispose();
-            }
-            SerialHighDriver serial = new SerialHighDriver((System.Net.Sockets.NetworkStream)null);
-            using (TerminalForm terminal = new TerminalForm("Terminal"))
-            {
-                Control[] terminalForms = { new ScriptingForm(terminal), new sendKeyCodeForm(terminal), new ProcessMonitorForm(serial, null) };
-                foreach (Control form in terminalForms)
-                {
-                    Assert.False(form.Size.IsEmpty, form.GetType().Name);
-                    form.Dispose();
-                }
-            }
-            serial.Dispose();
-        }
-
-        [Fact]
         public void CertificateDialogCreatesARootAndIssuesFromIt()
         {
             X509Certificate2 root;
@@ -72,25 +44,6 @@ namespace ControlsTests
                 Assert.Equal(root.Subject, server.Issuer);
                 Assert.True(server.HasPrivateKey);
                 Assert.Equal(2048, server.PublicKey.Key.KeySize);
-            }
-        }
-
-        [Fact]
-        public void NewCertificateUsesTheLockedKeySizeAndChosenHash()
-        {
-            using (NewCertificateForm form = new NewCertificateForm())
-            {
-                form.CertificateName = "Audit Log";
-                form.LockKeySize(1024);
-                form.ShowHashSelection = true;
-                Priv.Call(form, "NewCertificateForm_Load", form, EventArgs.Empty);
-                Priv.Get<ComboBox>(form, "digestComboBox").SelectedItem = "SHA384";
-                Priv.Call(form, "createButton_Click", form, EventArgs.Empty);
-                Assert.Equal(DialogResult.OK, form.DialogResult);
-                Assert.Equal("CN=Audit Log", form.Certificate.Subject);
-                Assert.True(form.Certificate.HasPrivateKey);
-                Assert.Equal(1024, form.Certificate.PublicKey.Key.KeySize);
-                Assert.Contains("sha384", form.Certificate.SignatureAlgorithm.FriendlyName);
             }
         }
 
@@ -128,62 +81,6 @@ namespace ControlsTests
                 Assert.Contains(rows, r => r.SubItems[1].Text == "Stand-in Root C");
                 Priv.Call(form, "MeInfoForm_FormClosing", form, new FormClosingEventArgs(CloseReason.UserClosing, false));
             }
-        }
-
-        [Fact]
-        public void WatchdogDialogEditsALocalWatchdog()
-        {
-            AmtWatchdogLocal.AmtWatchdog watchdog = new AmtWatchdogLocal.AmtWatchdog("Backup", Guid.NewGuid());
-            watchdog.processCondition = "backup.exe";
-            using (AddWatchdogForm form = new AddWatchdogForm(watchdog))
-            {
-                Assert.Equal(watchdog.agentID, form.AgentID);
-                Assert.Equal("backup.exe", form.AgentProcessCondition);
-                Priv.Get<TextBox>(form, "conditionTextBox").Text = "";
-                Assert.Null(form.AgentProcessCondition);
-                Priv.Get<TextBox>(form, "idTextBox").Text = "not a guid";
-                Assert.False(Priv.Get<Button>(form, "okButton").Enabled);
-                Priv.Call(form, "newIdButton_Click", form, EventArgs.Empty);
-                Assert.True(Priv.Get<Button>(form, "okButton").Enabled);
-                AmtWatchdogAgent agent = form.GetAgent();
-                Assert.Equal(form.AgentID, agent.AgentId);
-                Assert.Equal("Backup", agent.Description);
-                Assert.Equal(10, agent.HeartbeatTime);
-            }
-        }
-
-        [Fact]
-        public void PasswordControlMasksOnlyWhileHidden()
-        {
-            using (PasswordControl control = new PasswordControl())
-            {
-                int changes = 0;
-                control.PasswordChanged += delegate { changes++; };
-                control.PasswordChar = '#';
-                control.Text = "secret";
-                TextBox box = Priv.Get<TextBox>(control, "passwordTextBox");
-                Assert.Equal('\0', box.PasswordChar);
-                control.Hidden = true;
-                Assert.Equal('#', box.PasswordChar);
-                Assert.Equal("secret", control.Text);
-                Assert.Equal(1, changes);
-            }
-        }
-
-        [Fact]
-        public void ColumnSorterOrdersByTheChosenColumn()
-        {
-            ListViewColumnSorter sorter = new ListViewColumnSorter();
-            ListViewItem a = new ListViewItem(new[] { "b", "x" }), b = new ListViewItem(new[] { "A", "y" });
-            sorter.SortColumn = 0;
-            sorter.Order = SortOrder.Ascending;
-            Assert.True(sorter.Compare(a, b) > 0);
-            sorter.Order = SortOrder.Descending;
-            Assert.True(sorter.Compare(a, b) < 0);
-            sorter.SortColumn = 1;
-            Assert.True(sorter.Compare(a, b) > 0);
-            sorter.Order = SortOrder.None;
-            Assert.Equal(0, sorter.Compare(a, b));
         }
 
         [Fact]

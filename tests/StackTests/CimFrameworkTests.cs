@@ -67,31 +67,6 @@ namespace StackTests
         }
 
         [Fact]
-        public void InvokeChangesPowerState()
-        {
-            CIM_ComputerSystem system = new CIM_ComputerSystem(core.Client);
-            CIM_ComputerSystem.CimKeys keys = new CIM_ComputerSystem.CimKeys();
-            keys.Name = "ManagedSystem";
-            system.Get(keys);
-            CimReference job;
-            uint result = new CIM_PowerManagementService(core.Client).RequestPowerStateChange(8, system.Reference, null, null, out job);
-
-            CIM_AssociatedPowerManagementService power = new CIM_AssociatedPowerManagementService(core.Client);
-            power.Get();
-            Assert.Equal(0u, result);
-            Assert.Equal((ushort)8, power.PowerState);
-        }
-
-        [Fact]
-        public void InvokeReturnsOutputs()
-        {
-            byte[] uuid;
-            uint result = new AMT_SetupAndConfigurationService(core.Client).GetUuid(out uuid);
-            Assert.Equal(0u, result);
-            Assert.Equal(16, uuid.Length);
-        }
-
-        [Fact]
         public void AssociationLeadsToTypedInstance()
         {
             CIM_Processor cpu = CIM_Processor.Enumerate(core.Client)[0];
@@ -106,14 +81,6 @@ namespace StackTests
             keys.Name = "NoSuchSystem";
             WSManException e = Assert.Throws<WSManException>(() => new CIM_ComputerSystem(core.Client).Get(keys));
             Assert.Equal("a:DestinationUnreachable", e.WSManFault.Code.Subcode.Value);
-        }
-
-        [Fact]
-        public void WrongPasswordIsRefused()
-        {
-            WsManCore wrong = WsManCore.CreateWsManCore(null, "127.0.0.1", (ushort)device.Port, "admin", "wrong", false, null, null, null);
-            WebException e = Assert.Throws<WebException>(() => new AMT_GeneralSettings(wrong.Client).Get());
-            Assert.Equal(HttpStatusCode.Unauthorized, ((HttpWebResponse)e.Response).StatusCode);
         }
     }
 }

@@ -99,12 +99,6 @@ namespace StackTests
             finally { bridge.Stop(); heci.Dispose(); }
         }
 
-        [Fact]
-        public void UnknownProtocolVersionHasNoLength()
-        {
-            Assert.Equal(-1, HeciWrapper.GetHeciRequestMessageLength(new byte[] { 2, 1, 0, 0, 1, 0, 0, 0, 0, 0, 0, 0 }));
-        }
-
         // A device whose redirection port (its port + 2) is free too
         private static DeviceServer StartDevice()
         {

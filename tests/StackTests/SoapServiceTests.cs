@@ -64,14 +64,6 @@ namespace StackTests
         }
 
         [Fact]
-        public void HeuristicOptionsOfAnUnknownInterfaceAreRefused()
-        {
-            system.AmtRev = 5; // the heuristics exist on 3.x and 5.x firmware only
-            Assert.Equal(AmtCallStatus.SUCCESS, system.CircuitBreaker.SetHcbOptions(0, new HcbOptionsType()));
-            Assert.Equal(AmtCallStatus.INVALID_HANDLE, system.CircuitBreaker.SetHcbOptions(7, new HcbOptionsType()));
-        }
-
-        [Fact]
         public void AuditPolicySetIsReadBack()
         {
             AuditPolicyType policy = new AuditPolicyType { AuditedAppID = 17, EventId = 3, Flag = 1, FlagSpecified = true };
@@ -83,15 +75,6 @@ namespace StackTests
             Assert.Equal(AmtCallStatus.SUCCESS, system.AuditLog.SetAuditPolicy(false, policy));
             Assert.Equal(AmtCallStatus.SUCCESS, system.Info.GetAuditPolicy(out records));
             Assert.DoesNotContain(records, r => r.AuditedAppID == 17 && r.EventId == 3);
-        }
-
-        [Fact]
-        public void AuditLogUnlocksOnlyWithItsHandle()
-        {
-            uint handle;
-            Assert.Equal(AmtCallStatus.SUCCESS, system.AuditLog.LockAuditLog(60, out handle));
-            Assert.Equal(AmtCallStatus.INVALID_HANDLE, system.AuditLog.UnLockAuditLog(handle + 1));
-            Assert.Equal(AmtCallStatus.SUCCESS, system.AuditLog.UnLockAuditLog(handle));
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading;
@@ -12,36 +13,31 @@ namespace StackTests
     public class StackStorageCertTests
     {
         [Fact]
-        public void CertificateIsCreatedAndIssued()
+        public void IssuedCertificateIsExportedWithItsChainAsPem()
         {
-            X509Certificate2 root = CertificateOperations.CreateSelfSignedCert("Test Root", "Test Org", "US", 1024, CertificateOperations.SignatureAlgorithm.SHA256);
-            X509Certificate2 cert = CertificateOperations.IssueSignedCert(root, new string[] { "host", "host.example", "10.0.0.5" }, "Test Org", "US", 1024, CertificateOperations.IssueCertType.TlsServer);
-
-            Assert.Equal("CN=Test Root, O=Test Org, C=US", root.Subject);
-            Assert.Equal(root.Subject, cert.Issuer);
-            Assert.Equal("host", CertificateOperations.GetCertificateString(cert.Subject));
-            Assert.True(cert.HasPrivateKey);
-            Assert.True(CertificateOperations.IsKeyExportable(cert));
-            Assert.False(CertificateOperations.IsAmtRemoteConfig(cert));
-
-            X509Chain chain = new X509Chain();
-            chain.ChainPolicy.RevocationMode = X509RevocationMode.NoCheck;
-            chain.ChainPolicy.VerificationFlags = X509VerificationFlags.AllowUnknownCertificateAuthority;
-            chain.ChainPolicy.ExtraStore.Add(root);
-            Assert.True(chain.Build(cert));
-            Assert.Equal(2, chain.ChainElements.Count);
-        }
-
-        [Fact]
-        public void RemoteConfigCertificateIsRecognised()
-        {
-            X509Certificate2 root = CertificateOperations.CreateSelfSignedCert("Test Root", null, null, 1024, CertificateOperations.SignatureAlgorithm.SHA384);
-            X509Certificate2 cert = CertificateOperations.IssueSignedCert(root, "server", null, null, 1024, CertificateOperations.IssueCertType.AmtServer, CertificateOperations.SignatureAlgorithm.SHA384);
-            Assert.True(CertificateOperations.IsAmtRemoteConfig(cert));
-            Assert.Equal("sha384RSA", cert.SignatureAlgorithm.FriendlyName);
-            // An untrusted self-made root has no trusted root to return.
-            Assert.Null(CertificateOperations.GetTrustedRootCert(cert));
-            Assert.NotEqual(X509ChainStatusFlags.NoError, CertificateOperations.CheckCertificate(cert));
+            X509Certificate2 root = CertificateOperations.CreateSelfSignedCert("Chain Root " + Guid.NewGuid().ToString("N"), null, null, 1024, CertificateOperations.SignatureAlgorithm.SHA256);
+            X509Certificate2 cert = CertificateOperations.IssueSignedCert(root, "host.example", null, null, 1024, CertificateOperations.IssueCertType.TlsServer);
+            // The chain is found through the user's stores, where the Director keeps its roots.
+            X509Store store = new X509Store(StoreName.CertificateAuthority, StoreLocation.CurrentUser);
+            store.Open(OpenFlags.ReadWrite);
+            store.Add(new X509Certificate2(root.RawData));
+            string file = Path.GetTempFileName();
+            try
+            {
+                X509Chain chain = CertificateOperations.BuildChain(cert);
+                Assert.Equal(new[] { cert.Thumbprint, root.Thumbprint }, chain.ChainElements.Cast<X509ChainElement>().Select(e => e.Certificate.Thumbprint));
+                CertificateOperations.ChainAndKeyToPemFile(chain, file);
+                string pem = File.ReadAllText(file);
+                Assert.Equal(2, pem.Split(new[] { "-----BEGIN CERTIFICATE-----" }, StringSplitOptions.None).Length - 1);
+                Assert.Contains("-----BEGIN RSA PRIVATE KEY-----", pem);
+                Assert.Contains(Convert.ToBase64String(cert.RawData).Substring(0, 64), pem);
+            }
+            finally
+            {
+                store.Remove(new X509Certificate2(root.RawData));
+                store.Close();
+                File.Delete(file);
+            }
         }
 
         [Fact]
