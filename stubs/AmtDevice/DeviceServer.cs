@@ -80,7 +80,8 @@ namespace AmtDevice
         }
 
         /// <summary>
-        /// One request per connection: read it, check Digest, answer, close.
+        /// One request per connection: read it, check Digest, answer, close. A request that cannot be
+        /// read or answered (a probe, a TLS hello, a line without a path) ends this connection only.
         /// </summary>
         private void Serve(TcpClient client)
         {
@@ -129,8 +130,7 @@ namespace AmtDevice
                     if (!handled) Respond(stream, 404, "Not Found", null, null, false);
                     else Respond(stream, response.Contains("Fault>") ? (path.ToLowerInvariant() == "/wsman" ? 400 : 500) : 200, "OK", null, response, false);
                 }
-                catch (IOException) { }
-                catch (SocketException) { }
+                catch (Exception) { }
             }
         }
 

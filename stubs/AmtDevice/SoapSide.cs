@@ -399,9 +399,13 @@ namespace AmtDevice
                     case "EventManagerService/ClearEventLog":
                         return 0;
 
-                    // ----- hardware assets: the WS-Management side's CIM classes hold the inventory -----
+                    // ----- hardware assets: the entries of the requested type (AssetType, AssetData in base64) -----
                     case "HardwareAssetService/GetAssetData":
-                        Out("Count", 0); return 0;
+                        List<Dictionary<string, string>> assets = S.Find(Table("Asset")).Where(e => e["AssetType"] == In("AssetType")).ToList();
+                        Out("Count", assets.Count);
+                        foreach (Dictionary<string, string> e in assets)
+                            Outs.Add(new XElement(Ns + "AssetData", new XElement(Ns + "AssetSize", Convert.FromBase64String(e["AssetData"]).Length), new XElement(Ns + "AssetData", e["AssetData"])));
+                        return 0;
 
                     // ----- third-party storage administration -----
                     case "StorageAdministrationService/GetGlobalStorageAttributes":
@@ -471,6 +475,9 @@ namespace AmtDevice
                         Out("TotalCount", blocks.Count); Out("HandlesCount", blocks.Count);
                         Outs.Add(new XElement(Ns + "BlockHandles", blocks.Select(h => new XElement(Ns + "Handle", h)))); return 0;
                     case "StorageService/GetBlockAttributes": return GetEntry("Block", In("BlockHandle"));
+                    case "StorageService/DeallocateBlock":
+                        if (S.Get("Soap:StorageSessions", In("SessionHandle")) == null) return INVALID_HANDLE;
+                        return Remove("Block", In("BlockHandle"));
                     case "StorageService/ReadBlock":
                         Dictionary<string, string> rb = Entry("Block", "Handle", In("BlockHandle"));
                         if (rb == null) return INVALID_HANDLE;
