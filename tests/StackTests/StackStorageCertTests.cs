@@ -16,7 +16,7 @@ namespace StackTests
         public void IssuedCertificateIsExportedWithItsChainAsPem()
         {
             X509Certificate2 root = CertificateOperations.CreateSelfSignedCert("Chain Root " + Guid.NewGuid().ToString("N"), null, null, 1024, CertificateOperations.SignatureAlgorithm.SHA256);
-            X509Certificate2 cert = CertificateOperations.IssueSignedCert(root, "host.example", null, null, 1024, CertificateOperations.IssueCertType.TlsServer);
+            X509Certificate2 cert = CertificateOperations.IssueSignedCert(root, new[] { "host.example" }, null, null, 1024, CertificateOperations.IssueCertType.TlsServer);
             // The chain is found through the user's stores, where the Director keeps its roots.
             X509Store store = new X509Store(StoreName.CertificateAuthority, StoreLocation.CurrentUser);
             store.Open(OpenFlags.ReadWrite);

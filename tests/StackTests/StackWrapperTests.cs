@@ -153,5 +153,39 @@ namespace StackTests
             byte[] notATrap = Tlv(0x30, Tlv(0x02, new byte[] { 0 }), Tlv(0x04, System.Text.Encoding.ASCII.GetBytes("public")));
             Assert.Null(AmtAlert.DecodeAlert(notATrap, 0, notATrap.Length));
         }
+    
+
+        [Fact]
+        public void TrapListenerDecodesTrapsFromItsSocket()
+        {
+            List<AmtAlert> alerts = new List<AmtAlert>();
+            AmtTrapListener listener = new AmtTrapListener();
+            listener.AmtNetworkEvent += delegate (IPEndPoint ep, AmtAlert alert) { lock (alerts) alerts.Add(alert); };
+            Assert.True(listener.Start());
+            try
+            {
+                using (System.Net.Sockets.UdpClient sender = new System.Net.Sockets.UdpClient())
+                {
+                    foreach (byte sequence in new byte[] { 1, 2 })
+                    {
+                        byte[] pet = new byte[46];
+                        pet[17] = sequence;
+                        pet[24] = 0x68; pet[25] = 0x68; pet[26] = 0x10; pet[27] = 0x20; pet[28] = 0x05; pet[29] = 0x17; pet[31] = 0x40; pet[32] = 0x13;
+                        byte[] trap = Tlv(0x30, Tlv(0x02, new byte[] { 0 }), Tlv(0x04, System.Text.Encoding.ASCII.GetBytes("public")),
+                            Tlv(0xA4, Tlv(0x06, new byte[] { 0x2B, 6, 1, 4, 1, 0x98, 0x6F, 1, 1 }), Tlv(0x40, new byte[] { 127, 0, 0, 1 }), Tlv(0x02, new byte[] { 6 }),
+                                Tlv(0x02, new byte[] { 0x05, 0x6F, 0x00 }), Tlv(0x43, new byte[] { 0, 0, 0, 1 }),
+                                Tlv(0x30, Tlv(0x30, Tlv(0x06, new byte[] { 0x2B, 6, 1, 4, 1, 0x98, 0x6F, 1, 1, 1 }), Tlv(0x04, pet)))));
+                        sender.Send(trap, trap.Length, "127.0.0.1", 162);
+                    }
+                }
+                for (int i = 0; i < 50 && alerts.Count < 2; i++) Thread.Sleep(100);
+                lock (alerts)
+                {
+                    Assert.Equal(new[] { 1, 2 }, alerts.ConvertAll(a => (int)a.SequenceNumber));
+                    Assert.Equal("General Chassis Intrusion", alerts[1].amtEvent.EventOffsetStr);
+                }
+            }
+            finally { listener.Stop(); }
+        }
     }
 }

@@ -337,6 +337,8 @@ namespace ManageabilityStack
                         
             if (timerThread != null) return;
 
+            LaunchOneSocket(new IPEndPoint(current, port));
+
             timerThread = new Thread(new ParameterizedThreadStart(TimerThread));
             timerThread.Start(this);
 
