@@ -24,7 +24,7 @@ namespace CommanderTests
     /// The main window's own handlers against the device stand-in, started in-process on a free
     /// port for each test, with an empty saved list.
     /// </summary>
-    public class CommanderTests : IDisposable
+    public partial class CommanderTests : IDisposable
     {
         const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
         private DeviceServer device;
@@ -185,23 +185,25 @@ namespace CommanderTests
             {
                 policyForm.Show();
                 Assert.Equal("Unlocked", Get<Label>(policyForm, "lockStatusLabel").Text);
-                using (AuditLogLockForm dialog = new AuditLogLockForm(computer))
+                Modal.Steps(() =>
                 {
-                    Call(dialog, "okButton_Click", dialog, EventArgs.Empty);
-                    Assert.Equal(DialogResult.OK, dialog.DialogResult);
-                }
-                // What the policy dialog does when the lock dialog returns OK.
-                computer.Info.ClearAuditLogStatusCache();
-                Call(policyForm, "UpdateLogStatus");
+                    AuditLogLockForm dialog = Modal.Shown<AuditLogLockForm>();
+                    if (dialog != null) Call(dialog, "okButton_Click", dialog, EventArgs.Empty);
+                    return dialog != null;
+                });
+                Call(policyForm, "auditLogButton_Click", policyForm, EventArgs.Empty);
                 Assert.Equal("Locked", Get<Label>(policyForm, "lockStatusLabel").Text);
-            }
 
-            using (AuditLogStoragePolicyForm dialog = new AuditLogStoragePolicyForm())
-            {
-                dialog.StoragePolicy = AmtAuditLog.AmtStoragePolicyType.RestrictedRollOver;
-                dialog.Threshold = 30;
-                Assert.True(Get<NumericUpDown>(dialog, "thresholdNumericUpDown").Enabled);
-                Assert.Equal(AmtCallStatus.SUCCESS, computer.AuditLog.SetStoragePolicy(dialog.StoragePolicy, dialog.Threshold));
+                Modal.Steps(() =>
+                {
+                    AuditLogStoragePolicyForm dialog = Modal.Shown<AuditLogStoragePolicyForm>();
+                    if (dialog == null) return false;
+                    Get<ComboBox>(dialog, "policyComboBox").SelectedIndex = (int)AmtAuditLog.AmtStoragePolicyType.RestrictedRollOver;
+                    Get<NumericUpDown>(dialog, "thresholdNumericUpDown").Value = 30;
+                    Get<Button>(dialog, "okButton").PerformClick();
+                    return true;
+                });
+                Call(policyForm, "storagePolicyButton_Click", policyForm, EventArgs.Empty);
             }
             AmtAuditLog.AmtStoragePolicyType policy;
             uint days;

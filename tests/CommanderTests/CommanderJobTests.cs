@@ -1,0 +1,116 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using ManageabilityCommanderTool;
+using ManageabilityStack;
+using MeshInterface;
+using Xunit;
+
+namespace CommanderTests
+{
+    /// <summary>
+    /// The console's jobs that open a modal dialog, driven through the dialog's own controls.
+    /// </summary>
+    public partial class CommanderTests
+    {
+        [Fact]
+        public void ProfileEditorSavesTheWired8021XProfileAndReadsItBack()
+        {
+            AddAndConnect("P@ssw0rd");
+            Tree.SelectedNode = Find(Root, "Networking");
+            Modal.Steps(() =>
+            {
+                xProfileEditForm dialog = Modal.Shown<xProfileEditForm>();
+                if (dialog == null) return false;
+                Get<ComboBox>(dialog, "profileTypeComboBox").SelectedIndex = 3;     // PEAP MSCHAPv2
+                Get<TextBox>(dialog, "roamingIdentityTextBox").Text = "roamer";
+                Get<TextBox>(dialog, "ucUsernameTextBox").Text = "alice";
+                Call(dialog, "okButton_Click", dialog, EventArgs.Empty);
+                return true;
+            });
+            Call(form, "mainTreeView_DoubleClick", form, EventArgs.Empty);
+
+            string[] shown = null;
+            Modal.Steps(() =>
+            {
+                xProfileEditForm dialog = Modal.Shown<xProfileEditForm>();
+                if (dialog == null) return false;
+                shown = new[] { Get<ComboBox>(dialog, "profileTypeComboBox").SelectedIndex.ToString(), Get<TextBox>(dialog, "roamingIdentityTextBox").Text, Get<TextBox>(dialog, "ucUsernameTextBox").Text };
+                dialog.DialogResult = DialogResult.Cancel;
+                return true;
+            });
+            Call(form, "mainTreeView_DoubleClick", form, EventArgs.Empty);
+            Assert.Equal(new[] { "3", "roamer", "alice" }, shown);
+        }
+
+        [Fact]
+        public void OnlineServiceIsAddedOnlyWithTheRightPassword()
+        {
+            MeshServiceStandIn.MeshServiceStandIn standin = new MeshServiceStandIn.MeshServiceStandIn(0, "user", "pass", device.Port);
+            Microsoft.Win32.RegistryKey mesh = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Open Source\Meshcentral");
+            mesh.SetValue("CustomServers", MeshUtils.BytesToHex(MeshUtils.SerializeBinary(new[] { new MeshServiceInfo("Mesh stand-in", "127.0.0.1", standin.Port, null, new Uri("http://127.0.0.1/"), false, null) })));
+            string error = null;
+            try
+            {
+                AddServiceForm dialog = null;
+                Modal.Steps(
+                    () => (dialog = Modal.Shown<AddServiceForm>()) != null,
+                    () =>
+                    {
+                        ComboBox services = Get<ComboBox>(dialog, "serviceComboBox");
+                        services.SelectedIndex = services.Items.Count - 1;
+                        dialog.Username = "user";
+                        dialog.Password = "wrong";
+                        Call(dialog, "okButton_Click", dialog, EventArgs.Empty);
+                        return true;
+                    },
+                    () =>
+                    {
+                        Form box = Modal.Shown<Form>("MessageBoxForm");
+                        if (box == null) return false;
+                        error = box.Text;
+                        box.DialogResult = DialogResult.OK;
+                        return true;
+                    },
+                    () =>
+                    {
+                        if (!Get<Button>(dialog, "okButton").Enabled) return false;
+                        dialog.Password = "pass";
+                        Call(dialog, "okButton_Click", dialog, EventArgs.Empty);
+                        return true;
+                    });
+                Click("addOnlineServiceToolStripMenuItem1");
+                Assert.Equal("Error", error);
+                MeshSwarmServer server = (MeshSwarmServer)Tree.Nodes.Cast<TreeNode>().Single(n => n.Tag is MeshSwarmServer).Tag;
+                Pump(() => server.CurrentState == MeshSwarmServer.State.Connected);
+                server.Disconnect();
+            }
+            finally
+            {
+                mesh.DeleteValue("CustomServers", false);
+                standin.Stop();
+            }
+        }
+
+        [Fact]
+        public void PolicyIsActivatedOnTheWirelessInterface()
+        {
+            // A device with a second (wireless) system-defense port.
+            device.State.Add("AMT_NetworkPortSystemDefenseCapabilities", new System.Collections.Generic.Dictionary<string, string> { { "InstanceID", "Intel(r) AMT:NetworkPortSystemDefenseCapabilities 1" } });
+            AmtSystem computer = AddAndConnect("P@ssw0rd");
+            CircuitBreakerPolicyType created = new CircuitBreakerPolicyType();
+            created.PolicyName = "wireless";
+            created.DefaultRXFilter = new CircuitBreakerDefaultFilterType();
+            created.DefaultTXFilter = new CircuitBreakerDefaultFilterType();
+            uint handle = computer.CircuitBreaker.CircuitBreakerCreatePolicy(created);
+            Tree.SelectedNode = Find(Root, "Policies");
+            Click("refreshPoliciesToolStripMenuItem");
+            Tree.SelectedNode = Find(Root, "wireless");
+            Call(form, "mainTreeView_ArrangeContextMenu");
+            Assert.True((bool)Get<ToolStripMenuItem>(form, "wirelessNICToolStripMenuItem").Tag);
+            Click("wirelessNICToolStripMenuItem");
+            Assert.True(computer.CircuitBreaker.IsPolicyActive(handle, 1));
+            Assert.False(computer.CircuitBreaker.IsPolicyActive(handle, 0));
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.Windows.Forms;
+
+// Shared by the test projects that link it (<Compile Include="../Shared/Modal.cs" />).
+// Acts inside the modal dialogs a handler opens: a window timer runs each step in turn (the
+// timer ticks in the dialog's own message loop); a step is done when it returns true. After
+// 30 s every open modal dialog is cancelled, so a dialog that never closes fails the test.
+static class Modal
+{
+    public static void Steps(params Func<bool>[] steps)
+    {
+        int next = 0;
+        Stopwatch watch = Stopwatch.StartNew();
+        Timer timer = new Timer { Interval = 50 };
+        timer.Tick += delegate
+        {
+            if (next < steps.Length && steps[next]()) next++;
+            if (next == steps.Length) timer.Stop();
+            else if (watch.ElapsedMilliseconds > 30000) { timer.Stop(); foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) f.DialogResult = DialogResult.Cancel; }
+        };
+        timer.Start();
+    }
+
+    // The visible window of type T (by name for the framework's own message box), or null.
+    public static T Shown<T>(string typeName = null) where T : Form
+    {
+        return Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (typeName == null || f.GetType().Name == typeName));
+    }
+}
