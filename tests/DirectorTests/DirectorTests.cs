@@ -110,8 +110,11 @@ namespace DirectorTests
             Select(node.Nodes[0]);
             Assert.IsType<AmtSecuritySettings>(node.Nodes[0].Tag);
             Assert.Contains(Get<Panel>(form, "securitySettingsPanel"), Get<SplitContainer>(form, "splitContainer1").Panel2.Controls.Cast<Control>());
+            device.State.Set("AMT_SetupAndConfigurationService", "ZeroTouchConfigurationEnabled", "false");
             Select(node.Nodes[1]);
-            Assert.Contains(Get<Label>(form, "zeroTouchStatusLabel").Text, new[] { "Enabled", "Disabled" });
+            Assert.Equal("Disabled", Get<Label>(form, "zeroTouchStatusLabel").Text);
+            Click("setRemoteConfigButton_Click");
+            Assert.Equal("Enabled", Get<Label>(form, "zeroTouchStatusLabel").Text);
             Select(node);
             Click("connectButton_Click");
             Assert.Equal(AmtSystemObjState.NotConnected, system.State);
@@ -164,10 +167,14 @@ namespace DirectorTests
             ListView list = Get<ListView>(form, "provisioningKeysListView");
             Assert.Contains(list.Items.Cast<ListViewItem>(), i => i.Text == key.Pid);
 
-            // What deleteKeysButton_Click does once its question is answered OK.
-            form.provisioningKeyStore.Keys.Remove(key.Pid);
-            form.provisioningKeyStore.Flush();
-            Select(form.ConfigurationServerNode().Nodes[2]);
+            list.Items.Cast<ListViewItem>().Single(i => i.Text == key.Pid).Selected = true;
+            Modal.Steps(() =>
+            {
+                Form question = Modal.Shown<Form>("MessageBoxForm");
+                if (question != null) question.DialogResult = DialogResult.OK;
+                return question != null;
+            });
+            Click("deleteKeysButton_Click");
             Assert.DoesNotContain(list.Items.Cast<ListViewItem>(), i => i.Text == key.Pid);
             Assert.False(new AmtProvisioningKeyStore(Utils.GetUserAppDataRegistry()).Keys.ContainsKey(key.Pid));
         }
