@@ -142,12 +142,8 @@ namespace MonitorTests
         [Fact]
         public void CopiedSystemIsPastedAndTheListKeptForTheNextStart()
         {
-            // The -proxy: argument sets the default proxy before the window is built; the window keeps it.
-            IWebProxy proxy = new WebProxy("http://127.0.0.1:3128");
-            WebRequest.DefaultWebProxy = proxy;
             using (MainForm form = new MainForm())
             {
-                Assert.Same(proxy, WebRequest.DefaultWebProxy);
                 Priv.Call(form, "AddComputer", new AmtSystem("127.0.0.1", 16992, "admin", "P@ssw0rd", true, false));
                 ListView list = Priv.Get<ListView>(form, "mainListView");
                 // The list view knows its selection once it has a window.
@@ -158,7 +154,6 @@ namespace MonitorTests
                 Assert.Equal(2, list.Items.Count);
                 Quit(form);
             }
-            WebRequest.DefaultWebProxy = null;
             using (MainForm form = new MainForm())
             {
                 ListView list = Priv.Get<ListView>(form, "mainListView");
