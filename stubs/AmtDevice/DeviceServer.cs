@@ -24,7 +24,7 @@ namespace AmtDevice
     {
         public DeviceState State;
         public string User, Password;
-        public const string Realm = "Digest:AMT";
+        public string Realm;
 
         private TcpListener listener;
         private Thread acceptThread;
@@ -41,6 +41,58 @@ namespace AmtDevice
             User = user;
             Password = password;
             State = DeviceState.Load(dataFile);
+            Realm = State.Get("AMT_GeneralSettings", "DigestRealm");
+            AuditLogChanged();
+        }
+
+        /// <summary>
+        /// The records of a log, oldest first: instances of "AMT_AuditLog:Record" (the audit log) or
+        /// "AMT_MessageLog:Record" (the event log), each with Record = the record's bytes in base64.
+        /// </summary>
+        private List<string> LogRecords(string log)
+        {
+            return State.Find(log + ":Record").ConvertAll(r => r["Record"]);
+        }
+
+        private void ClearLog(string log)
+        {
+            foreach (Dictionary<string, string> r in State.Find(log + ":Record")) State.Remove(log + ":Record", r);
+            AuditLogChanged();
+        }
+
+        /// <summary>
+        /// Starts an agent's session (AMT_AgentPresenceWatchdog, by DeviceID): it runs (CurrentState
+        /// 4) under a new session sequence number, kept in "AgentSession".
+        /// </summary>
+        private uint StartAgentSession(Dictionary<string, string> agent)
+        {
+            uint number = uint.Parse(State.Get("AgentSession", agent["DeviceID"]) ?? "0") + 1;
+            State.Set("AgentSession", agent["DeviceID"], number.ToString());
+            agent["CurrentState"] = "4";
+            return number;
+        }
+
+        /// <summary>
+        /// AMT_AuditLog's record count and time of the last record follow its records.
+        /// </summary>
+        private void AuditLogChanged()
+        {
+            List<string> records = LogRecords("AMT_AuditLog");
+            State.Set("AMT_AuditLog", "CurrentNumberOfRecords", records.Count.ToString());
+            State.Set("AMT_AuditLog", "TimeOfLastRecord", "<Datetime xmlns=\"http://schemas.dmtf.org/wbem/wscim/1/common\">" +
+                new DateTime(1970, 1, 1).AddSeconds(AuditClock(records.Count == 0 ? null : records[records.Count - 1])).ToString("yyyy-MM-ddTHH:mm:ssZ") + "</Datetime>");
+        }
+
+        /// <summary>
+        /// The clock (seconds since 1970) of an audit record, read as the stack's AmtAuditLogRecord
+        /// reads it: after the IDs, the initiator and the initiator's block; 0 for no record.
+        /// </summary>
+        private static uint AuditClock(string record)
+        {
+            if (record == null) return 0;
+            byte[] r = Convert.FromBase64String(record);
+            int i = r[4] == 0 ? 6 + r[5] : r[4] == 1 ? 10 + r[9] : 5;
+            return (uint)(r[i] << 24 | r[i + 1] << 16 | r[i + 2] << 8 | r[i + 3]);
         }
 
         /// <summary>

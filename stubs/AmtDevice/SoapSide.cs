@@ -46,7 +46,14 @@ namespace AmtDevice
             private uint InU(string name) { string v = In(name); return v == null ? 0 : uint.Parse(v); }
             private IEnumerable<XElement> Ins(params string[] skip) { return Op.Elements().Where(e => !skip.Contains(e.Name.LocalName)); }
             private void Out(string name, object value) { Outs.Add(new XElement(Ns + name, value is bool ? ((bool)value ? "true" : "false") : value)); }
-            private void OutXml(string xml) { if (xml != null) Outs.AddRange(Parse(xml)); }
+            // XML from the state; elements written without a namespace (device.txt) take the service's.
+            private void OutXml(string xml)
+            {
+                if (xml == null) return;
+                List<XElement> elements = Parse(xml).ToList();
+                foreach (XElement e in elements.SelectMany(e => e.DescendantsAndSelf()).Where(e => e.Name.Namespace == XNamespace.None)) e.Name = Ns + e.Name.LocalName;
+                Outs.AddRange(elements);
+            }
             private static string Xml(IEnumerable<XElement> elements) { return string.Concat(elements.Select(e => e.ToString(SaveOptions.DisableFormatting))); }
             private static IEnumerable<XElement> Parse(string xml) { return XElement.Parse("<r>" + xml + "</r>").Elements().ToList(); }
 
@@ -138,7 +145,7 @@ namespace AmtDevice
                     case "SecurityAdministrationService/SetEnabledInterfaces":
                         S.Set("Soap:EnabledInterfaces", "Names", string.Join("\n", Ins().Select(e => e.Value))); return 0;
                     case "GeneralInfoService/GetNetworkState":
-                        Out("IsEnabled", true); return 0;
+                        Out("IsEnabled", Cim("AMT_GeneralSettings", "NetworkInterfaceEnabled", "true") == "true"); return 0;
                     case "GeneralInfoService/GetVlanParameters":
                     case "NetworkAdministrationService/GetVlanParameters":
                         if (InU("InterfaceHandle") > 1) return INVALID_HANDLE;
@@ -150,17 +157,16 @@ namespace AmtDevice
                         S.Set("Soap:Vlan", In("InterfaceHandle") ?? "0", Xml(Ins("InterfaceHandle"))); return 0;
                     case "GeneralInfoService/GetSecurityParameters":
                         Out("EnterpriseMode", Cim("AMT_SetupAndConfigurationService", "ProvisioningMode", "1") == "1");
-                        Out("TlsEnabled", false); Out("HwCryptoEnabled", true);
+                        Out("TlsEnabled", Setting("TlsEnabled") == "true"); Out("HwCryptoEnabled", Setting("HwCryptoEnabled") == "true");
                         Out("ProvisioningState", ProvisioningState());
-                        Out("NetworkInterfaceEnabled", true);
+                        Out("NetworkInterfaceEnabled", Cim("AMT_GeneralSettings", "NetworkInterfaceEnabled", "true") == "true");
                         Out("SOLEnabled", EnabledInterfaces().Contains("SerialOverLAN"));
                         Out("IDEREnabled", EnabledInterfaces().Contains("IdeRedirection"));
-                        Out("FWUpdateEnabled", true); Out("LinkIsUp", true);
+                        Out("FWUpdateEnabled", Setting("FWUpdateEnabled") == "true"); Out("LinkIsUp", Server.State.Find("AMT_EthernetPortSettings").Any(e => e.ContainsKey("LinkIsUp") && e["LinkIsUp"] == "true"));
                         return 0;
                     case "GeneralInfoService/GetIderSessionLog":
                     case "RedirectionService/GetIderSessionLog":
-                    case "GeneralInfoService/GetMeCapabilities":
-                        return 0;
+                        OutXml(S.Get("Soap:RedirectionService", "IderSessionLog")); return 0;
                     case "GeneralInfoService/GetUuid":
                         byte[] uuid = Convert.FromBase64String(Cim("AMT_SetupAndConfigurationService/GetUuid", "UUID", Convert.ToBase64String(new byte[16])));
                         Outs.Add(new XElement(Ns + "UUID", uuid.Select(b => new XElement(CommonNs + "Byte", b))));
@@ -175,11 +181,16 @@ namespace AmtDevice
                     case "AuditLogService/SetAuditPolicy":
                         return SetAuditPolicy();
                     case "GeneralInfoService/GetAuditLogStatus":
-                        Out("PercentageFree", Cim("AMT_AuditLog", "PercentageFree", "100")); Out("NumberOfRecords", Cim("AMT_AuditLog", "CurrentNumberOfRecords", "0"));
-                        Out("TimeOfLastRecord", 0); Out("State", AuditState()); Out("MaxAllowedAuditors", Cim("AMT_AuditLog", "MaxAllowedAuditors", "1"));
+                        List<string> audit = Server.LogRecords("AMT_AuditLog");
+                        Out("PercentageFree", Cim("AMT_AuditLog", "PercentageFree", "100")); Out("NumberOfRecords", audit.Count);
+                        Out("TimeOfLastRecord", AuditClock(audit.LastOrDefault())); Out("State", AuditState()); Out("MaxAllowedAuditors", Cim("AMT_AuditLog", "MaxAllowedAuditors", "1"));
                         return 0;
                     case "GeneralInfoService/ReadAuditLogRecords":
-                        Out("TotalRecordCount", Cim("AMT_AuditLog/ReadRecords", "TotalRecordCount", "0")); return 0;
+                        // Records from StartIndex (1 is the first) on.
+                        List<string> records = Server.LogRecords("AMT_AuditLog");
+                        Out("TotalRecordCount", records.Count);
+                        foreach (string r in records.Skip((int)Math.Max(1, InU("StartIndex")) - 1)) Out("EventRecords", r);
+                        return 0;
                     // AMT_AuditLog.AuditState bits: 1 disabled, 2 locked, 0x10 no signing key.
                     case "AuditLogService/EnableAuditing":
                         SetCim("AMT_AuditLog", "AuditState", (In("Enable") == "true" ? AuditState() & ~1u : AuditState() | 1).ToString()); return 0;
@@ -188,17 +199,22 @@ namespace AmtDevice
                         Store("SigningKeyingMaterial", Ins()); return 0;
                     case "AuditLogService/SetAuditLogStoragePolicy":
                         Store("AuditLogStoragePolicy", Ins()); return 0;
-                    case "AuditLogService/GetAuditLogStoragePolicy":
-                        Get("AuditLogStoragePolicy", "<StoragePolicy xmlns=\"" + Ns + "\">0</StoragePolicy>"); return 0;
                     case "AuditLogService/LockAuditLog":
-                        // Flag 0 locks and hands out a handle, 1 unlocks with that handle.
-                        if (InU("Flag") == 0) { SetCim("AMT_AuditLog", "AuditState", (AuditState() | 2).ToString()); Out("Handle", 1); return 0; }
-                        if ((AuditState() & 2) == 0 || In("Handle") != "1") return INVALID_HANDLE;
+                        // Flag 0 locks for LockTimeoutInSeconds and hands out a new handle, 1 unlocks with that handle.
+                        if (InU("Flag") == 0)
+                        {
+                            string handle = (uint.Parse(Setting("LockHandle") ?? "0") + 1).ToString();
+                            S.Set("Soap:" + Service, "LockHandle", handle);
+                            SetCim("AMT_AuditLog", "AuditState", (AuditState() | 2).ToString());
+                            System.Threading.Tasks.Task.Delay((int)Math.Min(int.MaxValue, InU("LockTimeoutInSeconds") * 1000L)).ContinueWith(_ => { lock (S) if (Setting("LockHandle") == handle) SetCim("AMT_AuditLog", "AuditState", (AuditState() & ~2u).ToString()); });
+                            Out("Handle", handle); return 0;
+                        }
+                        if ((AuditState() & 2) == 0 || In("Handle") != Setting("LockHandle")) return INVALID_HANDLE;
                         SetCim("AMT_AuditLog", "AuditState", (AuditState() & ~2u).ToString()); return 0;
                     case "AuditLogService/ClearAuditLog":
-                        return 0;
+                        Server.ClearLog("AMT_AuditLog"); return 0;
                     case "AuditLogService/ExportAuditLogSignature":
-                        Outs.Add(new XElement(Ns + "AuditSignature", new XElement(Ns + "TotalRecordCount", 0))); return 0;
+                        Outs.Add(new XElement(Ns + "AuditSignature", new XElement(Ns + "TotalRecordCount", Server.LogRecords("AMT_AuditLog").Count))); return 0;
 
                     // ----- system defense -----
                     case "CircuitBreakerService/CbQueryCapabilities":
@@ -232,7 +248,7 @@ namespace AmtDevice
                             string h = p.Element(Ns + "PolicyCreationHandle").Value, id = p.Element(Ns + "HardwareID").Value;
                             if (Entry("Policy", "Handle", h) == null || uint.Parse(id) >= CbPorts().Count) return INVALID_HANDLE;
                             S.Find(Table("Enabled")).Where(e => e["HardwareID"] == id).ToList().ForEach(e => S.Remove(Table("Enabled"), e));
-                            S.Add(Table("Enabled"), new Dictionary<string, string> { { "Handle", h }, { "HardwareID", id } });
+                            S.Add(Table("Enabled"), new Dictionary<string, string> { { "Handle", h }, { "HardwareID", id }, { "Time", Clock().ToString() } });
                         }
                         EnabledPolicies("ActivePolicies", null); return 0;
                     case "CircuitBreakerService/CbPolicyDisable":
@@ -243,7 +259,7 @@ namespace AmtDevice
                     case "CircuitBreakerService/CbPolicyGetActiveStatistics":
                         Dictionary<string, string> active = S.Find(Table("Enabled")).FirstOrDefault(e => e["HardwareID"] == In("HardwareID"));
                         if (active == null) return INVALID_HANDLE;
-                        Out("PolicyCreationHandle", active["Handle"]); Out("ActivationTime", 0); Out("LastResetTime", 0); return 0;
+                        Out("PolicyCreationHandle", active["Handle"]); Out("ActivationTime", active["Time"]); Out("LastResetTime", active["Time"]); return 0;
                     case "CircuitBreakerService/SetHcbOptions":
                         if (InU("InterfaceHandle") >= CbPorts().Count) return INVALID_HANDLE;
                         S.Set("Soap:Hcb", In("InterfaceHandle"), Xml(Ins("InterfaceHandle"))); return 0;
@@ -252,7 +268,7 @@ namespace AmtDevice
                         OutXml(S.Get("Soap:Hcb", In("InterfaceHandle")) ?? "<HcbOptions xmlns=\"" + Ns + "\" />"); return 0;
                     case "CircuitBreakerService/GetHcbState":
                         if (InU("InterfaceHandle") >= CbPorts().Count) return INVALID_HANDLE;
-                        Out("HcbState", 0); Out("BlockedAll", false); return 0;
+                        Get("HcbState", null); return 0;
                     case "CircuitBreakerService/ClearHcbState":
                         return InU("InterfaceHandle") >= CbPorts().Count ? INVALID_HANDLE : 0;
 
@@ -302,12 +318,14 @@ namespace AmtDevice
                         uint command = InU("Command");
                         if (command < 16 || (command > 19 && command != 33)) return INVALID_HANDLE;
                         if (command != 33) SetCim("CIM_AssociatedPowerManagementService", "PowerState", command == 18 ? "8" : "2");
+                        KeepBootOptions();
                         return 0;
                     case "RemoteControlService/GetSystemPowerState":
-                        Out("SystemPowerState", Cim("CIM_AssociatedPowerManagementService", "PowerState", "2") == "2" ? 0 : 5); return 0;
-                    case "RemoteControlService/GetRemoteControlCapabilities":
-                        Out("IanaOemNumber", 343); Out("OemDefinedCapabilities", 0x1F); Out("SpecialCommandsSupported", 0x1F); Out("SystemCapabilitiesSupported", 0x0F); Out("SystemFirmwareCapabilities", 0x3F);
-                        return 0;
+                        // CIM PowerState -> system power state, as the stack pairs them: 2 S0, 3 S1, 4 S3, 7 S4,
+                        // 5 and 8 S5, 6 and 9 mechanical off; any other state unknown (14).
+                        int soapState;
+                        Out("SystemPowerState", new Dictionary<string, int> { { "2", 0 }, { "3", 1 }, { "4", 3 }, { "7", 4 }, { "5", 5 }, { "8", 5 }, { "6", 7 }, { "9", 7 } }
+                            .TryGetValue(Cim("CIM_AssociatedPowerManagementService", "PowerState", "2"), out soapState) ? soapState : 14); return 0;
                     case "RemoteControlService/SetAlarmWakeUp":
                         Store("AlarmWakeUp", new[] { new XElement(Ns + "AlarmState", In("Command")) }.Concat(Ins("Command").Select(e => e.Name.LocalName == "StartTime" ? new XElement(Ns + "NextAlarmTime", e.Elements()) : e)));
                         return 0;
@@ -345,8 +363,7 @@ namespace AmtDevice
                     case "AgentWatchdogRemoteService/ConsoleWatchdogGetCbPolicy":
                         Get("CbPolicy", null); return 0;
                     case "AgentWatchdogRemoteService/ConsoleWatchdogQueryCapabilities":
-                        Outs.Add(new XElement(Ns + "Capabilities", new XElement(Ns + "MaxTotalAgents", 16), new XElement(Ns + "MaxTotalActions", 64), new XElement(Ns + "MinGuaranteedActionListSize", 4)));
-                        return 0;
+                        Get("Capabilities", null); return 0;
                     case "AgentWatchdogLocalService/AgentWatchdogRegister":
                         return LocalAgent(true);
                     case "AgentWatchdogLocalService/AgentWatchdogHeartbeat":
@@ -367,11 +384,9 @@ namespace AmtDevice
                     case "WirelessConfigurationService/EnumerateWirelessProfiles":
                         foreach (Dictionary<string, string> e in S.Find(Table("Profile"))) Out("ProfilesNames", e["ProfileName"]);
                         return 0;
-                    case "WirelessConfigurationService/GetWirelessCapabilities":
-                        Out("Features", "802.11a"); Out("Features", "802.11b"); Out("Features", "802.11g"); return 0;
                     case "WirelessConfigurationService/GetWirelessSettings":
                         Dictionary<string, string> first = S.Find(Table("Profile")).FirstOrDefault();
-                        Outs.Add(new XElement(Ns + "WirelessSettings", new XElement(Ns + "RadioOn", true), first == null ? null : new XElement(Ns + "ActiveProfile", first["ProfileName"])));
+                        Outs.Add(new XElement(Ns + "WirelessSettings", new XElement(Ns + "RadioOn", Setting("RadioOn") == "true"), first == null ? null : new XElement(Ns + "ActiveProfile", first["ProfileName"])));
                         return 0;
 
                     // ----- endpoint access control (one status for both services) -----
@@ -382,10 +397,10 @@ namespace AmtDevice
                         S.Set("Soap:EAC", "Enabled", In("Enabled")); return 0;
                     case "EndpointAccessControlService/GetPosture":
                         if (S.Get("Soap:EAC", "Enabled") != "true") return INVALID_HANDLE;
-                        Out("SignedPosture", Convert.ToBase64String(new byte[] { 1, 2, 3, 4 })); Out("PostureChangeHash", Convert.ToBase64String(new byte[20])); return 0;
+                        Get("Posture", null); return 0;
                     case "EndpointAccessControlService/GetPostureHash":
                         if (S.Get("Soap:EAC", "Enabled") != "true") return INVALID_HANDLE;
-                        Out("PostureChangeHash", Convert.ToBase64String(new byte[20])); return 0;
+                        OutXml(Parse(Setting("Posture")).Where(e => e.Name.LocalName == "PostureChangeHash").Select(e => e.ToString()).FirstOrDefault()); return 0;
                     case "EndpointAccessControlAdminService/UpdatePostureState":
                         return 0;
                     case "EndpointAccessControlAdminService/SetPostureSigner":
@@ -393,11 +408,18 @@ namespace AmtDevice
                     case "EndpointAccessControlAdminService/GetPostureSigner":
                         Get("PostureSigner", null); return 0;
 
-                    // ----- event log (SOAP only; no record until something is logged) -----
+                    // ----- event log: the WS-Management side's AMT_MessageLog records (21 bytes: clock,
+                    // nine event bytes, eight bytes of event data), from StartIndex (1 is the first) on -----
                     case "EventManagerService/ReadEventLogRecords":
-                        Out("RemainingEntries", 0); return 0;
-                    case "EventManagerService/ClearEventLog":
+                        List<byte[]> events = Server.LogRecords("AMT_MessageLog").Skip((int)Math.Max(1, InU("StartIndex")) - 1).Select(Convert.FromBase64String).ToList();
+                        Out("RemainingEntries", 0);
+                        string[] fields = { "DeviceAddress", "EventSensorType", "EventType", "EventOffset", "EventSourceType", "EventSeverity", "SensorNumber", "Entity", "EntityInstance" };
+                        foreach (byte[] r in events)
+                            Outs.Add(new XElement(Ns + "EventRecords", new XElement(Ns + "TimeStamp", BitConverter.ToUInt32(r, 0)), fields.Select((f, i) => new XElement(Ns + f, r[4 + i])),
+                                new XElement(Ns + "EventData", Convert.ToBase64String(r, 13, r.Length - 13))));
                         return 0;
+                    case "EventManagerService/ClearEventLog":
+                        Server.ClearLog("AMT_MessageLog"); return 0;
 
                     // ----- hardware assets: the entries of the requested type (AssetType, AssetData in base64) -----
                     case "HardwareAssetService/GetAssetData":
@@ -518,16 +540,28 @@ namespace AmtDevice
                     case "SecurityAdministrationService/UpdateUserAclEntryEx": return Update("UserAcl", In("Handle"), Ins("Handle"));
                     case "SecurityAdministrationService/RemoveUserAclEntry": return Remove("UserAcl", In("Handle"));
                     case "SecurityAdministrationService/EnumerateUserAclEntries": return Enumerate("UserAcl", "Handles", "Handle", "TotalCount", "HandleCount");
-                    case "SecurityAdministrationService/AddCertificateHashEntry": return Add("CertHash", Ins(), "Handle");
-                    case "SecurityAdministrationService/GetCertificateHashEntry": return GetEntry("CertHash", In("Handle"));
-                    case "SecurityAdministrationService/DeleteCertificateHashEntry": return Remove("CertHash", In("Handle"));
-                    case "SecurityAdministrationService/EnumerateCertificateHashEntries": return Enumerate("CertHash", "Handles");
-                    case "SecurityAdministrationService/EnableCertificateHashEntry":
-                        Dictionary<string, string> hash = Entry("CertHash", "Handle", In("Handle"));
+                    // Certificate hashes are the WS-Management side's AMT_ProvisioningCertificateHash
+                    // instances; the handle is the number ending the InstanceID.
+                    case "SecurityAdministrationService/AddCertificateHashEntry":
+                        XElement added = Op.Element(Ns + "CertHashEntry");
+                        uint next = CertHashes().Select(h => CertHashHandle(h)).DefaultIfEmpty(0u).Max() + 1;
+                        S.Add(CertHashClass, new Dictionary<string, string> { { "InstanceID", "Intel(r) AMT: Certificate Hash " + next }, { "ElementName", "Intel(r) AMT: Certificate Hash" },
+                            { "Description", added.Element(Ns + "Name").Value }, { "HashType", "1" }, { "IsDefault", "false" }, { "Enabled", (added.Element(Ns + "IsActive").Value == "TRUE").ToString().ToLowerInvariant() } });
+                        Out("Handle", next); return 0;
+                    case "SecurityAdministrationService/GetCertificateHashEntry":
+                        Dictionary<string, string> hash = CertHash();
                         if (hash == null) return INVALID_HANDLE;
-                        XElement he = Parse(hash["Xml"]).First();
-                        he.SetElementValue(he.Name.Namespace + "IsActive", In("Enabled") == "true" ? "TRUE" : "FALSE");
-                        hash["Xml"] = Xml(new[] { he }); return 0;
+                        Outs.Add(new XElement(Ns + "CertHashEntry", new XAttribute("Algorithm", "SHA1"), new XElement(Ns + "Name", hash.ContainsKey("Description") ? hash["Description"] : ""),
+                            new XElement(Ns + "BaselineCertificate", hash["IsDefault"] == "true" ? "TRUE" : "FALSE"), new XElement(Ns + "IsActive", hash["Enabled"] == "true" ? "TRUE" : "FALSE")));
+                        return 0;
+                    case "SecurityAdministrationService/DeleteCertificateHashEntry":
+                        return CertHash() != null && S.Remove(CertHashClass, CertHash()) ? 0 : INVALID_HANDLE;
+                    case "SecurityAdministrationService/EnumerateCertificateHashEntries":
+                        foreach (Dictionary<string, string> h in CertHashes()) Out("Handles", CertHashHandle(h));
+                        return 0;
+                    case "SecurityAdministrationService/EnableCertificateHashEntry":
+                        if (CertHash() == null) return INVALID_HANDLE;
+                        CertHash()["Enabled"] = In("Enabled"); return 0;
                     case "SecurityAdministrationService/AddTrustedRootCertificate": return Add("TrustedRoot", Ins(), "CertHandle");
                     case "SecurityAdministrationService/GetTrustedRootCertificate": return GetEntry("TrustedRoot", In("CertHandle"));
                     case "SecurityAdministrationService/DeleteTrustedRootCertificate": return Remove("TrustedRoot", In("CertHandle"));
@@ -545,13 +579,16 @@ namespace AmtDevice
                     case "SecurityAdministrationService/CertStoreRemoveKey": return Remove("Key", In("KeyPairHandle"));
                     case "SecurityAdministrationService/CertStoreEnumerateKeys": return Enumerate("Key", "KeyPairHandles");
                     case "SecurityAdministrationService/GetZeroTouchConfigurationMode":
-                        Get("ZeroTouchConfigurationMode", "<Enabled xmlns=\"" + Ns + "\">true</Enabled>"); return 0;
-                    case "SecurityAdministrationService/GetPkiCapabilities":
-                        Outs.Add(new XElement(Ns + "PkiCaps", new XElement(Ns + "CrlStoreSize", 1024), new XElement(Ns + "RootCertMaxSize", 2048), new XElement(Ns + "RootCertMaxInstances", 4),
-                            new XElement(Ns + "FqdnSuffixMaxEntries", 4), new XElement(Ns + "FqdnSuffixMaxEntryLength", 63), new XElement(Ns + "CertChainMaxSize", 4096), new XElement(Ns + "SupportedKeyLengths", 1024), new XElement(Ns + "SupportedKeyLengths", 2048)));
-                        return 0;
+                        Out("Enabled", Cim("AMT_SetupAndConfigurationService", "ZeroTouchConfigurationEnabled", "false") == "true"); return 0;
+                    case "SecurityAdministrationService/SetZeroTouchConfigurationMode":
+                        SetCim("AMT_SetupAndConfigurationService", "ZeroTouchConfigurationEnabled", In("Enabled")); return 0;
                     case "SecurityAdministrationService/GetDigestRealm":
-                        Out("DigestRealm", "Digest:" + Guid.Empty.ToString("N").ToUpperInvariant()); return 0;
+                        Out("DigestRealm", Server.Realm); return 0;
+                    // Unprovisioning returns the device to pre-provisioning, in the mode asked for.
+                    case "SecurityAdministrationService/Unprovision":
+                        SetCim("AMT_SetupAndConfigurationService", "ProvisioningState", "0");
+                        if (In("ProvisioningMode") != null) SetCim("AMT_SetupAndConfigurationService", "ProvisioningMode", In("ProvisioningMode"));
+                        return 0;
                     case "SecurityAdministrationService/CommitChanges":
                     case "SecurityAdministrationService/ResetFlashWearOutProtection":
                         return 0;
@@ -621,16 +658,33 @@ namespace AmtDevice
             private uint LocalAgent(bool register)
             {
                 Dictionary<string, string> agent = Agent();
-                if (agent == null || (!register && agent["CurrentState"] != "4")) return INVALID_HANDLE;
-                agent["CurrentState"] = Op.Name.LocalName == "AgentWatchdogShutdown" ? "2" : "4";
+                if (agent == null || (!register && (agent["CurrentState"] != "4" || In("SessionSequenceNumber") != S.Get("AgentSession", agent["DeviceID"])))) return INVALID_HANDLE;
+                if (!register) agent["CurrentState"] = Op.Name.LocalName == "AgentWatchdogShutdown" ? "2" : "4";
                 if (register)
                 {
-                    Out("SessionSequenceNumber", 0);
+                    Out("SessionSequenceNumber", Server.StartAgentSession(agent));
                     Out("AgentHeartbeatTime", agent.ContainsKey("TimeoutInterval") ? agent["TimeoutInterval"] : "0");
                 }
                 return 0;
             }
             private uint AuditState() { return uint.Parse(Cim("AMT_AuditLog", "AuditState", "0")); }
+            private static uint Clock() { return (uint)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds; }
+            private const string CertHashClass = "AMT_ProvisioningCertificateHash";
+            private List<Dictionary<string, string>> CertHashes() { return S.Find(CertHashClass); }
+            private static uint CertHashHandle(Dictionary<string, string> hash) { return uint.Parse(System.Text.RegularExpressions.Regex.Match(hash["InstanceID"], "\\d*$").Value); }
+            private Dictionary<string, string> CertHash() { return CertHashes().FirstOrDefault(h => CertHashHandle(h).ToString() == In("Handle")); }
+            // Boot options sent with a remote-control command become the WS-Management side's
+            // AMT_BootSettingData (bits as the stack's AmtRemoteControl sends them).
+            private void KeepBootOptions()
+            {
+                uint options = InU("BootOptions"), parameter = InU("SpecialCommandParameter");
+                Func<uint, uint, string> bit = (v, b) => ((v & b) != 0).ToString().ToLowerInvariant();
+                foreach (KeyValuePair<string, string> p in new Dictionary<string, string> { { "LockPowerButton", bit(options, 0x2) }, { "LockResetButton", bit(options, 0x4) }, { "LockKeyboard", bit(options, 0x20) },
+                    { "LockSleepButton", bit(options, 0x40) }, { "UserPasswordBypass", bit(options, 0x800) }, { "ForcedProgressEvents", bit(options, 0x1000) }, { "FirmwareVerbosity", ((options >> 13) & 3).ToString() },
+                    { "ConfigurationDataReset", bit(options, 0x8000) }, { "UseSOL", bit(parameter, 0x1) }, { "ReflashBIOS", bit(parameter, 0x4) }, { "BIOSSetup", bit(parameter, 0x8) }, { "BIOSPause", bit(parameter, 0x10) } })
+                    SetCim("AMT_BootSettingData", p.Key, p.Value);
+                S.Set("Soap:" + Service, "SpecialCommand", In("SpecialCommand") ?? "0");
+            }
             private const string StorageAttributes = "AMT_ThirdPartyDataStorageAdministrationService/GetGlobalStorageAttributes";
         }
     }

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Security;
 using System.Text;
 using System.Xml;
+using System.Xml.Linq;
 
 namespace AmtDevice
 {
@@ -205,8 +206,9 @@ namespace AmtDevice
         /// <summary>
         /// Returns ReturnValue 0 plus the outputs the data file gives for Class/Method, after the
         /// state change the method makes: RequestPowerStateChange sets the power state the next Get
-        /// of CIM_AssociatedPowerManagementService shows (cycles and resets end powered on), and
-        /// RequestStateChange sets the instance's EnabledState.
+        /// of CIM_AssociatedPowerManagementService shows (cycles and resets end powered on),
+        /// RequestStateChange sets the instance's EnabledState, and the methods in Act below act on
+        /// the logs, provisioning, agents, clock and third-party storage.
         /// </summary>
         private string Invoke(string cls, Dictionary<string, string> instance, string method, XmlElement input)
         {
@@ -221,9 +223,92 @@ namespace AmtDevice
             }
             if (method == "RequestStateChange" && args.ContainsKey("RequestedState")) instance["EnabledState"] = args["RequestedState"];
             Dictionary<string, string> output = new Dictionary<string, string>(State.Get(cls + "/" + method) ?? new Dictionary<string, string>());
+            Act(cls, instance, method, args, output);
             if (!output.ContainsKey("ReturnValue")) output["ReturnValue"] = "0";
             string xml = InstanceXml(method + "_OUTPUT", output);
             return xml.Replace(ResourceUri(method + "_OUTPUT"), ResourceUri(cls));
+        }
+
+        private void Act(string cls, Dictionary<string, string> instance, string method, Dictionary<string, string> args, Dictionary<string, string> output)
+        {
+            Func<string, int> number = name => args.ContainsKey(name) ? int.Parse(args[name]) : 0;
+            switch (cls + "/" + method)
+            {
+                // The audit log from StartIndex (1 is the first) on; the event log from
+                // IterationIdentifier on, at most MaxReadRecords at a time.
+                case "AMT_AuditLog/ReadRecords":
+                    List<string> audit = LogRecords(cls), records = audit.Skip(Math.Max(1, number("StartIndex")) - 1).ToList();
+                    output["TotalRecordCount"] = audit.Count.ToString();
+                    output["RecordsReturned"] = records.Count.ToString();
+                    if (records.Count > 0) output["EventRecords"] = string.Join("\n", records);
+                    break;
+                case "AMT_MessageLog/PositionToFirstRecord":
+                    output["IterationIdentifier"] = "1";
+                    break;
+                case "AMT_MessageLog/GetRecords":
+                    List<string> events = LogRecords(cls);
+                    int from = Math.Max(1, number("IterationIdentifier")) - 1;
+                    List<string> page = events.Skip(from).Take(args.ContainsKey("MaxReadRecords") ? number("MaxReadRecords") : events.Count).ToList();
+                    output["IterationIdentifier"] = (from + page.Count + 1).ToString();
+                    output["NoMoreRecords"] = (from + page.Count >= events.Count).ToString().ToLowerInvariant();
+                    if (page.Count > 0) output["RecordArray"] = string.Join("\n", page);
+                    break;
+                case "AMT_MessageLog/ClearLog":
+                case "AMT_AuditLog/ClearLog":
+                    ClearLog(cls);
+                    break;
+                // Unprovisioning returns the device to pre-provisioning (in the mode asked for).
+                case "AMT_SetupAndConfigurationService/Unprovision":
+                case "AMT_SetupAndConfigurationService/PartialUnprovision":
+                    instance["ProvisioningState"] = "0";
+                    if (args.ContainsKey("ProvisioningMode")) instance["ProvisioningMode"] = args["ProvisioningMode"];
+                    break;
+                // An agent's session: RegisterAgent starts one (a new sequence number, the agent's
+                // timeout); AssertPresence and AssertShutdown must name it (else 36, invalid parameter).
+                case "AMT_AgentPresenceWatchdog/RegisterAgent":
+                    output["SessionSequenceNumber"] = StartAgentSession(instance).ToString();
+                    output["TimeoutInterval"] = instance.ContainsKey("TimeoutInterval") ? instance["TimeoutInterval"] : "0";
+                    break;
+                case "AMT_AgentPresenceWatchdog/AssertPresence":
+                case "AMT_AgentPresenceWatchdog/AssertShutdown":
+                    if (instance["CurrentState"] != "4" || !args.ContainsKey("SequenceNumber") || args["SequenceNumber"] != State.Get("AgentSession", instance["DeviceID"])) output["ReturnValue"] = "36";
+                    else if (method == "AssertShutdown") instance["CurrentState"] = "2";
+                    break;
+                case "AMT_TimeSynchronizationService/SetHighAccuracyTimeSynch":
+                    if (args.ContainsKey("Tm1")) State.Set(cls + "/GetLowAccuracyTimeSynch", "Ta0", args["Tm1"]);
+                    break;
+                case "AMT_ThirdPartyDataStorageAdministrationService/GetGlobalStorageAttributes":
+                    break;
+                case "AMT_ThirdPartyDataStorageAdministrationService/SetGlobalStorageAttributes":
+                    foreach (KeyValuePair<string, string> a in args) State.Set(cls + "/GetGlobalStorageAttributes", a.Key, a.Value);
+                    break;
+                default:
+                    if (cls == "AMT_ThirdPartyDataStorageAdministrationService") StorageCall(method, args, output);
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// The other third-party storage methods act on the SOAP storage administration service's
+        /// tables: the same call is made there and its outputs are given flat (a list of handles as
+        /// the wrapper's values, a UUID in base64).
+        /// </summary>
+        private void StorageCall(string method, Dictionary<string, string> args, Dictionary<string, string> output)
+        {
+            XNamespace ns = "http://schemas.intel.com/platform/client/StorageAdministration/2004/01";
+            Func<string, XElement> arg = name => args.ContainsKey(name) ? new XElement(ns + name, args[name]) : null;
+            XElement op = new XElement(ns + method,
+                method == "AddStorageEaclEntry" ? new XElement(ns + "Entry", arg("EnterpriseName")) :
+                method == "AddStorageFpaclEntry" ? new XElement(ns + "Entry", arg("AttrType"), new XElement(ns + "StorageAllocSnrpEntry", arg("ApplicationName"), arg("VendorName")), arg("IsPartner"), arg("TotalAllocationSize")) :
+                (object)args.Select(a => new XElement(ns + a.Key, a.Value)).ToList());
+            SoapCall call = new SoapCall { Server = this, Service = "StorageAdministrationService", Op = op, Ns = ns };
+            output["ReturnValue"] = call.Answer().ToString();
+            foreach (XElement e in call.Outs.Cast<XElement>().SelectMany(o => o.DescendantsAndSelf()).Where(e => e.Name.LocalName != "Byte" && e.Elements().All(c => c.Name.LocalName == "Byte")))
+            {
+                string name = e.Name.LocalName == "Handle" && e.Parent != null ? e.Parent.Name.LocalName : e.Name.LocalName;
+                string value = e.HasElements ? Convert.ToBase64String(e.Elements().Select(b => byte.Parse(b.Value)).ToArray()) : e.Value;
+                output[name] = output.ContainsKey(name) ? output[name] + "\n" + value : value;
+            }
         }
     }
 }
