@@ -112,5 +112,30 @@ namespace CommanderTests
             Assert.True(computer.CircuitBreaker.IsPolicyActive(handle, 1));
             Assert.False(computer.CircuitBreaker.IsPolicyActive(handle, 0));
         }
+
+        [Fact]
+        public void SecurityAuditLogPanelShowsTheRecords()
+        {
+            AddAndConnect("P@ssw0rd");
+            Tree.SelectedNode = Find(Root, "Security Audit Log");
+            Call(Panel, "refreshAuditLogButton_Click", Panel, EventArgs.Empty);
+            ListView list = Get<ListView>(Panel, "auditLogListView");
+            Pump(() => list.Items.Count == 2 && list.Items[0].Tag != null);
+            // Newest first.
+            Assert.Equal(new[] { "SecurityAdmin, AclEntryAdded", "RemoteControl, PerformedPowerUp" }, list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text));
+            Assert.EndsWith(" 127.0.0.1", list.Items[1].Text);
+        }
+
+        [Fact]
+        public void EventLogPanelShowsTheRecords()
+        {
+            AddAndConnect("P@ssw0rd");
+            Tree.SelectedNode = Find(Root, "Event Log");
+            Click("refreshEventsToolStripMenuItem");
+            ListView list = Get<ListView>(Panel, "eventLogListView");
+            Pump(() => list.Items.Count == 2 && list.Items[0].Tag != null);
+            Assert.All(list.Items.Cast<ListViewItem>(), i => Assert.IsType<AmtEvent>(i.Tag));
+            Assert.NotEqual(list.Items[0].SubItems[1].Text, list.Items[1].SubItems[1].Text);
+        }
     }
 }
