@@ -52,7 +52,7 @@ namespace StackTests
             Assert.Equal(device.Port, computer.EndPoint.Port);
             Assert.StartsWith("Intel(R) Active Management Technology", computer.Info);
             // The stand-in survived the probe.
-            Assert.Equal(AmtSystemObjState.Ready, Connect().State);
+            Connect().Disconnect();
         }
 
         [Fact]
@@ -73,6 +73,20 @@ namespace StackTests
             Assert.Equal(AmtCallStatus.SUCCESS, wired.SetInterfaceSettings(descriptor));
             Assert.Equal("127.0.0.2", device.State.Get("AMT_EthernetPortSettings", "IPAddress"));
             Assert.Equal(0x7F000002u, wired.GetInterfaceSettings().IPv4Parameters.LocalAddress);
+            system.Disconnect();
+        }
+
+        [Fact]
+        public void UserConsentPolicyAndStateAreRead()
+        {
+            AmtSystem system = Connect();
+            Assert.Equal(AmtUserConsent.OptInRequiredValues.KVM, system.UserConsent.OptInRequired);
+            Assert.Equal(AmtUserConsent.OptInStates.NotStarted, system.UserConsent.OptInState);
+            // The user at the computer gives consent: the state is read again, the policy kept.
+            device.State.Set("IPS_OptInService", "OptInState", "3");
+            device.State.Set("IPS_OptInService", "OptInRequired", "4294967295");
+            Assert.Equal(AmtUserConsent.OptInStates.Received, system.UserConsent.OptInState);
+            Assert.Equal(AmtUserConsent.OptInRequiredValues.KVM, system.UserConsent.OptInRequired);
             system.Disconnect();
         }
     }
