@@ -63,9 +63,8 @@ namespace StackTests
             record.AddRange(new byte[] { (byte)(clock >> 24), (byte)(clock >> 16), (byte)(clock >> 8), (byte)clock, 0, 9 });
             record.AddRange(System.Text.Encoding.UTF8.GetBytes("127.0.0.1"));
             record.Add(0);
-            device.State.Set("AMT_AuditLog/ReadRecords", "TotalRecordCount", "1");
-            device.State.Set("AMT_AuditLog/ReadRecords", "RecordsReturned", "1");
-            device.State.Set("AMT_AuditLog/ReadRecords", "EventRecords", Convert.ToBase64String(record.ToArray()));
+            device.State.Classes.Remove("AMT_AuditLog:Record");
+            device.State.Add("AMT_AuditLog:Record", new Dictionary<string, string> { { "Record", Convert.ToBase64String(record.ToArray()) } });
             AmtSystem system = Connect();
 
             AmtGeneralInfo.AmtAuditLogRecord[] records;
@@ -88,11 +87,8 @@ namespace StackTests
             byte[] heat = { 0x00, 0x00, 0x00, 0x00, 0x20, 0x01, 0x01, 0x09, 0x68, 0x10, 0x03, 0x03, 0x01, 0x5A, 0x00, 0x55, 0, 0, 0, 0, 0 };
             BitConverter.GetBytes((uint)1388534400).CopyTo(boot, 0);
             BitConverter.GetBytes((uint)1388538000).CopyTo(heat, 0);
-            device.State.Add("AMT_MessageLog", new Dictionary<string, string> { { "CreationClassName", "AMT_MessageLog" }, { "Name", "Intel(r) AMT:MessageLog 1" } });
-            device.State.Set("AMT_MessageLog/PositionToFirstRecord", "IterationIdentifier", "1");
-            device.State.Set("AMT_MessageLog/GetRecords", "IterationIdentifier", "3");
-            device.State.Set("AMT_MessageLog/GetRecords", "NoMoreRecords", "true");
-            device.State.Set("AMT_MessageLog/GetRecords", "RecordArray", Convert.ToBase64String(boot) + "\n" + Convert.ToBase64String(heat));
+            device.State.Classes.Remove("AMT_MessageLog:Record");
+            foreach (byte[] record in new[] { boot, heat }) device.State.Add("AMT_MessageLog:Record", new Dictionary<string, string> { { "Record", Convert.ToBase64String(record) } });
             AmtSystem system = Connect();
 
             Assert.False(system.Events.IsCached());
@@ -152,6 +148,40 @@ namespace StackTests
         {
             byte[] notATrap = Tlv(0x30, Tlv(0x02, new byte[] { 0 }), Tlv(0x04, System.Text.Encoding.ASCII.GetBytes("public")));
             Assert.Null(AmtAlert.DecodeAlert(notATrap, 0, notATrap.Length));
+        }
+    
+
+        [Fact]
+        public void TrapListenerDecodesTrapsFromItsSocket()
+        {
+            List<AmtAlert> alerts = new List<AmtAlert>();
+            AmtTrapListener listener = AmtTrapListener.TrapListener;
+            listener.AmtNetworkEvent += delegate (IPEndPoint ep, AmtAlert alert) { lock (alerts) alerts.Add(alert); };
+            Assert.True(listener.Start());
+            try
+            {
+                using (System.Net.Sockets.UdpClient sender = new System.Net.Sockets.UdpClient())
+                {
+                    foreach (byte sequence in new byte[] { 1, 2 })
+                    {
+                        byte[] pet = new byte[46];
+                        pet[17] = sequence;
+                        pet[24] = 0x68; pet[25] = 0x68; pet[26] = 0x10; pet[27] = 0x20; pet[28] = 0x05; pet[29] = 0x17; pet[31] = 0x40; pet[32] = 0x13;
+                        byte[] trap = Tlv(0x30, Tlv(0x02, new byte[] { 0 }), Tlv(0x04, System.Text.Encoding.ASCII.GetBytes("public")),
+                            Tlv(0xA4, Tlv(0x06, new byte[] { 0x2B, 6, 1, 4, 1, 0x98, 0x6F, 1, 1 }), Tlv(0x40, new byte[] { 127, 0, 0, 1 }), Tlv(0x02, new byte[] { 6 }),
+                                Tlv(0x02, new byte[] { 0x05, 0x6F, 0x00 }), Tlv(0x43, new byte[] { 0, 0, 0, 1 }),
+                                Tlv(0x30, Tlv(0x30, Tlv(0x06, new byte[] { 0x2B, 6, 1, 4, 1, 0x98, 0x6F, 1, 1, 1 }), Tlv(0x04, pet)))));
+                        sender.Send(trap, trap.Length, "127.0.0.1", 162);
+                    }
+                }
+                for (int i = 0; i < 50 && alerts.Count < 2; i++) Thread.Sleep(100);
+                lock (alerts)
+                {
+                    Assert.Equal(new[] { 1, 2 }, alerts.ConvertAll(a => (int)a.SequenceNumber));
+                    Assert.Equal("General Chassis Intrusion", alerts[1].amtEvent.EventOffsetStr);
+                }
+            }
+            finally { listener.Stop(); }
         }
     }
 }
