@@ -336,12 +336,13 @@ namespace ManageabilityDirectorTool
                 else
                 {
                     // Update the password is needed
-                    if (machine.Password != passwordTextBox.Text)
+                    if (machine.Password != passwordTextBox.Text || machine.RememberPassword != rememberPasswordCheckBox.Checked)
                     {
-                        // The typed password replaces the stored one. It is written to disk only
-                        // when the system is set to remember it.
+                        // The typed password and the box replace the stored ones. The password is
+                        // written to disk only when the system is set to remember it.
                         machine.Password = passwordTextBox.Text;
-                        if (machine.RememberPassword) this.SaveSettings();
+                        machine.RememberPassword = rememberPasswordCheckBox.Checked;
+                        this.SaveSettings();
                     }
                     // WsManSupport is read from settings on every connect, so a changed setting
                     // applies from the next connection.
@@ -528,7 +529,7 @@ namespace ManageabilityDirectorTool
                 // and method.
                 am.OnStateChanged -= new AmtSystem.ObjectStateHandler(SystemStateChangedHandler);
                 am.OnFetchCompleted -= new AmtSystem.FetchHandler(FetchHandler);
-                mainTreeView.Nodes.Remove(this.mainTreeView.SelectedNode);
+                this.mainTreeView.SelectedNode.Remove();
                 // Saved after removal so the stored list no longer includes this system.
                 SaveSettings();
             }

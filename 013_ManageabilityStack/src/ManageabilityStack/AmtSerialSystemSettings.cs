@@ -34,7 +34,7 @@ namespace ManageabilityStack
             Hostname = s.HostName;
             Port = s.Port;
             Username = s.Username;
-            Password = s.Password;
+            Password = s.RememberPassword ? s.Password : null;
             Tls = s.UseTls;
             PlatformId = s.PlatformId;
             AmtRev = s.AmtRev;
