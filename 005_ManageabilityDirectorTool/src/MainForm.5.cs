@@ -2690,6 +2690,7 @@ namespace ManageabilityDirectorTool
             this.displayToolTipsToolStripMenuItem.CheckOnClick = true;
             this.displayToolTipsToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
             this.displayToolTipsToolStripMenuItem.Name = "displayToolTipsToolStripMenuItem";
+            this.displayToolTipsToolStripMenuItem.CheckedChanged += new System.EventHandler(this.displayToolTipsToolStripMenuItem_CheckedChanged);
             //
             // checkForUpdatesToolStripMenuItem
             //

@@ -40,6 +40,12 @@ namespace ManageabilityDirectorTool
             else if (mainTreeView.SelectedNode.Tag is SecurityTemplate) removeToolStripMenuItem_Click(this, null);
         }
 
+        private void displayToolTipsToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
+        {
+            mainToolTip.Active = displayToolTipsToolStripMenuItem.Checked;
+            Utils.GetUserAppDataRegistry().SetValue("ToolTips", mainToolTip.Active.ToString());
+        }
+
         private void resolveNamesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // When checked, a discovered computer is added by its name rather than its address.
@@ -521,7 +527,7 @@ namespace ManageabilityDirectorTool
             exportCertFileDialog.Title = Resources.FD_Export_Cert_Title;
             exportCertFileDialog.FileName = CertificateOperations.GetCertificateString(cert.Subject);
             if (exportCertFileDialog.ShowDialog(this) != DialogResult.OK) return;
-            File.WriteAllBytes(exportCertFileDialog.FileName, cert.Export((exportCertFileDialog.FilterIndex == 2) ? X509ContentType.Pfx : X509ContentType.Cert));
+            File.WriteAllBytes(exportCertFileDialog.FileName, cert.Export((exportCertFileDialog.FilterIndex == 2) ? X509ContentType.Pfx : X509ContentType.Cert, ""));
         }
 
         private void viewCertButton_Click(object sender, EventArgs e)
