@@ -28,7 +28,7 @@ namespace ManageabilityStack
         string FirmwareVersionCache = null;
         FirmwareVersionType[] VersionsCache = null;
         internal string HostNameCache = null;
-        AmtSecurityAdmin.EnabledInterfaces EnabledInterfacesCache = null;
+        internal AmtSecurityAdmin.EnabledInterfaces EnabledInterfacesCache = null;
         uint GetProvisioningModeCache = 0xFFFFFFFF;
         ProvisioningStateType ProvisioningStateCache = ProvisioningStateType.ProvisioningStatePost;
         bool ProvisioningStateCacheSet = false;

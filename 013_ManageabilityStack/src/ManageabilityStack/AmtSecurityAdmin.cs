@@ -367,8 +367,8 @@ namespace ManageabilityStack
         }
 
         /// <summary>
-        /// On WS-Management this is the object AmtGeneralInfo caches, so a successful
-        /// SetEnabledInterfaces with that object keeps the cache right. Null on failure.
+        /// On WS-Management this is the object AmtGeneralInfo caches until a successful
+        /// SetEnabledInterfaces. Null on failure.
         /// </summary>
         public EnabledInterfaces GetEnabledInterfaces()
         {
@@ -397,6 +397,7 @@ namespace ManageabilityStack
                     redirection.Get();
                     AmtCallStatus status = (AmtCallStatus)redirection.RequestStateChange((ushort)(32768 + (interfaces.IdeRedirection ? 1 : 0) + (interfaces.SerialOverLAN ? 2 : 0)), null, out job);
                     if (status != AmtCallStatus.SUCCESS) return status;
+                    system.Info.EnabledInterfacesCache = null;
                     AMT_WebUIService webUI = new AMT_WebUIService(system.WsMan.Client);
                     webUI.Get();
                     return (AmtCallStatus)webUI.RequestStateChange((ushort)(interfaces.WebUI ? 2 : 3), null, out job);
