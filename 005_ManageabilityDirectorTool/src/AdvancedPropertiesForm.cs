@@ -28,7 +28,7 @@ namespace ManageabilityDirectorTool
             okButton.Text = "OK";
             okButton.SetBounds(192, 50, 75, 25);
             okButton.Click += new EventHandler(okButton_Click);
-            cancelButton.Text = "Cancel";
+            cancelButton.Text = Resources.Discovery_Stop;
             cancelButton.SetBounds(273, 50, 75, 25);
             cancelButton.DialogResult = DialogResult.Cancel;
             Controls.AddRange(new Control[] { wsmanCheckBox, okButton, cancelButton });

@@ -75,7 +75,7 @@ namespace ManageabilityDirectorTool
             okButton.Text = "OK";
             okButton.SetBounds(262, 155, 75, 25);
             okButton.Click += new EventHandler(okButton_Click);
-            cancelButton.Text = "Cancel";
+            cancelButton.Text = Properties.Resources.Discovery_Stop;
             cancelButton.SetBounds(343, 155, 75, 25);
             cancelButton.DialogResult = DialogResult.Cancel;
             Controls.Add(okButton);
