@@ -224,6 +224,51 @@ namespace DirectorTests
                 File.Delete(file);
             }
         }
+
+        [Fact]
+        public void RemovedComputerLeavesTheTreeAndTheSavedList()
+        {
+            TreeNode node = AddSystem("host-gone.test");
+            Select(node);
+            Click("removeSystemToolStripMenuItem_Click");
+            Assert.DoesNotContain(node, form.rootNode.Nodes.Cast<TreeNode>());
+            using (MainForm other = new MainForm(new string[0]))
+                Assert.Empty(other.rootNode.Nodes);
+        }
+
+        [Fact]
+        public void PasswordNotRememberedIsNotSaved()
+        {
+            TreeNode node = AddSystem("127.0.0.1");
+            Select(node);
+            Get<CheckBox>(form, "rememberPasswordCheckBox").Checked = false;
+            Click("connectButton_Click");
+            using (MainForm other = new MainForm(new string[0]))
+            {
+                AmtSystem saved = (AmtSystem)other.rootNode.Nodes[0].Tag;
+                Assert.Null(saved.Password);
+                Assert.False(saved.RememberPassword);
+            }
+        }
+
+        [Fact]
+        public void DisplayTooltipsIsAppliedAndKept()
+        {
+            ToolStripMenuItem item = Get<ToolStripMenuItem>(form, "displayToolTipsToolStripMenuItem");
+            try
+            {
+                item.Checked = true;
+                item.PerformClick();
+                Assert.False(Get<ToolTip>(form, "mainToolTip").Active);
+                Assert.Equal("False", Utils.GetUserAppDataRegistry().GetValue("ToolTips"));
+            }
+            finally
+            {
+                item.PerformClick();
+            }
+            Assert.True(Get<ToolTip>(form, "mainToolTip").Active);
+            Assert.Equal("True", Utils.GetUserAppDataRegistry().GetValue("ToolTips"));
+        }
     }
 
     static class FormExtensions
