@@ -942,7 +942,7 @@ namespace ManageabilityDirectorTool
             AmtSecurityAdmin.CertHashEntry hash = SelectedHash();
             if (hash == null) return;
             AmtSystem system = (AmtSystem)mainTreeView.SelectedNode.Parent.Tag;
-            HashChanged(system, system.CreateService<SecurityAdministrationService>().EnableCertificateHashEntry(hash.Handle, !hash.Entry.Active));
+            HashChanged(system, (uint)system.SecurityAdmin.EnableCertificateHashEntry(hash, !hash.Entry.Active));
         }
 
         private void addZtcHashButton_Click(object sender, EventArgs e)
@@ -954,12 +954,7 @@ namespace ManageabilityDirectorTool
             for (int i = 0; i < roots.Count; i++) texts[i] = CertificateOperations.GetCertificateString(roots[i].Subject);
             ShowChoices(addZtcHashButton, texts, new bool[texts.Length], delegate(int i)
             {
-                CertHashEntryType entry = new CertHashEntryType();
-                entry.Name = texts[i];
-                entry.IsActive = true;
-                entry.Algorithm = "SHA1";
-                uint handle;
-                uint status = system.CreateService<SecurityAdministrationService>().AddCertificateHashEntry(entry, out handle);
+                uint status = (uint)system.SecurityAdmin.AddCertificateHashEntry(texts[i], roots[i].GetCertHash());
                 if (status != 0) MessageBox.Show(this, string.Format(Resources.MsgBox_AddCertHash_Fail, status), Resources.MsgBox_AddCertHash_Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 system.SecurityAdmin.ClearCertificateHashCache();
             });
@@ -976,7 +971,7 @@ namespace ManageabilityDirectorTool
             }
             if (MessageBox.Show(this, Resources.MsgBox_Remove_Hash, Resources.MsgBox_Remove_Hash_Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK) return;
             AmtSystem system = (AmtSystem)mainTreeView.SelectedNode.Parent.Tag;
-            HashChanged(system, system.CreateService<SecurityAdministrationService>().DeleteCertificateHashEntry(hash.Handle));
+            HashChanged(system, (uint)system.SecurityAdmin.DeleteCertificateHashEntry(hash));
         }
 
         private void ztcCertHashListView_SelectedIndexChanged(object sender, EventArgs e)

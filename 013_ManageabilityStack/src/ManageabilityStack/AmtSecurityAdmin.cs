@@ -64,6 +64,7 @@ namespace ManageabilityStack
                 public byte[] Hash;
             }
             public uint Handle;
+            public CimReference Endpoint;
             public HashEntry Entry = new HashEntry();
         }
 
@@ -309,7 +310,7 @@ namespace ManageabilityStack
         /// <summary>
         /// The zero-touch root certificate hashes, kept until ClearCertificateHashCache; null when
         /// they cannot be read. The service's hash entries carry no hash value, so Hash is empty on
-        /// that path.
+        /// that path; over WS-Management Endpoint addresses the entry.
         /// </summary>
         public CertHashEntry[] GetCertificateHashEntries()
         {
@@ -323,6 +324,8 @@ namespace ManageabilityStack
                     {
                         CertHashEntry hash = new CertHashEntry();
                         hash.Handle = TrailingNumber(o["InstanceID"][0]);
+                        hash.Endpoint = new CimReference(CertificateHashUri);
+                        hash.Endpoint.Selectors.Add("InstanceID", o["InstanceID"][0]);
                         hash.Entry.FriendlyName = o.ContainsField("Description") ? o["Description"][0] : null;
                         hash.Entry.Hash = o.ContainsField("HashData") ? Convert.FromBase64String(o["HashData"][0]) : new byte[0];
                         hash.Entry.Default = o.ContainsField("IsDefault") && string.Compare(o["IsDefault"][0], "true", true) == 0;
@@ -355,6 +358,77 @@ namespace ManageabilityStack
             }
             CertHashCache = (CertHashEntry[])list.ToArray(typeof(CertHashEntry));
             return CertHashCache;
+        }
+
+        /// <summary>
+        /// Adds an active zero-touch entry of a root certificate's SHA1 hash, over the protocol
+        /// the hashes are listed with. The service's entry has no field for the hash itself.
+        /// </summary>
+        public AmtCallStatus AddCertificateHashEntry(string name, byte[] hash)
+        {
+            if (system.WsMan != null)
+            {
+                try
+                {
+                    CimObject entry = new CimObject("AMT_ProvisioningCertificateHash", CertificateHashUri);
+                    entry.SetOrAddField("Description", name);
+                    entry.SetOrAddField("Enabled", "true");
+                    entry.SetOrAddField("HashData", Convert.ToBase64String(hash));
+                    entry.SetOrAddField("HashType", "1");
+                    system.WsMan.Client.Create(new Uri(CertificateHashUri), entry.Serialize(entry.ClassName));
+                    return AmtCallStatus.SUCCESS;
+                }
+                catch (Exception ex)
+                {
+                    if (system != null && system.WsMan != null) system.WsMan.WsmanException(ex);
+                    return AmtCallStatus.FAILED_WEB_CALL;
+                }
+            }
+            CertHashEntryType e = new CertHashEntryType();
+            e.Name = name;
+            e.IsActive = true;
+            e.Algorithm = "SHA1";
+            uint handle;
+            return (AmtCallStatus)service.AddCertificateHashEntry(e, out handle);
+        }
+
+        /// <summary>
+        /// Turns a hash entry on or off, over the protocol it was listed with.
+        /// </summary>
+        public AmtCallStatus EnableCertificateHashEntry(CertHashEntry hash, bool enabled)
+        {
+            if (hash.Endpoint == null) return (AmtCallStatus)service.EnableCertificateHashEntry(hash.Handle, enabled);
+            try
+            {
+                CimObject entry = new CimObject("AMT_ProvisioningCertificateHash", CertificateHashUri);
+                entry.Deserialize(system.WsMan.Client.Get(hash.Endpoint).OuterXml);
+                entry.SetOrAddField("Enabled", enabled ? "true" : "false");
+                system.WsMan.Client.Put(hash.Endpoint, entry.Serialize(entry.ClassName));
+                return AmtCallStatus.SUCCESS;
+            }
+            catch (Exception ex)
+            {
+                if (system != null && system.WsMan != null) system.WsMan.WsmanException(ex);
+                return AmtCallStatus.FAILED_WEB_CALL;
+            }
+        }
+
+        /// <summary>
+        /// Removes a hash entry, over the protocol it was listed with.
+        /// </summary>
+        public AmtCallStatus DeleteCertificateHashEntry(CertHashEntry hash)
+        {
+            if (hash.Endpoint == null) return (AmtCallStatus)service.DeleteCertificateHashEntry(hash.Handle);
+            try
+            {
+                system.WsMan.Client.Delete(hash.Endpoint);
+                return AmtCallStatus.SUCCESS;
+            }
+            catch (Exception ex)
+            {
+                if (system != null && system.WsMan != null) system.WsMan.WsmanException(ex);
+                return AmtCallStatus.FAILED_WEB_CALL;
+            }
         }
 
         public bool WebUiEnabled

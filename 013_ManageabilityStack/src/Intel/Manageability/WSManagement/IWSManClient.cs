@@ -19,6 +19,9 @@ namespace Intel.Manageability.WSManagement
 
         void Delete(CimReference epr);
 
+        /// <summary>Creates an instance of a class from instanceXml; returns the ResourceCreated element.</summary>
+        XmlElement Create(Uri resourceUri, string instanceXml);
+
         /// <summary>Enumerates all instances of a class (Enumerate, Pull to the end).</summary>
         XmlElement[] Enumerate(Uri resourceUri);
 

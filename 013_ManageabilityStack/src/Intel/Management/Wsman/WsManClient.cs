@@ -77,6 +77,12 @@ namespace Intel.Management.Wsman
             Send(TransferNs + "/Delete", epr, null);
         }
 
+        public XmlElement Create(Uri resourceUri, string instanceXml)
+        {
+            ClearCache();
+            return FirstChild(Send(TransferNs + "/Create", new CimReference(resourceUri.ToString()), instanceXml));
+        }
+
         public XmlElement Invoke(CimReference epr, string methodName, string inputXml)
         {
             ClearCache();
