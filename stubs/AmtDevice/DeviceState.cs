@@ -20,7 +20,8 @@ namespace AmtDevice
 
         /// <summary>
         /// Reads the data file: "[Class]" starts an instance, "Name=Value" lines fill it (a repeated
-        /// name adds a value), lines starting with '#' and blank lines are skipped.
+        /// name adds a value; a "[Class]" with none only makes the class known, with no instance),
+        /// lines starting with '#' and blank lines are skipped.
         /// </summary>
         public static DeviceState Load(string file)
         {
@@ -41,6 +42,7 @@ namespace AmtDevice
                 if (value.StartsWith("@")) value = NormalizeRef(value);
                 current[name] = current.ContainsKey(name) ? current[name] + "\n" + value : value;
             }
+            foreach (List<Dictionary<string, string>> instances in state.Classes.Values) instances.RemoveAll(i => i.Count == 0);
             return state;
         }
 

@@ -54,7 +54,7 @@ namespace AmtDevice
                     if (action == TransferNs + "/Get") reply = InstanceXml(cls, Find(cls, selectors));
                     else if (action == TransferNs + "/Put") reply = Put(cls, Find(cls, selectors), input);
                     else if (action == TransferNs + "/Create") reply = Create(cls, input);
-                    else if (action == TransferNs + "/Delete") { State.Remove(cls, Find(cls, selectors)); reply = ""; }
+                    else if (action == TransferNs + "/Delete") { Delete(cls, selectors); reply = ""; }
                     else if (action == EnumerationNs + "/Enumerate") reply = Enumerate(cls, input);
                     else if (action == EnumerationNs + "/Pull") reply = Pull(input);
                     else if (action == EnumerationNs + "/Release") { lock (enumerations) enumerations.Remove(Child(input, "EnumerationContext").InnerText); reply = "<n:ReleaseResponse xmlns:n=\"" + EnumerationNs + "\"/>"; }
@@ -282,6 +282,26 @@ namespace AmtDevice
                 case "AMT_ThirdPartyDataStorageAdministrationService/SetGlobalStorageAttributes":
                     foreach (KeyValuePair<string, string> a in args) State.Set(cls + "/GetGlobalStorageAttributes", a.Key, a.Value);
                     break;
+                // An MPS server is an AMT_ManagementPresenceRemoteSAP tied to its user name and
+                // password (or certificate) by an AMT_RemoteAccessCredentialContext; a remote access
+                // policy an AMT_RemoteAccessPolicyRule tied to each of its servers by an
+                // AMT_RemoteAccessPolicyAppliesToMPS.
+                case "AMT_RemoteAccessService/AddMpServer":
+                    Func<string, string> value = name => args.ContainsKey(name) ? args[name] : null;
+                    string server = AddNumbered("AMT_ManagementPresenceRemoteSAP", "Name", "Intel(r) AMT:Management Presence Server ",
+                        new Dictionary<string, string> { { "AccessInfo", value("AccessInfo") }, { "InfoFormat", value("InfoFormat") }, { "Port", value("Port") }, { "CN", value("CN") } });
+                    string credential = value("Certificate") ?? AddNumbered("AMT_MPSUsernamePassword", "InstanceID", "Intel(r) AMT:MPS Username Password ",
+                        new Dictionary<string, string> { { "RemoteID", value("Username") }, { "Secret", value("Password") } });
+                    State.Add("AMT_RemoteAccessCredentialContext", new Dictionary<string, string> { { "ElementInContext", credential }, { "ElementProvidingContext", server } });
+                    output["MpServer"] = server;
+                    break;
+                case "AMT_RemoteAccessService/AddRemoteAccessPolicyRule":
+                    string rule = AddNumbered("AMT_RemoteAccessPolicyRule", "PolicyRuleName", "Intel(r) AMT:Remote Access Policy ", args.Where(a => a.Key != "MpServer").ToDictionary(a => a.Key, a => a.Value));
+                    string[] servers = args.ContainsKey("MpServer") ? args["MpServer"].Split('\n') : new string[0];
+                    for (int i = 0; i < servers.Length; i++)
+                        State.Add("AMT_RemoteAccessPolicyAppliesToMPS", new Dictionary<string, string> { { "PolicySet", rule }, { "ManagedElement", servers[i] }, { "OrderOfAccess", i.ToString() }, { "MpsType", "2" } });
+                    output["PolicyRule"] = rule;
+                    break;
                 default:
                     if (cls == "AMT_ThirdPartyDataStorageAdministrationService") StorageCall(method, args, output);
                     break;
@@ -289,9 +309,33 @@ namespace AmtDevice
         }
 
         /// <summary>
+        /// Adds an instance whose key ends in the next free number; returns its reference.
+        /// </summary>
+        private string AddNumbered(string cls, string key, string prefix, Dictionary<string, string> properties)
+        {
+            int number = State.Find(cls).Select(i => int.Parse("0" + System.Text.RegularExpressions.Regex.Match(i.ContainsKey(key) ? i[key] : "", "\\d*$").Value)).DefaultIfEmpty(0).Max() + 1;
+            Dictionary<string, string> keys = new Dictionary<string, string> { { "CreationClassName", cls }, { key, prefix + number }, { "SystemCreationClassName", "CIM_ComputerSystem" }, { "SystemName", "Intel(r) AMT" } };
+            Dictionary<string, string> instance = new Dictionary<string, string>(keys);
+            foreach (KeyValuePair<string, string> p in properties) if (p.Value != null) instance[p.Key] = p.Value;
+            State.Add(cls, instance);
+            return DeviceState.Ref(cls, keys);
+        }
+
+        /// <summary>
+        /// Removes an instance and the associations that refer to it.
+        /// </summary>
+        private void Delete(string cls, Dictionary<string, string> selectors)
+        {
+            State.Remove(cls, Find(cls, selectors));
+            string reference = DeviceState.Ref(cls, selectors);
+            foreach (KeyValuePair<string, List<Dictionary<string, string>>> c in State.Classes.ToList())
+                foreach (Dictionary<string, string> i in c.Value.Where(i => i.ContainsValue(reference)).ToList()) State.Remove(c.Key, i);
+        }
+
+        /// <summary>
         /// The other third-party storage methods act on the SOAP storage administration service's
         /// tables: the same call is made there and its outputs are given flat (a list of handles as
-        /// the wrapper's values, a UUID in base64).
+        /// the wrapper's values, a UUID in base64, no empty value).
         /// </summary>
         private void StorageCall(string method, Dictionary<string, string> args, Dictionary<string, string> output)
         {
@@ -303,7 +347,7 @@ namespace AmtDevice
                 (object)args.Select(a => new XElement(ns + a.Key, a.Value)).ToList());
             SoapCall call = new SoapCall { Server = this, Service = "StorageAdministrationService", Op = op, Ns = ns };
             output["ReturnValue"] = call.Answer().ToString();
-            foreach (XElement e in call.Outs.Cast<XElement>().SelectMany(o => o.DescendantsAndSelf()).Where(e => e.Name.LocalName != "Byte" && e.Elements().All(c => c.Name.LocalName == "Byte")))
+            foreach (XElement e in call.Outs.Cast<XElement>().SelectMany(o => o.DescendantsAndSelf()).Where(e => e.Name.LocalName != "Byte" && e.Value != "" && e.Elements().All(c => c.Name.LocalName == "Byte")))
             {
                 string name = e.Name.LocalName == "Handle" && e.Parent != null ? e.Parent.Name.LocalName : e.Name.LocalName;
                 string value = e.HasElements ? Convert.ToBase64String(e.Elements().Select(b => byte.Parse(b.Value)).ToArray()) : e.Value;

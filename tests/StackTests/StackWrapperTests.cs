@@ -63,9 +63,7 @@ namespace StackTests
             record.AddRange(new byte[] { (byte)(clock >> 24), (byte)(clock >> 16), (byte)(clock >> 8), (byte)clock, 0, 9 });
             record.AddRange(System.Text.Encoding.UTF8.GetBytes("127.0.0.1"));
             record.Add(0);
-            device.State.Set("AMT_AuditLog/ReadRecords", "TotalRecordCount", "1");
-            device.State.Set("AMT_AuditLog/ReadRecords", "RecordsReturned", "1");
-            device.State.Set("AMT_AuditLog/ReadRecords", "EventRecords", Convert.ToBase64String(record.ToArray()));
+            device.State.Classes["AMT_AuditLog:Record"] = new List<Dictionary<string, string>> { new Dictionary<string, string> { { "Record", Convert.ToBase64String(record.ToArray()) } } };
             AmtSystem system = Connect();
 
             AmtGeneralInfo.AmtAuditLogRecord[] records;
@@ -88,11 +86,7 @@ namespace StackTests
             byte[] heat = { 0x00, 0x00, 0x00, 0x00, 0x20, 0x01, 0x01, 0x09, 0x68, 0x10, 0x03, 0x03, 0x01, 0x5A, 0x00, 0x55, 0, 0, 0, 0, 0 };
             BitConverter.GetBytes((uint)1388534400).CopyTo(boot, 0);
             BitConverter.GetBytes((uint)1388538000).CopyTo(heat, 0);
-            device.State.Add("AMT_MessageLog", new Dictionary<string, string> { { "CreationClassName", "AMT_MessageLog" }, { "Name", "Intel(r) AMT:MessageLog 1" } });
-            device.State.Set("AMT_MessageLog/PositionToFirstRecord", "IterationIdentifier", "1");
-            device.State.Set("AMT_MessageLog/GetRecords", "IterationIdentifier", "3");
-            device.State.Set("AMT_MessageLog/GetRecords", "NoMoreRecords", "true");
-            device.State.Set("AMT_MessageLog/GetRecords", "RecordArray", Convert.ToBase64String(boot) + "\n" + Convert.ToBase64String(heat));
+            device.State.Classes["AMT_MessageLog:Record"] = new List<Dictionary<string, string>> { new Dictionary<string, string> { { "Record", Convert.ToBase64String(boot) } }, new Dictionary<string, string> { { "Record", Convert.ToBase64String(heat) } } };
             AmtSystem system = Connect();
 
             Assert.False(system.Events.IsCached());
