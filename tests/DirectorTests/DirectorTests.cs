@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -268,6 +269,32 @@ namespace DirectorTests
             }
             Assert.True(Get<ToolTip>(form, "mainToolTip").Active);
             Assert.Equal("True", Utils.GetUserAppDataRegistry().GetValue("ToolTips"));
+        }
+        [Fact]
+        public void ZeroTouchHashIsAddedAndListedWithItsHash()
+        {
+            X509Certificate2 root = CertificateOperations.CreateSelfSignedCert("Director Hash Root " + Guid.NewGuid().ToString("N"), "Test", "US", 1024, CertificateOperations.SignatureAlgorithm.SHA256);
+            form.CertificateRootStore.Add(root);
+            try
+            {
+                TreeNode node = AddSystem("127.0.0.1");
+                AmtSystem system = (AmtSystem)node.Tag;
+                Select(node);
+                Click("connectButton_Click");
+                Pump(() => system.State == AmtSystemObjState.Ready && node.Nodes.Count == 2);
+                Select(node.Nodes[1]);
+                // The add button offers the trusted roots in a menu; pick the new one.
+                Click("addZtcHashButton_Click");
+                string name = CertificateOperations.GetCertificateString(root.Subject);
+                List<WeakReference> strips = (List<WeakReference>)typeof(ToolStripManager).GetField("toolstrips", All).GetValue(null);
+                strips.Select(w => w.Target as ContextMenuStrip).Where(m => m != null && m.Visible).SelectMany(m => m.Items.Cast<ToolStripItem>()).Last(i => i.Text == name).PerformClick();
+                ListView list = Get<ListView>(form, "ztcCertHashListView");
+                Assert.Contains(list.Items.Cast<ListViewItem>(), i => i.Text == name && i.SubItems[2].Text == Utils.BytesToHex(root.GetCertHash()));
+            }
+            finally
+            {
+                form.CertificateRootStore.Remove(root);
+            }
         }
     }
 
