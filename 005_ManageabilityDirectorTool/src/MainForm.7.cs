@@ -40,6 +40,12 @@ namespace ManageabilityDirectorTool
             else if (mainTreeView.SelectedNode.Tag is SecurityTemplate) removeToolStripMenuItem_Click(this, null);
         }
 
+        private void displayToolTipsToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
+        {
+            mainToolTip.Active = displayToolTipsToolStripMenuItem.Checked;
+            Utils.GetUserAppDataRegistry().SetValue("ToolTips", mainToolTip.Active.ToString());
+        }
+
         private void resolveNamesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // When checked, a discovered computer is added by its name rather than its address.
@@ -521,7 +527,7 @@ namespace ManageabilityDirectorTool
             exportCertFileDialog.Title = Resources.FD_Export_Cert_Title;
             exportCertFileDialog.FileName = CertificateOperations.GetCertificateString(cert.Subject);
             if (exportCertFileDialog.ShowDialog(this) != DialogResult.OK) return;
-            File.WriteAllBytes(exportCertFileDialog.FileName, cert.Export((exportCertFileDialog.FilterIndex == 2) ? X509ContentType.Pfx : X509ContentType.Cert));
+            File.WriteAllBytes(exportCertFileDialog.FileName, cert.Export((exportCertFileDialog.FilterIndex == 2) ? X509ContentType.Pfx : X509ContentType.Cert, ""));
         }
 
         private void viewCertButton_Click(object sender, EventArgs e)
@@ -936,7 +942,7 @@ namespace ManageabilityDirectorTool
             AmtSecurityAdmin.CertHashEntry hash = SelectedHash();
             if (hash == null) return;
             AmtSystem system = (AmtSystem)mainTreeView.SelectedNode.Parent.Tag;
-            HashChanged(system, system.CreateService<SecurityAdministrationService>().EnableCertificateHashEntry(hash.Handle, !hash.Entry.Active));
+            HashChanged(system, (uint)system.SecurityAdmin.EnableCertificateHashEntry(hash, !hash.Entry.Active));
         }
 
         private void addZtcHashButton_Click(object sender, EventArgs e)
@@ -948,12 +954,7 @@ namespace ManageabilityDirectorTool
             for (int i = 0; i < roots.Count; i++) texts[i] = CertificateOperations.GetCertificateString(roots[i].Subject);
             ShowChoices(addZtcHashButton, texts, new bool[texts.Length], delegate(int i)
             {
-                CertHashEntryType entry = new CertHashEntryType();
-                entry.Name = texts[i];
-                entry.IsActive = true;
-                entry.Algorithm = "SHA1";
-                uint handle;
-                uint status = system.CreateService<SecurityAdministrationService>().AddCertificateHashEntry(entry, out handle);
+                uint status = (uint)system.SecurityAdmin.AddCertificateHashEntry(texts[i], roots[i].GetCertHash());
                 if (status != 0) MessageBox.Show(this, string.Format(Resources.MsgBox_AddCertHash_Fail, status), Resources.MsgBox_AddCertHash_Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 system.SecurityAdmin.ClearCertificateHashCache();
             });
@@ -970,7 +971,7 @@ namespace ManageabilityDirectorTool
             }
             if (MessageBox.Show(this, Resources.MsgBox_Remove_Hash, Resources.MsgBox_Remove_Hash_Title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK) return;
             AmtSystem system = (AmtSystem)mainTreeView.SelectedNode.Parent.Tag;
-            HashChanged(system, system.CreateService<SecurityAdministrationService>().DeleteCertificateHashEntry(hash.Handle));
+            HashChanged(system, (uint)system.SecurityAdmin.DeleteCertificateHashEntry(hash));
         }
 
         private void ztcCertHashListView_SelectedIndexChanged(object sender, EventArgs e)
