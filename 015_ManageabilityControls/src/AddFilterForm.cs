@@ -211,6 +211,7 @@ namespace ManageabilityControls
             // disabled.
             uint.TryParse(rateTextBox.Text, out rate);
             filter.FilterProfileData = rate;
+            filter.FilterProfileDataSpecified = (filter.FilterProfile == 2);
 
             // The type indexes 0–4 (Ethernet, IPv4, UDP, TCP, IPv6) must match both the
             // typeComboBox items and the cases in typeComboBox_SelectedIndexChanged.
