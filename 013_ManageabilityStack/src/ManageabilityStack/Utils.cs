@@ -130,9 +130,15 @@ namespace ManageabilityStack
             return BytesToHex(data, 0, data.Length);
         }
 
+        /// <summary>
+        /// The whole of data, in groups of len bytes.
+        /// </summary>
         public static string BytesToHex(byte[] data, int len)
         {
-            return BytesToHex(data, 0, len);
+            if (data == null) return null;
+            StringBuilder sb = new StringBuilder();
+            for (int off = 0; off < data.Length; off += len) sb.Append(off == 0 ? "" : " ").Append(BytesToHex(data, off, len));
+            return sb.ToString();
         }
 
         public static string BytesToHex(byte[] data, int off, int len)
