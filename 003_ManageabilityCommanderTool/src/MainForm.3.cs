@@ -56,9 +56,12 @@ namespace ManageabilityCommanderTool
             if (host != null && host.Length > 0)
             {
                 TreeNode node = null;
+                string[] parts = host.Split(':');
+                int port = tls ? 16993 : 16992;
+                if (parts.Length == 2) int.TryParse(parts[1], out port);
                 foreach (TreeNode n in rootNode.Nodes)
                 {
-                    if (n.Tag is AmtSystem && string.Compare(((AmtSystem)n.Tag).HostName, host, true) == 0) node = n;
+                    if (n.Tag is AmtSystem && string.Compare(((AmtSystem)n.Tag).HostName, parts[0], true) == 0 && ((AmtSystem)n.Tag).Port == port) node = n;
                 }
                 AmtSystem computer = (node != null) ? (AmtSystem)node.Tag : AddNewComputer(rootNode, host, user, pass, false, tls);
                 mainTreeView.SelectedNode = Utils.GetNodeWithTagRec(rootNode, computer);
@@ -324,6 +327,7 @@ namespace ManageabilityCommanderTool
                 Utils.AddTreeNodeSorted(storageNode, enterpriseNode);
             }
             mainTreeView.EndUpdate();
+            if (displayedNode == storageNode) UpdateTreeView();
         }
 
         private void mainTreeView_AfterSelect(object sender, TreeViewEventArgs e)
@@ -360,7 +364,7 @@ namespace ManageabilityCommanderTool
             if (tag is AmtSystem)
             {
                 AmtSystem computer = (AmtSystem)tag;
-                text += InfoTextAdd("Host name", computer.HostName) + InfoTextAdd("Port", computer.Port.ToString()) + InfoTextAdd("Username", computer.Username) + InfoTextAdd("TLS", computer.UseTls.ToString()) + InfoTextAdd("State", computer.State.ToString());
+                text += InfoTextAdd("Host name", computer.HostName) + InfoTextAdd("Port", computer.Port.ToString()) + InfoTextAdd("Username", computer.Username) + InfoTextAdd("TLS", computer.UseTls ? Resources.Node_AMTSys_Enabled : Resources.Node_AMTSys_Disabled) + InfoTextAdd("State", computer.State.ToString());
                 if (computer.State == AmtSystemObjState.Ready) text += InfoTextAdd("Version", computer.Info.GetCoreVersion()) + InfoTextAdd("Warnings", computer.Warnings.ToString());
             }
             else if (tag is AmtMpsServer)
@@ -380,13 +384,13 @@ namespace ManageabilityCommanderTool
                 ConsoleWatchdogActionType[] actions = GetNodeComputer(node).Watchdog.GetActions(agent);
                 if (actions != null) foreach (ConsoleWatchdogActionType action in actions) text += InfoTextAdd("Action", AmtWatchdogRemote.TransitionStateToString(action.OldState) + " -> " + AmtWatchdogRemote.TransitionStateToString(action.NewState));
             }
-            else if (tag is AmtEnterprise) text += InfoTextAdd("Handle", ((AmtEnterprise)tag).Handle.ToString());
+            else if (tag is AmtEnterprise) text += InfoTextAdd(Resources.EntStore_Handle, ((AmtEnterprise)tag).Handle.ToString());
             else if (tag is AmtApplication)
             {
                 AmtApplication application = (AmtApplication)tag;
-                text += InfoTextAdd("Enterprise", application.EnterpriseName) + InfoTextAdd("Vendor", application.VendorName) + InfoTextAdd("Application", application.ApplicationName) + InfoTextAdd("GUID", application.UUID.ToString());
+                text += InfoTextAdd(Resources.AppStore_EName, application.EnterpriseName) + InfoTextAdd(Resources.AppStore_VName, application.VendorName) + InfoTextAdd(Resources.AppStore_AppName, application.ApplicationName) + InfoTextAdd("GUID", application.UUID.ToString());
             }
-            else if (tag is AmtStorageBlock) text += InfoTextAdd("Size", ((AmtStorageBlock)tag).Size.ToString());
+            else if (tag is AmtStorageBlock) text += InfoTextAdd(Resources.Block_Size, ((AmtStorageBlock)tag).Size.ToString());
             else foreach (TreeNode child in node.Nodes) text += InfoTextAdd(child.Text, (child.Tag is AmtSystem) ? ((AmtSystem)child.Tag).State.ToString() : "");
             return text + InfoTextEnd();
         }
@@ -504,6 +508,7 @@ namespace ManageabilityCommanderTool
         {
             TreeNode node = mainTreeView.SelectedNode;
             AmtSystem computer = (AmtSystem)node.Tag;
+            mainTreeView.SelectedNode = node.Parent;
             ReleaseComputer(computer);
             if (node.Parent.Tag is AmtMpsServer) ((AmtMpsServer)node.Parent.Tag).RemoveComputer(computer);
             node.Remove();

@@ -510,6 +510,7 @@ namespace ManageabilityCommanderTool.Panels
             // 
             this.networkAlertListView.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.columnHeader13,                                                                            this.columnHeader14});
+            this.networkAlertListView.ContextMenuStrip = this.eventContextMenuStrip;
             resources.ApplyResources(this.networkAlertListView, "networkAlertListView");
             this.networkAlertListView.FullRowSelect = true;
             this.networkAlertListView.MultiSelect = false;
@@ -517,6 +518,7 @@ namespace ManageabilityCommanderTool.Panels
             this.networkAlertListView.SmallImageList = this.circleImageList;
             this.networkAlertListView.UseCompatibleStateImageBehavior = false;
             this.networkAlertListView.View = System.Windows.Forms.View.Details;
+            this.networkAlertListView.SelectedIndexChanged += new System.EventHandler(this.eventLogListView_SelectedIndexChanged);
             // 
             // columnHeader13
             // 
