@@ -579,6 +579,18 @@ namespace ManageabilityCommanderTool
             UpdateTreePolicies(computer);
         }
 
+        private void addPolicyToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            AmtSystem computer = GetNodeComputer(mainTreeView.SelectedNode);
+            // The form creates the policy on the computer when OK is pressed.
+            if (new AddPolicyForm(computer).ShowDialog(this) == DialogResult.OK) UpdateTreePolicies(computer);
+        }
+
+        private void policyMonitorToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            new PolicyMonitorForm(GetNodeComputer(mainTreeView.SelectedNode)).ShowDialog(this);
+        }
+
         private void removePolicyToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CurrentPanelControl.PerformAction("REMOVE", null);

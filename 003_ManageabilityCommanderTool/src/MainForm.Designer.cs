@@ -184,9 +184,8 @@ namespace ManageabilityCommanderTool
             resources.ApplyResources(this.refreshPoliciesToolStripMenuItem, "refreshPoliciesToolStripMenuItem");
             this.refreshPoliciesToolStripMenuItem.Click += new System.EventHandler(this.refreshPoliciesToolStripMenuItem_Click);
             this.addPolicyToolStripMenuItem.Name = "addPolicyToolStripMenuItem";
-            // No action for this command exists in this tree.
-            this.addPolicyToolStripMenuItem.Enabled = false;
             resources.ApplyResources(this.addPolicyToolStripMenuItem, "addPolicyToolStripMenuItem");
+            this.addPolicyToolStripMenuItem.Click += new System.EventHandler(this.addPolicyToolStripMenuItem_Click);
             this.removePolicyToolStripMenuItem.Name = "removePolicyToolStripMenuItem";
             resources.ApplyResources(this.removePolicyToolStripMenuItem, "removePolicyToolStripMenuItem");
             this.removePolicyToolStripMenuItem.Click += new System.EventHandler(this.removePolicyToolStripMenuItem_Click);
@@ -196,9 +195,8 @@ namespace ManageabilityCommanderTool
             this.activateOnToolStripMenuItem.Name = "activateOnToolStripMenuItem";
             resources.ApplyResources(this.activateOnToolStripMenuItem, "activateOnToolStripMenuItem");
             this.policyMonitorToolStripMenuItem.Name = "policyMonitorToolStripMenuItem";
-            // No action for this command exists in this tree.
-            this.policyMonitorToolStripMenuItem.Enabled = false;
             resources.ApplyResources(this.policyMonitorToolStripMenuItem, "policyMonitorToolStripMenuItem");
+            this.policyMonitorToolStripMenuItem.Click += new System.EventHandler(this.policyMonitorToolStripMenuItem_Click);
             this.refreshAssetsToolStripMenuItem.Name = "refreshAssetsToolStripMenuItem";
             // No action for this command exists in this tree.
             this.refreshAssetsToolStripMenuItem.Enabled = false;

@@ -243,7 +243,11 @@ namespace AmtDevice
                     case "CircuitBreakerService/CbPolicyGetActiveStatistics":
                         Dictionary<string, string> active = S.Find(Table("Enabled")).FirstOrDefault(e => e["HardwareID"] == In("HardwareID"));
                         if (active == null) return INVALID_HANDLE;
-                        Out("PolicyCreationHandle", active["Handle"]); Out("ActivationTime", 0); Out("LastResetTime", 0); return 0;
+                        Out("PolicyCreationHandle", active["Handle"]); Out("ActivationTime", 0); Out("LastResetTime", 0);
+                        // One count per filter of the policy; no traffic passes a stand-in, so each is 0.
+                        foreach (XElement h in Parse(Entry("Policy", "Handle", active["Handle"])["Xml"]).Descendants(Ns + "FilterCreationHandles"))
+                            Outs.Add(new XElement(Ns + "Statistics", new XElement(Ns + "FilterCreationHandle", h.Value), new XElement(Ns + "ReadCount", 0)));
+                        return 0;
                     case "CircuitBreakerService/SetHcbOptions":
                         if (InU("InterfaceHandle") >= CbPorts().Count) return INVALID_HANDLE;
                         S.Set("Soap:Hcb", In("InterfaceHandle"), Xml(Ins("InterfaceHandle"))); return 0;

@@ -278,6 +278,40 @@ namespace CommanderTests
         }
 
         [Fact]
+        public void AddPolicyCreatesAPolicyOfTheChosenFilter()
+        {
+            AmtSystem computer = AddAndConnect("P@ssw0rd");
+            uint filter = computer.CircuitBreaker.CircuitBreakerCreateFilter(new CircuitBreakerFilterType { FilterName = "web", FilterPacket = new CircuitBreakerPacketType() });
+            Tree.SelectedNode = Find(Root, "Policies");
+            using (AddPolicyForm dialog = new AddPolicyForm(computer))
+            {
+                Get<TextBox>(dialog, "nameTextBox").Text = "block";
+                Get<CheckedListBox>(dialog, "filtersCheckedListBox").SetItemChecked(0, true);
+                Get<CheckBox>(dialog, "defaultRxDropCheckBox").Checked = true;
+                Call(dialog, "okButton_Click", dialog, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+            }
+            // What the handler does when the dialog returns OK.
+            Call(form, "UpdateTreePolicies", computer);
+            CircuitBreakerPolicyInfoType policy = (CircuitBreakerPolicyInfoType)Find(Root, "block").Tag;
+            Assert.Equal(new[] { filter }, policy.Policy.FilterCreationHandles);
+            Assert.True(policy.Policy.DefaultRXFilter.ActionDrop);
+        }
+
+        [Fact]
+        public void PolicyMonitorShowsTheActivePolicyPerInterface()
+        {
+            AmtSystem computer = AddAndConnect("P@ssw0rd");
+            uint filter = computer.CircuitBreaker.CircuitBreakerCreateFilter(new CircuitBreakerFilterType { FilterName = "web", FilterPacket = new CircuitBreakerPacketType() });
+            uint handle = computer.CircuitBreaker.CircuitBreakerCreatePolicy(new CircuitBreakerPolicyType { PolicyName = "block", FilterCreationHandles = new[] { filter }, DefaultRXFilter = new CircuitBreakerDefaultFilterType(), DefaultTXFilter = new CircuitBreakerDefaultFilterType() });
+            computer.CircuitBreaker.CircuitBreakerEnablePolicy(handle, 0);
+            using (PolicyMonitorForm monitor = new PolicyMonitorForm(computer))
+            {
+                Assert.Equal(new[] { "block", "web 0" }, Get<ListView>(monitor, "statisticsListView").Items.Cast<ListViewItem>().Select(i => i.Index == 1 ? i.Text + " " + i.SubItems[1].Text : i.SubItems[1].Text));
+            }
+        }
+
+        [Fact]
         public void WatchdogGetsATransitionAndIsRemoved()
         {
             AmtSystem computer = AddAndConnect("P@ssw0rd");

@@ -224,6 +224,8 @@ public partial class CircuitBreakerHardwarePolicyType {
 [System.SerializableAttribute()]
 [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.intel.com/platform/client/CircuitBreaker/2004/01")]
 public partial class CircuitBreakerFilterStatisticsType {
+    public uint FilterCreationHandle;
+    public uint ReadCount;
 }
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
