@@ -18,6 +18,16 @@ namespace ManageabilityCommanderTool
 
             InitializeComponent();
 
+            // Under Mono each item keeps the copy of its group that the .resx gives it, and each group
+            // a stray copy of one item: as .NET does, the items go in the list's groups of that name.
+            if (Utils.IsMono())
+            {
+                filterListView.BeginUpdate();
+                foreach (ListViewGroup group in filterListView.Groups) group.Items.Clear();
+                foreach (ListViewItem item in filterListView.Items) item.Group = filterListView.Groups[item.Group.Name];
+                filterListView.EndUpdate();
+            }
+
             // The storage-policy button is shown and enabled only on core version 5.1 or later,
             // since its handler calls GetStoragePolicy and SetStoragePolicy.
             if ((system.CoreVersion >= 5.1f)) {
