@@ -512,6 +512,7 @@ namespace ManageabilityCommanderTool
             ReleaseComputer(computer);
             if (node.Parent.Tag is AmtMpsServer) ((AmtMpsServer)node.Parent.Tag).RemoveComputer(computer);
             node.Remove();
+            UpdateTreeView();
             SaveSettings();
         }
 
