@@ -166,6 +166,19 @@ namespace ManageabilityStack
             }
         }
 
+        internal AmtStorageStatus DeallocateBlock(uint blockHandle)
+        {
+            try
+            {
+                return (AmtStorageStatus)storageService.DeallocateBlock(sessionHandle, blockHandle);
+            }
+            catch (Exception e)
+            {
+                AmtDebugForm.LogException(this, e);
+                return AmtStorageStatus.INTERNAL_ERROR;
+            }
+        }
+
         internal AmtStorageStatus ReadBlock(uint blockHandle, uint size, out byte[] data)
         {
             data = null;
@@ -240,6 +253,15 @@ namespace ManageabilityStack
         public void ClearCache()
         {
             cache = null;
+        }
+
+        /// <summary>
+        /// Gives the block back to the device's storage.
+        /// </summary>
+        public AmtStorageWrapper.AmtStorageStatus DeallocateBlock()
+        {
+            cache = null;
+            return wrapper.DeallocateBlock(Handle);
         }
     }
 

@@ -77,6 +77,15 @@ public partial class StorageService : AmtSoapClient {
         return ((uint)(results[0]));
     }
     
+    [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://schemas.intel.com/platform/client/Storage/2004/01/DeallocateBlock", RequestNamespace="http://schemas.intel.com/platform/client/Storage/2004/01", ResponseNamespace="http://schemas.intel.com/platform/client/Storage/2004/01", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+    [return: System.Xml.Serialization.XmlElementAttribute("StatusCode")]
+    public uint DeallocateBlock(uint SessionHandle, uint BlockHandle) {
+        object[] results = this.Invoke("DeallocateBlock", new object[] {
+                    SessionHandle,
+                    BlockHandle});
+        return ((uint)(results[0]));
+    }
+    
     [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://schemas.intel.com/platform/client/Storage/2004/01/GetAllocatedBlocks", RequestNamespace="http://schemas.intel.com/platform/client/Storage/2004/01", ResponseNamespace="http://schemas.intel.com/platform/client/Storage/2004/01", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
     [return: System.Xml.Serialization.XmlElementAttribute("StatusCode")]
     public uint GetAllocatedBlocks(uint SessionHandle, uint BlockOwnerApplication, uint StartIndex, out uint TotalCount, out uint HandlesCount, [XmlArrayItem("Handle", IsNullable=false)] out uint[] BlockHandles) {
