@@ -176,6 +176,7 @@ namespace ManageabilityCommanderTool
                     node.Nodes.Add(networking);
                     node.Nodes.Add(new TreeNode(Resources.TreeNode_Event_Log, 8, 8));
                     if (computer.AuditLog != null) node.Nodes.Add(new TreeNode(Resources.TreeNode_Audit_Log, 9, 9));
+                    node.Nodes.Add(new TreeNode(Resources.TreeNode_Hardware_Asset, FolderImage, FolderImage));
                     TreeNode storage = new TreeNode(Resources.TreeNode_Data_Storage, StorageImage, StorageImage);
                     storage.Tag = new AmtStorage(computer, computer.CreateService<StorageAdministrationService>(), computer.CreateService<StorageService>());
                     node.Nodes.Add(storage);
@@ -208,6 +209,7 @@ namespace ManageabilityCommanderTool
                 UpdateTreePolicies(computer);
                 UpdateTreeWatchdogs(computer);
                 UpdateTreeStorage(computer);
+                UpdateTreeAssets(computer);
             }
             if (CurrentPanelControl != null && GetNodeComputer(displayedNode) == computer) CurrentPanelControl.UpdatePanel();
         }
@@ -285,6 +287,26 @@ namespace ManageabilityCommanderTool
             AmtWatchdogAgent[] agents = computer.Watchdog.GetAgents();
             if (agents != null) foreach (AmtWatchdogAgent agent in agents) { tags.Add(agent); names.Add(string.IsNullOrEmpty(agent.Description) ? agent.AgentId.ToString() : agent.Description); }
             FillFolder(folder, tags, names, WatchdogImage);
+        }
+
+        /// <summary>
+        /// The Hardware Asset folder holds one node per asset table the computer has.
+        /// </summary>
+        private void UpdateTreeAssets(AmtSystem computer)
+        {
+            TreeNode folder = GetFolderNode(computer, Resources.TreeNode_Hardware_Asset, null);
+            if (folder == null) return;
+            ArrayList tags = new ArrayList(), names = new ArrayList();
+            AmtAssetManager assets = computer.Assets;
+            object[] tables = { assets.GetComputerSystem(), assets.GetBaseBoard(), assets.GetBios(), assets.GetProcessors(), assets.GetMemoryModules(), assets.GetHardwareModules(), assets.GetMediaDevices(), computer.IsMobile ? assets.GetBatteries() : null };
+            string[] tableNames = { Resources.TreeNode_Computer_System, Resources.TreeNode_System_Motherboard, Resources.TreeNode_System_BIOS, Resources.TreeNode_System_Processor, Resources.TreeNode_System_Memory, Resources.TreeNode_Hardware_Modules, Resources.TreeNode_Media_Device, Resources.TreeNode_System_Battery };
+            for (int i = 0; i < tables.Length; i++)
+            {
+                if (tables[i] == null || (tables[i] is Array && ((Array)tables[i]).Length == 0)) continue;
+                tags.Add(tables[i]);
+                names.Add(tableNames[i]);
+            }
+            FillFolder(folder, tags, names, FolderImage);
         }
 
         /// <summary>
@@ -387,8 +409,59 @@ namespace ManageabilityCommanderTool
                 text += InfoTextAdd("Enterprise", application.EnterpriseName) + InfoTextAdd("Vendor", application.VendorName) + InfoTextAdd("Application", application.ApplicationName) + InfoTextAdd("GUID", application.UUID.ToString());
             }
             else if (tag is AmtStorageBlock) text += InfoTextAdd("Size", ((AmtStorageBlock)tag).Size.ToString());
+            else if (tag is Array) foreach (object asset in (Array)tag) text += InfoTextAdd(asset.ToString(), GetAssetInfo(asset));
+            else if (tag != null && tag.GetType().Name.StartsWith("AmtHardware")) text += GetAssetInfo(tag);
             else foreach (TreeNode child in node.Nodes) text += InfoTextAdd(child.Text, (child.Tag is AmtSystem) ? ((AmtSystem)child.Tag).State.ToString() : "");
             return text + InfoTextEnd();
+        }
+
+        /// <summary>
+        /// The lines of one hardware asset.
+        /// </summary>
+        private string GetAssetInfo(object asset)
+        {
+            if (asset is AmtHardwareComputerSystem)
+            {
+                AmtHardwareComputerSystem a = (AmtHardwareComputerSystem)asset;
+                return InfoTextAdd(Resources.TreeNode_CS_Manu, a.Manufacturer) + InfoTextAdd(Resources.TreeNode_CS_Prod, a.Product) + InfoTextAdd(Resources.TreeNode_CS_Ver, a.Version) + InfoTextAdd(Resources.TreeNode_CS_SN, a.SerialNumber) + InfoTextAdd(Resources.TreeNode_CS_UUID, a.UUID.ToString());
+            }
+            if (asset is AmtHardwareBaseBoard)
+            {
+                AmtHardwareBaseBoard a = (AmtHardwareBaseBoard)asset;
+                return InfoTextAdd(Resources.TreeNode_MB_Manu, a.Manufacturer) + InfoTextAdd(Resources.TreeNode_MB_Prod, a.Product) + InfoTextAdd(Resources.TreeNode_MB_Version, a.Version) + InfoTextAdd(Resources.TreeNode_MB_SN, a.SerialNumber) + InfoTextAdd(Resources.TreeNode_MB_Asset_Tag, a.AssetTag) + InfoTextAdd(Resources.TreeNode_MB_Replace, a.Replaceable.ToString());
+            }
+            if (asset is AmtHardwareBios)
+            {
+                AmtHardwareBios a = (AmtHardwareBios)asset;
+                return InfoTextAdd(Resources.TreeNode_SB_Vendor, a.Vendor) + InfoTextAdd(Resources.TreeNode_SB_Version, a.Version) + InfoTextAdd(Resources.TreeNode_SB_Release_Date, a.ReleaseDateStr) + InfoTextAdd(Resources.TreeNode_SB_Charact, a.Characteristics.ToString("X"));
+            }
+            if (asset is AmtHardwareProcessor)
+            {
+                AmtHardwareProcessor a = (AmtHardwareProcessor)asset;
+                return InfoTextAdd(Resources.TreeNode_SP_Manu, a.Manufacturer) + InfoTextAdd(Resources.TreeNode_SP_Version, a.Version) + InfoTextAdd(Resources.TreeNode_SP_ID, a.ID.ToString("X")) + InfoTextAdd(Resources.TreeNode_SP_Family, a.Family.ToString()) + InfoTextAdd(Resources.TreeNode_SP_Type, a.Type.ToString()) + InfoTextAdd(Resources.TreeNode_SP_Status, a.Status.ToString())
+                    + InfoTextAdd(Resources.TreeNode_SP_Socket_Design, a.SocketDesignation) + InfoTextAdd(Resources.TreeNode_SP_Socket_Pop, a.SocketPopulated.ToString()) + InfoTextAdd(Resources.TreeNode_SP_Upgrade_Info, a.UpgradeInformation.ToString())
+                    + InfoTextAdd(Resources.TreeNode_SP_Max_Speed_0, string.Format(Resources.TreeNode_SP_Max_Speed_Format, a.MaxSocketSpeed)) + InfoTextAdd(Resources.TreeNode_SP_Cur_Speed_0, string.Format(Resources.TreeNode_SP_Cur_Speed_Format, a.CurrentSpeed));
+            }
+            if (asset is AmtHardwareMemoryModule)
+            {
+                AmtHardwareMemoryModule a = (AmtHardwareMemoryModule)asset;
+                return InfoTextAdd(Resources.TreeNode_SM_Manu, a.Manufacturer) + InfoTextAdd(Resources.TreeNode_SM_Prod, a.PartNumber) + InfoTextAdd(Resources.TreeNode_SM_Serial, a.SerialNumber) + InfoTextAdd(Resources.TreeNode_SM_Form_Factor, a.FormFactor.ToString()) + InfoTextAdd(Resources.TreeNode_SM_Type, a.Type.ToString())
+                    + InfoTextAdd(Resources.TreeNode_SM_Type_Detail, a.TypeDetail.ToString("X")) + InfoTextAdd(Resources.TreeNode_SM_Size_0, string.Format(Resources.TreeNode_SM_Size_Format, a.Size)) + InfoTextAdd(Resources.TreeNode_SM_Speed_0, string.Format(Resources.TreeNode_SM_Speed_Format, a.Speed));
+            }
+            if (asset is AmtHardwareModule)
+            {
+                AmtHardwareModule a = (AmtHardwareModule)asset;
+                return InfoTextAdd(Resources.TreeNode_HD_Vendor, a.VendorID.ToString("X4")) + InfoTextAdd(Resources.TreeNode_HD_Device_ID, a.DeviceID.ToString("X4")) + InfoTextAdd(Resources.TreeNode_HD_Revision_ID, a.RevisionID.ToString("X2")) + InfoTextAdd(Resources.TreeNode_HD_Base_Class, a.BaseClass.ToString("X2"))
+                    + InfoTextAdd(Resources.TreeNode_HD_Subclass, a.SubClass.ToString("X2")) + InfoTextAdd(Resources.TreeNode_HD_Prog_Interface, a.ProgIf.ToString("X2")) + InfoTextAdd(Resources.TreeNode_HD_Subvendor_ID, a.SubvendorID.ToString("X4")) + InfoTextAdd(Resources.TreeNode_HD_Subsystem_ID, a.SubsystemID.ToString("X4")) + InfoTextAdd(Resources.TreeNode_HD_Device_Location, a.DeviceLocation.ToString("X4"));
+            }
+            if (asset is AmtHardwareMediaDevice)
+            {
+                AmtHardwareMediaDevice a = (AmtHardwareMediaDevice)asset;
+                return InfoTextAdd(Resources.TreeNode_MD_Model_Number, a.ModelNumber) + InfoTextAdd(Resources.TreeNode_MD_SN, a.SerialNumber) + InfoTextAdd(Resources.TreeNode_MD_Support_Cap, string.Join(", ", Array.ConvertAll(a.Capabilities, c => c.ToString()))) + InfoTextAdd(Resources.TreeNode_MD_Max_MSize, a.MaxMediaSize.ToString());
+            }
+            AmtHardwareBattery b = (AmtHardwareBattery)asset;
+            return InfoTextAdd(Resources.TreeNode_BTR_Location, b.Location) + InfoTextAdd(Resources.TreeNode_BTR_Manu, b.Manufacturer) + InfoTextAdd(Resources.TreeNode_BTR_Date, b.ManufactureDate) + InfoTextAdd(Resources.TreeNode_BTR_SN, b.SerialNumber) + InfoTextAdd(Resources.TreeNode_BTR_Name, b.DeviceName) + InfoTextAdd(Resources.TreeNode_BTR_Chem, b.Chemistry.ToString())
+                + InfoTextAdd(Resources.TreeNode_BT_Cap, string.Format(Resources.TreeNode_BT_mWh_Format, b.DesignCapacity)) + InfoTextAdd(Resources.TreeNode_BT_Voltage, string.Format(Resources.TreeNode_BT_mVolt_Format, b.DesignVoltage));
         }
 
         // Double-click: a computer's Networking folder edits its wired 802.1X profile, a watchdog
@@ -498,6 +571,15 @@ namespace ManageabilityCommanderTool
             AddService(server);
             SaveSettings();
             server.Connect();
+        }
+
+        private void addMPSServerToolStripMenuItem1_Click(object sender, EventArgs e)
+        {
+            AddMpsForm form = new AddMpsForm();
+            if (form.ShowDialog(this) != DialogResult.OK) return;
+            AddMps(new AmtMpsServer(form.MpsName, form.HttpPort, form.SocksPort));
+            SaveSettings();
+            UpdateTreeView();
         }
 
         private void removeSystemToolStripMenuItem_Click(object sender, EventArgs e)
@@ -644,6 +726,49 @@ namespace ManageabilityCommanderTool
             AmtCallStatus status = ((AmtStorage)node.Parent.Parent.Tag).RemoveApplication((AmtApplication)node.Tag);
             if (status != AmtCallStatus.SUCCESS) Utils.ErrorMessageBox(this, "RemoveApplication", status);
             UpdateTreeStorage(GetNodeComputer(node));
+        }
+
+        private void addEditEnterprisesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            AmtStorage storage = (AmtStorage)mainTreeView.SelectedNode.Tag;
+            new EnterprisesForm(storage).ShowDialog(this);
+            storage.ClearCache();
+            UpdateTreeStorage(GetNodeComputer(mainTreeView.SelectedNode));
+        }
+
+        /// <summary>
+        /// On an application the block is its own; on an enterprise the dialog names the vendor and
+        /// application that the block registers for.
+        /// </summary>
+        private void allocateBlockToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            TreeNode node = mainTreeView.SelectedNode;
+            AmtApplication application = node.Tag as AmtApplication;
+            AllocateBlockForm form = (application != null) ? new AllocateBlockForm(application.VendorName, application.ApplicationName) : new AllocateBlockForm(null, null);
+            if (form.ShowDialog(this) != DialogResult.OK) return;
+            AmtStorage storage = (AmtStorage)((application != null) ? node.Parent.Parent : node.Parent).Tag;
+            AmtStorageBlock block;
+            AmtStorageWrapper.AmtStorageStatus status = (application != null) ? storage.AllocateBlock(application, form.BlockName, form.BlockSize, out block)
+                : storage.AllocateBlock(((AmtEnterprise)node.Tag).Name, form.Vendor, form.Application, Guid.Empty, form.BlockName, form.BlockSize, out block);
+            if (status != AmtStorageWrapper.AmtStorageStatus.SUCCESS) Utils.ErrorMessageBox(this, Resources.ErrorAllocatingBlock, status.ToString());
+            UpdateTreeStorage(GetNodeComputer(node));
+        }
+
+        private void removeBlockToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            TreeNode node = mainTreeView.SelectedNode;
+            AmtStorageBlock block = (AmtStorageBlock)node.Tag;
+            if (MessageBox.Show(this, string.Format(Resources.ClearBlockQuestion, block.Name), Resources.AMTCommander, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
+            AmtStorageWrapper.AmtStorageStatus status = block.DeallocateBlock();
+            if (status != AmtStorageWrapper.AmtStorageStatus.SUCCESS) Utils.ErrorMessageBox(this, Resources.BlockRemovalError, status.ToString());
+            UpdateTreeStorage(GetNodeComputer(node));
+        }
+
+        private void refreshAssetsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            AmtSystem computer = GetNodeComputer(mainTreeView.SelectedNode);
+            computer.Assets.ClearCache();
+            UpdateTreeAssets(computer);
         }
 
         private void refreshEventsToolStripMenuItem_Click(object sender, EventArgs e)

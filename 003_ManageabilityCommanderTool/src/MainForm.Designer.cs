@@ -139,9 +139,8 @@ namespace ManageabilityCommanderTool
             resources.ApplyResources(this.addOnlineServiceToolStripMenuItem1, "addOnlineServiceToolStripMenuItem1");
             this.addOnlineServiceToolStripMenuItem1.Click += new System.EventHandler(this.addOnlineServiceToolStripMenuItem1_Click);
             this.addMPSServerToolStripMenuItem1.Name = "addMPSServerToolStripMenuItem1";
-            // No action for this command exists in this tree.
-            this.addMPSServerToolStripMenuItem1.Enabled = false;
             resources.ApplyResources(this.addMPSServerToolStripMenuItem1, "addMPSServerToolStripMenuItem1");
+            this.addMPSServerToolStripMenuItem1.Click += new System.EventHandler(this.addMPSServerToolStripMenuItem1_Click);
             this.removeSystemToolStripMenuItem.Name = "removeSystemToolStripMenuItem";
             resources.ApplyResources(this.removeSystemToolStripMenuItem, "removeSystemToolStripMenuItem");
             this.removeSystemToolStripMenuItem.Click += new System.EventHandler(this.removeSystemToolStripMenuItem_Click);
@@ -200,9 +199,8 @@ namespace ManageabilityCommanderTool
             this.policyMonitorToolStripMenuItem.Enabled = false;
             resources.ApplyResources(this.policyMonitorToolStripMenuItem, "policyMonitorToolStripMenuItem");
             this.refreshAssetsToolStripMenuItem.Name = "refreshAssetsToolStripMenuItem";
-            // No action for this command exists in this tree.
-            this.refreshAssetsToolStripMenuItem.Enabled = false;
             resources.ApplyResources(this.refreshAssetsToolStripMenuItem, "refreshAssetsToolStripMenuItem");
+            this.refreshAssetsToolStripMenuItem.Click += new System.EventHandler(this.refreshAssetsToolStripMenuItem_Click);
             this.refreshWatchdogsToolStripMenuItem.Name = "refreshWatchdogsToolStripMenuItem";
             resources.ApplyResources(this.refreshWatchdogsToolStripMenuItem, "refreshWatchdogsToolStripMenuItem");
             this.refreshWatchdogsToolStripMenuItem.Click += new System.EventHandler(this.refreshWatchdogsToolStripMenuItem_Click);
@@ -216,9 +214,8 @@ namespace ManageabilityCommanderTool
             resources.ApplyResources(this.refreshStorageToolStripMenuItem, "refreshStorageToolStripMenuItem");
             this.refreshStorageToolStripMenuItem.Click += new System.EventHandler(this.refreshStorageToolStripMenuItem_Click);
             this.addEditEnterprisesToolStripMenuItem.Name = "addEditEnterprisesToolStripMenuItem";
-            // No action for this command exists in this tree.
-            this.addEditEnterprisesToolStripMenuItem.Enabled = false;
             resources.ApplyResources(this.addEditEnterprisesToolStripMenuItem, "addEditEnterprisesToolStripMenuItem");
+            this.addEditEnterprisesToolStripMenuItem.Click += new System.EventHandler(this.addEditEnterprisesToolStripMenuItem_Click);
             this.removeEnterpriseToolStripMenuItem.Name = "removeEnterpriseToolStripMenuItem";
             resources.ApplyResources(this.removeEnterpriseToolStripMenuItem, "removeEnterpriseToolStripMenuItem");
             this.removeEnterpriseToolStripMenuItem.Click += new System.EventHandler(this.removeEnterpriseToolStripMenuItem_Click);
@@ -226,13 +223,11 @@ namespace ManageabilityCommanderTool
             resources.ApplyResources(this.removeApplicationToolStripMenuItem, "removeApplicationToolStripMenuItem");
             this.removeApplicationToolStripMenuItem.Click += new System.EventHandler(this.removeApplicationToolStripMenuItem_Click);
             this.removeBlockToolStripMenuItem.Name = "removeBlockToolStripMenuItem";
-            // No action for this command exists in this tree.
-            this.removeBlockToolStripMenuItem.Enabled = false;
             resources.ApplyResources(this.removeBlockToolStripMenuItem, "removeBlockToolStripMenuItem");
+            this.removeBlockToolStripMenuItem.Click += new System.EventHandler(this.removeBlockToolStripMenuItem_Click);
             this.allocateBlockToolStripMenuItem.Name = "allocateBlockToolStripMenuItem";
-            // No action for this command exists in this tree.
-            this.allocateBlockToolStripMenuItem.Enabled = false;
             resources.ApplyResources(this.allocateBlockToolStripMenuItem, "allocateBlockToolStripMenuItem");
+            this.allocateBlockToolStripMenuItem.Click += new System.EventHandler(this.allocateBlockToolStripMenuItem_Click);
             this.refreshEventsToolStripMenuItem.Name = "refreshEventsToolStripMenuItem";
             resources.ApplyResources(this.refreshEventsToolStripMenuItem, "refreshEventsToolStripMenuItem");
             this.refreshEventsToolStripMenuItem.Click += new System.EventHandler(this.refreshEventsToolStripMenuItem_Click);
