@@ -75,6 +75,25 @@ namespace CommanderTests
             Assert.True(done());
         }
 
+        // Answers the next dialog (a form of that type name) that a handler opens: fill sets its
+        // fields, then it closes with the result.
+        static void Answer(string type, Action<Form> fill, DialogResult result)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+            timer.Interval = 50;
+            timer.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.GetType().Name == type && o.Visible);
+                if (f == null) return;
+                timer.Stop();
+                fill(f);
+                f.DialogResult = result;
+            };
+            timer.Start();
+        }
+
+        static void SetText(Form f, string field, string text) { Get<Control>(f, field).Text = text; }
+
         TreeNode Find(TreeNode node, string text)
         {
             foreach (TreeNode n in node.Nodes) { if (n.Text == text) return n; TreeNode r = Find(n, text); if (r != null) return r; }
@@ -92,6 +111,18 @@ namespace CommanderTests
             return computer;
         }
 
+        // Connects the stand-in, lets setup change its storage through the stack, and reads the
+        // Storage folder again.
+        TreeNode StorageAfter(Action<AmtStorage> setup)
+        {
+            AddAndConnect("P@ssw0rd");
+            TreeNode storage = Find(Root, "Storage");
+            setup((AmtStorage)storage.Tag);
+            Tree.SelectedNode = storage;
+            Click("refreshStorageToolStripMenuItem");
+            return storage;
+        }
+
         [Fact]
         public void AddedComputerConnectsShowsItsFoldersAndDisconnects()
         {
@@ -99,7 +130,7 @@ namespace CommanderTests
             Assert.Equal(AmtSystemObjState.Ready, computer.State);
             Assert.Equal(device.Port, computer.Port);
             TreeNode node = Root.Nodes[0];
-            Assert.Equal(new[] { "Networking", "Event Log", "Security Audit Log", "Storage" }, node.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal(new[] { "Networking", "Event Log", "Security Audit Log", "Hardware Assets", "Storage" }, node.Nodes.Cast<TreeNode>().Select(n => n.Text));
             Assert.Equal(new[] { "Filters", "Policies", "Watchdogs" }, node.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
             Assert.IsType<AmtWatchdogAgent>(Find(Root, "Watchdogs").Nodes[0].Tag);
             Assert.Equal(17, node.ImageIndex);   // ready
@@ -302,15 +333,86 @@ namespace CommanderTests
         [Fact]
         public void StorageListsAnEnterpriseAndRemovesIt()
         {
-            AmtSystem computer = AddAndConnect("P@ssw0rd");
-            TreeNode storage = Find(Root, "Storage");
-            ((AmtStorage)storage.Tag).AddEnterpriseEntry("Example");
-            Tree.SelectedNode = storage;
-            Click("refreshStorageToolStripMenuItem");
+            TreeNode storage = StorageAfter(s => s.AddEnterpriseEntry("Example"));
             TreeNode enterprise = storage.Nodes.Cast<TreeNode>().Single(n => n.Text == "Example");
             Tree.SelectedNode = enterprise;
             Click("removeEnterpriseToolStripMenuItem");
             Assert.DoesNotContain(storage.Nodes.Cast<TreeNode>(), n => n.Text == "Example");
+        }
+
+        [Fact]
+        public void AddMpsServerIsSavedWithTheList()
+        {
+            Tree.SelectedNode = Root;
+            Answer("AddMpsForm", f => { SetText(f, "nameTextBox", "mps.example"); Get<NumericUpDown>(f, "socksPortNumericUpDown").Value = 1081; }, DialogResult.OK);
+            Click("addMPSServerToolStripMenuItem1");
+            Call(form, "MainForm_FormClosing", form, new FormClosingEventArgs(CloseReason.UserClosing, false));
+            using (MainForm second = NewForm())
+            {
+                AmtMpsServer mps = (AmtMpsServer)Get<TreeNode>(second, "rootNode").Nodes.Cast<TreeNode>().Single().Tag;
+                Assert.Equal("mps.example", mps.Name);
+                Assert.Equal(8080, mps.HttpPort);
+                Assert.Equal(1081, mps.SocksPort);
+            }
+        }
+
+        [Fact]
+        public void EnterpriseAndPartnerApplicationAreAddedThroughTheDialog()
+        {
+            AmtSystem computer = AddAndConnect("P@ssw0rd");
+            TreeNode storage = Find(Root, "Storage");
+            Tree.SelectedNode = storage;
+            Answer("EnterprisesForm", f =>
+            {
+                SetText(f, "enterpriseTextBox", "Example");
+                Call(f, "addEnterpriseButton_Click", f, EventArgs.Empty);
+                SetText(f, "vendorTextBox", "Vendor");
+                SetText(f, "applicationTextBox", "App");
+                Get<NumericUpDown>(f, "sizeNumericUpDown").Value = 4096;
+                Call(f, "addAllocButton_Click", f, EventArgs.Empty);
+            }, DialogResult.OK);
+            Click("addEditEnterprisesToolStripMenuItem");
+            Assert.Contains(storage.Nodes.Cast<TreeNode>(), n => n.Text == "Example");
+            AmtStorage fresh = new AmtStorage(computer, computer.CreateService<StorageAdministrationService>(), computer.CreateService<StorageService>());
+            AmtStorageAlloc alloc = fresh.GetStorageAllocations().Single(a => a.SnrpEntryApplicationName == "App");
+            Assert.Equal(4096u, alloc.TotalAllocationSize);
+        }
+
+        [Fact]
+        public void BlockIsAllocatedForANewApplicationOfAnEnterprise()
+        {
+            TreeNode storage = StorageAfter(s => s.AddEnterpriseEntry("Example"));
+            Tree.SelectedNode = Find(storage, "Example");
+            Answer("AllocateBlockForm", f => { SetText(f, "vendorTextBox", "Vendor"); SetText(f, "applicationTextBox", "App"); SetText(f, "nameTextBox", "data"); }, DialogResult.OK);
+            Click("allocateBlockToolStripMenuItem");
+            TreeNode block = Find(Find(storage, "Vendor / App"), "data");
+            Assert.Equal(1024u, ((AmtStorageBlock)block.Tag).Size);
+        }
+
+        [Fact]
+        public void BlockIsRemovedAfterTheQuestion()
+        {
+            AmtStorageBlock block;
+            TreeNode storage = StorageAfter(s => { s.AddEnterpriseEntry("Example"); s.AllocateBlock("Example", "Vendor", "App", Guid.Empty, "data", 64, out block); });
+            AmtStorage amtStorage = (AmtStorage)storage.Tag;
+            Tree.SelectedNode = Find(storage, "data");
+            Answer("MessageBoxForm", f => { }, DialogResult.Yes);
+            Click("removeBlockToolStripMenuItem");
+            Assert.Null(Find(storage, "data"));
+            Assert.Empty(amtStorage.GetStorageBlocks(amtStorage.LocateApplication("Example", "Vendor", "App")));
+        }
+
+        [Fact]
+        public void HardwareAssetsAreListedAndRefreshed()
+        {
+            AmtSystem computer = AddAndConnect("P@ssw0rd");
+            TreeNode assets = Find(Root, "Hardware Assets");
+            assets.Nodes.Clear();
+            Tree.SelectedNode = assets;
+            Click("refreshAssetsToolStripMenuItem");
+            Assert.Contains("Computer System", assets.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Tree.SelectedNode = Find(assets, "Processors");
+            Assert.Contains("Stand-in CPU Maker", Get<TextBox>(Panel, "mainTextBox").Text);
         }
 
         [Fact]
