@@ -162,7 +162,7 @@ namespace AmtDevice
                         Out("NetworkInterfaceEnabled", Cim("AMT_GeneralSettings", "NetworkInterfaceEnabled", "true") == "true");
                         Out("SOLEnabled", EnabledInterfaces().Contains("SerialOverLAN"));
                         Out("IDEREnabled", EnabledInterfaces().Contains("IdeRedirection"));
-                        Out("FWUpdateEnabled", Setting("FWUpdateEnabled") == "true"); Out("LinkIsUp", Server.State.Find("AMT_EthernetPortSettings").Any(e => e.ContainsKey("LinkIsUp") && e["LinkIsUp"] == "true"));
+                        Out("FWUpdateEnabled", Setting("FWUpdateEnabled") == "true"); Out("LinkIsUp", S.Find("AMT_EthernetPortSettings").Any(e => e.ContainsKey("LinkIsUp") && e["LinkIsUp"] == "true"));
                         return 0;
                     case "GeneralInfoService/GetIderSessionLog":
                     case "RedirectionService/GetIderSessionLog":
