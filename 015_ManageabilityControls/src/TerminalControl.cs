@@ -246,6 +246,12 @@ namespace ManageabilityControls
             return ((keyData & Keys.Alt) == 0) || base.IsInputKey(keyData);
         }
 
+        // Typed characters belong to the terminal too, not to the menus' mnemonics
+        protected override bool IsInputChar(char charCode)
+        {
+            return true;
+        }
+
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Windows.Forms;
 using AmtDevice;
@@ -25,6 +26,42 @@ namespace ControlsTests
         {
             byte[] data = Encoding.UTF8.GetBytes(text);
             form.ProcessChar(data, 0, data.Length);
+        }
+
+        [DllImport("libX11")] private static extern IntPtr XOpenDisplay(IntPtr name);
+        [DllImport("libX11")] private static extern int XSetInputFocus(IntPtr display, IntPtr window, int revertTo, IntPtr time);
+        [DllImport("libX11")] private static extern byte XKeysymToKeycode(IntPtr display, IntPtr keysym);
+        [DllImport("libX11")] private static extern IntPtr XStringToKeysym(string name);
+        [DllImport("libX11")] private static extern int XCloseDisplay(IntPtr display);
+        [DllImport("libXtst.so.6")] private static extern int XTestFakeKeyEvent(IntPtr display, uint keycode, bool press, IntPtr delay);
+
+        // Presses and releases the keys of the text on the X display's keyboard, the window having
+        // the keyboard focus as a click would give it (there is no window manager)
+        private static void Type(TerminalForm form, string text)
+        {
+            IntPtr display = XOpenDisplay(IntPtr.Zero);
+            XSetInputFocus(display, form.Handle, 1, IntPtr.Zero);
+            foreach (char c in text)
+            {
+                uint key = XKeysymToKeycode(display, XStringToKeysym((c == '\r') ? "Return" : c.ToString()));
+                XTestFakeKeyEvent(display, key, true, IntPtr.Zero);
+                XTestFakeKeyEvent(display, key, false, IntPtr.Zero);
+            }
+            XCloseDisplay(display);
+        }
+
+        // Runs the message loop as the programs do (Application.Run) until done() holds
+        private static void Run(Func<bool> done)
+        {
+            ApplicationContext loop = new ApplicationContext();
+            System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
+            using (Timer check = new Timer())
+            {
+                check.Tick += delegate { if (done() || watch.ElapsedMilliseconds > 15000) loop.ExitThread(); };
+                check.Start();
+                Application.Run(loop);
+            }
+            Assert.True(done());
         }
 
         private static string WriteScript(params string[] steps)
@@ -118,15 +155,15 @@ namespace ControlsTests
                     Priv.Pump(() => Row(form, 0).StartsWith("Stand-in device serial console"));
                     Assert.Equal("> ", new string(form.screen, form.terminalControl.TermWidth, 2));
 
-                    // Typed keys go through the terminal control to the session
-                    Priv.Call(form, "terminalControl_KeyInput", form.terminalControl, Keys.None, Encoding.ASCII.GetBytes("ver\r"));
-                    Priv.Pump(() => Row(form, 2) == "Stand-in OS version 1.0");
+                    // Keys typed on the terminal control go to the session, letters of menu mnemonics too
+                    Type(form, "ver\r");
+                    Run(() => Row(form, 2) == "Stand-in OS version 1.0");
                     Assert.Equal("> ver", Row(form, 1));
 
                     // The console's exit ends the session from the device side: the window stops its
                     // serial driver.
-                    Priv.Call(form, "terminalControl_KeyInput", form.terminalControl, Keys.None, Encoding.ASCII.GetBytes("exit\r"));
-                    Priv.Pump(() => Priv.Get<ManageabilityStack.SerialHighDriver>(form, "serial") == null);
+                    Type(form, "exit\r");
+                    Run(() => Priv.Get<ManageabilityStack.SerialHighDriver>(form, "serial") == null);
                     form.Close();
                 }
             }
