@@ -332,10 +332,10 @@ namespace ManageabilityControls
                     if ((powerPollState == true) && (computer.Remote != null))
                     {
                         AmtCallStatus status = computer.Remote.GetSystemPowerStateEx(out CurrentPowerState, out g_BatteryPower, out g_OsLockup);
-                        // If the call fails, the state is set to Unknown so that the label shows
-                        // no stale state. The battery and lockup flags may still hold the values
-                        // from the last successful call, but SetPowerStateLabel ignores them when
-                        // the state is Unknown.
+                        // If the call fails, the state is set to ERROR_GETTING_STATE so that the label
+                        // shows no stale state. The battery and lockup flags may still hold the values
+                        // from the last successful call, but SetPowerStateLabel ignores them in that
+                        // state.
                         if (status != AmtCallStatus.SUCCESS) CurrentPowerState = AmtPowerStates.ERROR_GETTING_STATE;
                     }
                     if (powerPollThreadExit) return;
