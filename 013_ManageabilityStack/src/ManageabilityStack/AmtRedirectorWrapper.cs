@@ -59,8 +59,6 @@ namespace ManageabilityStack
         private byte[] readBuffer = new byte[4096];
         private object sendLock = new object();
         private MemoryStream pending = new MemoryStream();
-        private uint sent = 0;
-        private uint received = 0;
 
         public AmtRedirectorWrapper(AmtSystem system)
         {
@@ -105,8 +103,6 @@ namespace ManageabilityStack
                 Close();
                 return (ex is SocketException || ex is IOException) ? IMRResult.IMR_RES_CONNECT_FAILED : IMRResult.IMR_RES_UNKNOWN;
             }
-            sent = 0;
-            received = 0;
             pending.SetLength(0);
             Stream s = stream;
             if (UseAlternateTransport) new Thread(delegate() { ReadLoop(s); }).Start();
@@ -133,7 +129,6 @@ namespace ManageabilityStack
                 byte[] chunk = new byte[len];
                 Array.Copy(data, off, chunk, 0, len);
                 try { Send(MSG_DATA, chunk); } catch (Exception) { return; }
-                sent += (uint)len;
             }
         }
 
@@ -143,16 +138,12 @@ namespace ManageabilityStack
         }
 
         /// <summary>
-        /// Counters of the open redirection session, null when no session is open.
+        /// Counters of the open IDE-R session, null when none is open: this redirector carries
+        /// serial-over-LAN only, so there is never one.
         /// </summary>
         public AmtIdeStats GetRedirectorStats()
         {
-            if (stream == null) return null;
-            AmtIdeStats stats = new AmtIdeStats();
-            stats.data_transfer = true;
-            stats.data_sent = sent;
-            stats.data_received = received;
-            return stats;
+            return null;
         }
 
         private void ConnectSocks(SOCKSProxy proxy)
@@ -247,7 +238,6 @@ namespace ManageabilityStack
                 {
                     byte[] block = new byte[msglen];
                     Array.Copy(data, ptr + 3, block, 0, msglen);
-                    received += (uint)msglen;
                     if (SerialData != null) SerialData(this, block, msglen);
                 }
                 ptr += msglen + 3;
