@@ -219,9 +219,11 @@ namespace ManageabilityOutpostTool
 
         #region Watchdogs
 
+        // Rebuilt from the registry on every heartbeat; the selected watchdog stays selected
         private void UpdateWatchdogList()
         {
             updating = true;
+            Guid selected = (watchdogListView.SelectedItems.Count == 1) ? ((AmtWatchdogLocal.AmtWatchdog)watchdogListView.SelectedItems[0].Tag).agentID : Guid.Empty;
             watchdogListView.Items.Clear();
             foreach (AmtWatchdogLocal.AmtWatchdog wd in RegistryCtlClass.GetWatchdogs())
             {
@@ -229,6 +231,7 @@ namespace ManageabilityOutpostTool
                 item.Tag = wd;
                 item.Checked = wd.beat;
                 watchdogListView.Items.Add(item);
+                item.Selected = (wd.agentID == selected);
             }
             updating = false;
         }
@@ -260,6 +263,8 @@ namespace ManageabilityOutpostTool
             AmtWatchdogLocal.AmtWatchdog wd = (AmtWatchdogLocal.AmtWatchdog)watchdogListView.SelectedItems[0].Tag;
             AddWatchdogForm form = new AddWatchdogForm(wd);
             if (form.ShowDialog(this) != DialogResult.OK) return;
+            // The list may have been rebuilt behind the dialog: the record is found again by its id
+            foreach (ListViewItem item in watchdogListView.Items) if (((AmtWatchdogLocal.AmtWatchdog)item.Tag).agentID == wd.agentID) wd = (AmtWatchdogLocal.AmtWatchdog)item.Tag;
             wd.name = form.AgentName;
             wd.agentID = form.AgentID;
             wd.processCondition = form.AgentProcessCondition;

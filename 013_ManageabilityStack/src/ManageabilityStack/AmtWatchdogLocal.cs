@@ -237,7 +237,6 @@ namespace ManageabilityStack
             {
                 while (timerThread != null)
                 {
-                    Process[] pc = Process.GetProcesses();
                     ArrayList beats;
                     lock (watchdogs) { beats = new ArrayList(watchdogs.Values); }
                     foreach (AmtWatchdog wd in beats)
@@ -247,14 +246,8 @@ namespace ManageabilityStack
                             if (wd.nextBeat.CompareTo(DateTime.Now) <= 0)
                             {
                                 // Check if we need a process trigger
-                                bool found = false;
-                                if (wd.processCondition != null)
-                                {
-                                    foreach (Process p in pc)
-                                    {
-                                        if (p.ProcessName.CompareTo(wd.processCondition) == 0) { found = true; break; }
-                                    }
-                                }
+                                // Looked up by name: the name of a listed process that has exited cannot be read
+                                bool found = (wd.processCondition != null) && (Process.GetProcessesByName(wd.processCondition).Length > 0);
                                 if (((wd.processCondition == null) && (wd.agentID != CpuUsageNotificationGuid)) || (found == true))
                                 {
                                     // Do heart beat
