@@ -251,7 +251,10 @@ namespace ManageabilityOutpostTool
             if (form.ShowDialog(this) != DialogResult.OK) return;
             AmtWatchdogLocal.AmtWatchdog wd = new AmtWatchdogLocal.AmtWatchdog(form.AgentName, form.AgentID);
             wd.processCondition = form.AgentProcessCondition;
-            watchdogListView.Items.Add(new ListViewItem(wd.name)).Tag = wd;
+            ListViewItem item = new ListViewItem(wd.name);
+            item.Tag = wd;
+            item.Checked = wd.beat;
+            watchdogListView.Items.Add(item);
             SaveWatchdogList();
             UpdateWatchdogList();
             Log(String.Format(Resources.MainForm_addWatchdog_Log_Format, wd.name, wd.agentID));
