@@ -51,9 +51,9 @@ namespace ManageabilityOutpostTool
             Place(chatButton, Resources.SerialAgentTitle, 460, 10, 130, 25);
             Place(permissionListView, null, 10, 45, 285, 220);
             Place(watchdogListView, null, 305, 45, 285, 185);
-            Place(addButton, "Add...", 305, 240, 90, 25);
-            Place(editButton, "Edit...", 402, 240, 90, 25);
-            Place(removeButton, "Remove", 500, 240, 90, 25);
+            Place(addButton, Resources.MainForm_AddButton, 305, 240, 90, 25);
+            Place(editButton, Resources.MainForm_EditButton, 402, 240, 90, 25);
+            Place(removeButton, Resources.MainForm_RemoveButton, 500, 240, 90, 25);
             Place(logListBox, null, 10, 275, 580, 155);
             foreach (ListView list in new ListView[] { permissionListView, watchdogListView })
             {

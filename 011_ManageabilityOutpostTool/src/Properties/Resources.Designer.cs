@@ -323,6 +323,12 @@ namespace ManageabilityOutpostTool.Properties {
             }
         }
         
+        internal static string MainForm_AddButton {
+            get {
+                return ResourceManager.GetString("MainForm_AddButton", resourceCulture);
+            }
+        }
+        
         internal static string MainForm_addWatchdog_Log {
             get {
                 return ResourceManager.GetString("MainForm_addWatchdog_Log", resourceCulture);
@@ -437,6 +443,12 @@ namespace ManageabilityOutpostTool.Properties {
             }
         }
         
+        internal static string MainForm_EditButton {
+            get {
+                return ResourceManager.GetString("MainForm_EditButton", resourceCulture);
+            }
+        }
+        
         internal static string MainForm_EditWatchdog_Log {
             get {
                 return ResourceManager.GetString("MainForm_EditWatchdog_Log", resourceCulture);
@@ -476,6 +488,12 @@ namespace ManageabilityOutpostTool.Properties {
         internal static string MainForm_removeWatchdog_Log {
             get {
                 return ResourceManager.GetString("MainForm_removeWatchdog_Log", resourceCulture);
+            }
+        }
+        
+        internal static string MainForm_RemoveButton {
+            get {
+                return ResourceManager.GetString("MainForm_RemoveButton", resourceCulture);
             }
         }
         
