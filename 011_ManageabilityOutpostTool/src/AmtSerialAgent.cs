@@ -60,6 +60,7 @@ namespace ManageabilityOutpostTool
             chatForm.Controls.Add(chatTextBox);
             chatForm.Controls.Add(chatInputBox);
             chatForm.FormClosing += new FormClosingEventHandler(chatForm_FormClosing);
+            IntPtr handle = chatForm.Handle;    // the window belongs to the thread creating the agent, where ^B shows and hides it
 
             serial.ProcessCharEvent += new SerialHighDriver.ProcessCharHandler(ProcessCharHandler);
             serial.ProcessEscapeEvent += new SerialHighDriver.ProcessEscapeHandler(ProcessEscapeHandler);

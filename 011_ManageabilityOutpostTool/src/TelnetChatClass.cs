@@ -218,15 +218,9 @@ namespace ManageabilityOutpostTool
                     Invalidate();
                     break;
 
-                case 2: // Toggle chat visibility
+                case 2: // Toggle chat visibility, on the window's own thread
                     if (agent.chatForm != null)
-                    {
-                        if (agent.chatForm.Visible)
-                            agent.chatForm.Hide();
-                        else
-                            agent.chatForm.Show();
-                    }
-                    Invalidate();
+                        agent.chatForm.BeginInvoke(new System.Windows.Forms.MethodInvoker(ToggleChat));
                     break;
 
                 case 3: // Exit
@@ -254,6 +248,15 @@ namespace ManageabilityOutpostTool
         }
         public void ProcessEscapeHandler(SerialHighDriver.EscCode code, int[] args)
         {
+        }
+
+        private void ToggleChat()
+        {
+            if (agent.chatForm.Visible)
+                agent.chatForm.Hide();
+            else
+                agent.chatForm.Show();
+            Invalidate();
         }
 
         public void Invalidate()
