@@ -51,9 +51,9 @@ namespace ManageabilityOutpostTool
             Place(chatButton, Resources.SerialAgentTitle, 460, 10, 130, 25);
             Place(permissionListView, null, 10, 45, 285, 220);
             Place(watchdogListView, null, 305, 45, 285, 185);
-            Place(addButton, "Add...", 305, 240, 90, 25);
-            Place(editButton, "Edit...", 402, 240, 90, 25);
-            Place(removeButton, "Remove", 500, 240, 90, 25);
+            Place(addButton, Resources.MainForm_AddButton, 305, 240, 90, 25);
+            Place(editButton, Resources.MainForm_EditButton, 402, 240, 90, 25);
+            Place(removeButton, Resources.MainForm_RemoveButton, 500, 240, 90, 25);
             Place(logListBox, null, 10, 275, 580, 155);
             foreach (ListView list in new ListView[] { permissionListView, watchdogListView })
             {
@@ -219,9 +219,11 @@ namespace ManageabilityOutpostTool
 
         #region Watchdogs
 
+        // Rebuilt from the registry on every heartbeat; the selected watchdog stays selected
         private void UpdateWatchdogList()
         {
             updating = true;
+            Guid selected = (watchdogListView.SelectedItems.Count == 1) ? ((AmtWatchdogLocal.AmtWatchdog)watchdogListView.SelectedItems[0].Tag).agentID : Guid.Empty;
             watchdogListView.Items.Clear();
             foreach (AmtWatchdogLocal.AmtWatchdog wd in RegistryCtlClass.GetWatchdogs())
             {
@@ -229,6 +231,7 @@ namespace ManageabilityOutpostTool
                 item.Tag = wd;
                 item.Checked = wd.beat;
                 watchdogListView.Items.Add(item);
+                item.Selected = (wd.agentID == selected);
             }
             updating = false;
         }
@@ -248,7 +251,10 @@ namespace ManageabilityOutpostTool
             if (form.ShowDialog(this) != DialogResult.OK) return;
             AmtWatchdogLocal.AmtWatchdog wd = new AmtWatchdogLocal.AmtWatchdog(form.AgentName, form.AgentID);
             wd.processCondition = form.AgentProcessCondition;
-            watchdogListView.Items.Add(new ListViewItem(wd.name)).Tag = wd;
+            ListViewItem item = new ListViewItem(wd.name);
+            item.Tag = wd;
+            item.Checked = wd.beat;
+            watchdogListView.Items.Add(item);
             SaveWatchdogList();
             UpdateWatchdogList();
             Log(String.Format(Resources.MainForm_addWatchdog_Log_Format, wd.name, wd.agentID));
@@ -260,6 +266,8 @@ namespace ManageabilityOutpostTool
             AmtWatchdogLocal.AmtWatchdog wd = (AmtWatchdogLocal.AmtWatchdog)watchdogListView.SelectedItems[0].Tag;
             AddWatchdogForm form = new AddWatchdogForm(wd);
             if (form.ShowDialog(this) != DialogResult.OK) return;
+            // The list may have been rebuilt behind the dialog: the record is found again by its id
+            foreach (ListViewItem item in watchdogListView.Items) if (((AmtWatchdogLocal.AmtWatchdog)item.Tag).agentID == wd.agentID) wd = (AmtWatchdogLocal.AmtWatchdog)item.Tag;
             wd.name = form.AgentName;
             wd.agentID = form.AgentID;
             wd.processCondition = form.AgentProcessCondition;
