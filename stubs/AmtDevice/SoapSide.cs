@@ -309,7 +309,7 @@ namespace AmtDevice
 
                     // ----- device clock: the WS-Management side's GetLowAccuracyTimeSynch output -----
                     case "NetworkTimeService/GetLowAccuracyTimeSynch":
-                        Out("Ta0", Cim("AMT_TimeSynchronizationService/GetLowAccuracyTimeSynch", "Ta0", ((uint)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds).ToString())); return 0;
+                        Out("Ta0", Cim("AMT_TimeSynchronizationService/GetLowAccuracyTimeSynch", "Ta0", Clock().ToString())); return 0;
                     case "NetworkTimeService/SetHighAccuracyTimeSynch":
                         SetCim("AMT_TimeSynchronizationService/GetLowAccuracyTimeSynch", "Ta0", In("Tm1")); return 0;
 
