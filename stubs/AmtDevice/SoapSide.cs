@@ -548,10 +548,9 @@ namespace AmtDevice
                     // instances; the handle is the number ending the InstanceID.
                     case "SecurityAdministrationService/AddCertificateHashEntry":
                         XElement added = Op.Element(Ns + "CertHashEntry");
-                        uint next = CertHashes().Select(h => CertHashHandle(h)).DefaultIfEmpty(0u).Max() + 1;
-                        S.Add(CertHashClass, new Dictionary<string, string> { { "InstanceID", "Intel(r) AMT: Certificate Hash " + next }, { "ElementName", "Intel(r) AMT: Certificate Hash" },
-                            { "Description", added.Element(Ns + "Name").Value }, { "HashType", "1" }, { "IsDefault", "false" }, { "Enabled", (added.Element(Ns + "IsActive").Value == "TRUE").ToString().ToLowerInvariant() } });
-                        Out("Handle", next); return 0;
+                        string hashRef = Server.AddNumbered(CertHashClass, "InstanceID", "Intel(r) AMT: Certificate Hash ", new Dictionary<string, string> { { "ElementName", "Intel(r) AMT: Certificate Hash" },
+                            { "Description", added.Element(Ns + "Name").Value }, { "HashType", "1" }, { "IsDefault", "false" }, { "Enabled", (added.Element(Ns + "IsActive").Value == "TRUE").ToString().ToLowerInvariant() } }), hashClass;
+                        Out("Handle", CertHashHandle(DeviceState.ParseRef(hashRef, out hashClass))); return 0;
                     case "SecurityAdministrationService/GetCertificateHashEntry":
                         Dictionary<string, string> hash = CertHash();
                         if (hash == null) return INVALID_HANDLE;
