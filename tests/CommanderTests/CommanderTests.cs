@@ -79,17 +79,14 @@ namespace CommanderTests
         // fields, then it closes with the result.
         static void Answer(string type, Action<Form> fill, DialogResult result)
         {
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-            timer.Interval = 50;
-            timer.Tick += (s, e) =>
+            Modal.Steps(() =>
             {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.GetType().Name == type && o.Visible);
-                if (f == null) return;
-                timer.Stop();
+                Form f = Modal.Shown<Form>(type);
+                if (f == null) return false;
                 fill(f);
                 f.DialogResult = result;
-            };
-            timer.Start();
+                return true;
+            });
         }
 
         static void SetText(Form f, string field, string text) { Get<Control>(f, field).Text = text; }
