@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using ManageabilityStack;
@@ -60,16 +59,14 @@ namespace OutpostTests
             ListViewItem shown = list.Items[0];
 
             // The dialog is answered once a heartbeat has rebuilt the list behind it
-            System.Windows.Forms.Timer answer = new System.Windows.Forms.Timer();
-            answer.Tick += delegate
+            Modal.Steps(() =>
             {
-                AddWatchdogForm dialog = Application.OpenForms.OfType<AddWatchdogForm>().FirstOrDefault();
-                if (dialog == null || list.Items[0] == shown) return;
-                answer.Stop();
+                AddWatchdogForm dialog = Modal.Shown<AddWatchdogForm>();
+                if (dialog == null || list.Items[0] == shown) return false;
                 dialog.AgentName = "Nightly backup";
                 Priv.Get<Button>(dialog, "okButton").PerformClick();
-            };
-            answer.Start();
+                return true;
+            });
             Priv.Get<Button>(form, "editButton").PerformClick();
             Assert.Equal("Nightly backup", RegistryCtlClass.GetWatchdogs()[0].name);
 
