@@ -1,9 +1,6 @@
 using System;
-using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using AmtDevice;
 using ManageabilityStack;
 using Xunit;
 
@@ -12,13 +9,8 @@ namespace ToolsTests
     /// <summary>
     /// Stopping 002's batch and switching 009's filters off, with the device stand-in in-process.
     /// </summary>
-    public class ToolsJobTests : IDisposable
+    public partial class ToolsTests
     {
-        private DeviceServer device = new DeviceServer(0, "admin", "P@ssw0rd", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "device.txt"));
-
-        public ToolsJobTests() { device.Start(); }
-        public void Dispose() { device.Stop(); }
-
         [Fact]
         public void StopDuringABatchLetsTheRunningFinishAndStartsNoMore()
         {
@@ -40,17 +32,9 @@ namespace ToolsTests
         [Fact]
         public void FilterSwitchedOffAgainLeavesThePolicyWithTheRest()
         {
-            const string ns = "http://schemas.intel.com/platform/client/CircuitBreaker/2004/01";
-            foreach (string handle in new[] { "1", "2" })
-                device.State.Add("Soap:CircuitBreakerService/Filter", new Dictionary<string, string> { { "Handle", handle }, { "Xml", "<Filter xmlns=\"" + ns + "\"><FilterName>F" + handle + "</FilterName><FilterDirection>0</FilterDirection><FilterProfile>1</FilterProfile><ActionEventOnMatch>false</ActionEventOnMatch></Filter>" } });
-
             using (ManageabilityNetworkDefenseTool.MainForm form = new ManageabilityNetworkDefenseTool.MainForm())
             {
-                form.Show();
-                form.Connect(new AmtSystem("127.0.0.1", device.Port, "admin", "P@ssw0rd", false, false));
-                FlowLayoutPanel panel = Priv.Get<FlowLayoutPanel>(form, "filtersPanel");
-                Priv.Pump(() => panel.Controls.Count == 2);
-                ManageabilityNetworkDefenseTool.SystemDefenseFilterUserControl[] rows = panel.Controls.Cast<ManageabilityNetworkDefenseTool.SystemDefenseFilterUserControl>().ToArray();
+                ManageabilityNetworkDefenseTool.SystemDefenseFilterUserControl[] rows = ShowFilters(form, new[] { "1", "F1", "0", "1" }, new[] { "2", "F2", "0", "1" });
                 foreach (var row in new[] { rows[0], rows[1], rows[0] }) Priv.Call(row, "actionButton_Click", row, EventArgs.Empty);
 
                 Assert.False(rows[0].State);

@@ -15,7 +15,7 @@ namespace ToolsTests
     /// The jobs of the Automation (002), Connector (004) and Network Defense (009) programs, with
     /// the device stand-in started in-process on a free port where a computer is needed.
     /// </summary>
-    public class ToolsTests : IDisposable
+    public partial class ToolsTests : IDisposable
     {
         private DeviceServer device;
 
@@ -91,20 +91,26 @@ namespace ToolsTests
             }
         }
 
+        // Puts the filters (handle, name, direction, profile) in the stand-in and shows 009's window
+        // connected to it, one row per filter.
+        ManageabilityNetworkDefenseTool.SystemDefenseFilterUserControl[] ShowFilters(ManageabilityNetworkDefenseTool.MainForm form, params string[][] filters)
+        {
+            const string ns = "http://schemas.intel.com/platform/client/CircuitBreaker/2004/01";
+            foreach (string[] f in filters)
+                device.State.Add("Soap:CircuitBreakerService/Filter", new Dictionary<string, string> { { "Handle", f[0] }, { "Xml", "<Filter xmlns=\"" + ns + "\"><FilterName>" + f[1] + "</FilterName><FilterDirection>" + f[2] + "</FilterDirection><FilterProfile>" + f[3] + "</FilterProfile><ActionEventOnMatch>false</ActionEventOnMatch></Filter>" } });
+            form.Show();
+            form.Connect(new AmtSystem("127.0.0.1", device.Port, "admin", "P@ssw0rd", false, false));
+            FlowLayoutPanel panel = Priv.Get<FlowLayoutPanel>(form, "filtersPanel");
+            Priv.Pump(() => panel.Controls.Count == filters.Length);
+            return panel.Controls.Cast<ManageabilityNetworkDefenseTool.SystemDefenseFilterUserControl>().ToArray();
+        }
+
         [Fact]
         public void NetworkDefenseListsFiltersAndSwitchesTheSelectedOneOn()
         {
-            const string ns = "http://schemas.intel.com/platform/client/CircuitBreaker/2004/01";
-            foreach (string[] f in new[] { new[] { "1", "Block Telnet", "1", "1" }, new[] { "2", "Count Web", "0", "3" } })
-                device.State.Add("Soap:CircuitBreakerService/Filter", new Dictionary<string, string> { { "Handle", f[0] }, { "Xml", "<Filter xmlns=\"" + ns + "\"><FilterName>" + f[1] + "</FilterName><FilterDirection>" + f[2] + "</FilterDirection><FilterProfile>" + f[3] + "</FilterProfile><ActionEventOnMatch>false</ActionEventOnMatch></Filter>" } });
-
             using (ManageabilityNetworkDefenseTool.MainForm form = new ManageabilityNetworkDefenseTool.MainForm())
             {
-                form.Show();
-                form.Connect(new AmtSystem("127.0.0.1", device.Port, "admin", "P@ssw0rd", false, false));
-                FlowLayoutPanel panel = Priv.Get<FlowLayoutPanel>(form, "filtersPanel");
-                Priv.Pump(() => panel.Controls.Count == 2);
-                ManageabilityNetworkDefenseTool.SystemDefenseFilterUserControl[] rows = panel.Controls.Cast<ManageabilityNetworkDefenseTool.SystemDefenseFilterUserControl>().ToArray();
+                ManageabilityNetworkDefenseTool.SystemDefenseFilterUserControl[] rows = ShowFilters(form, new[] { "1", "Block Telnet", "1", "1" }, new[] { "2", "Count Web", "0", "3" });
                 Assert.Equal("In: Block Telnet", Priv.Get<Label>(rows[0], "nameLabel").Text);
                 Assert.Equal("Out: Count Web", Priv.Get<Label>(rows[1], "nameLabel").Text);
                 Assert.False(rows[0].State);
