@@ -56,12 +56,11 @@ namespace ManageabilityCommanderTool
             if (host != null && host.Length > 0)
             {
                 TreeNode node = null;
-                string[] parts = host.Split(':');
-                int port = tls ? 16993 : 16992;
-                if (parts.Length == 2) int.TryParse(parts[1], out port);
+                string hostName = host;
+                int port = SplitPort(ref hostName, tls);
                 foreach (TreeNode n in rootNode.Nodes)
                 {
-                    if (n.Tag is AmtSystem && string.Compare(((AmtSystem)n.Tag).HostName, parts[0], true) == 0 && ((AmtSystem)n.Tag).Port == port) node = n;
+                    if (n.Tag is AmtSystem && string.Compare(((AmtSystem)n.Tag).HostName, hostName, true) == 0 && ((AmtSystem)n.Tag).Port == port) node = n;
                 }
                 AmtSystem computer = (node != null) ? (AmtSystem)node.Tag : AddNewComputer(rootNode, host, user, pass, false, tls);
                 mainTreeView.SelectedNode = Utils.GetNodeWithTagRec(rootNode, computer);
@@ -144,11 +143,18 @@ namespace ManageabilityCommanderTool
             return (node == null) ? null : (AmtSystem)node.Tag;
         }
 
-        private AmtSystem AddNewComputer(TreeNode parent, string hostname, string username, string password, bool rememberPassword, bool tls)
+        /// <summary>The port of a "host:port" name, cut to its host; for any other name the protocol's port.</summary>
+        private static int SplitPort(ref string hostname, bool tls)
         {
             int port = tls ? 16993 : 16992, otherPort;
             string[] parts = hostname.Split(':');
             if (parts.Length == 2 && int.TryParse(parts[1], out otherPort)) { hostname = parts[0]; port = otherPort; }
+            return port;
+        }
+
+        private AmtSystem AddNewComputer(TreeNode parent, string hostname, string username, string password, bool rememberPassword, bool tls)
+        {
+            int port = SplitPort(ref hostname, tls);
             AmtSystem computer = new AmtSystem(hostname, port, username, password, rememberPassword, false);
             computer.UseTls = tls;
             if (parent.Tag is AmtMpsServer) ((AmtMpsServer)parent.Tag).AddComputer(computer);
