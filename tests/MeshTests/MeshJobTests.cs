@@ -46,6 +46,8 @@ public class MeshJobTests
             // The relay's refusal closes the local connection.
             Assert.Equal(0, client.GetStream().Read(new byte[16], 0, 16));
         }
+        // The count is taken back on the relay's thread after it closed the local connection.
+        SpinWait.SpinUntil(() => tunnel.TunnelCount == 0, 10000);
         Assert.Equal(0, tunnel.TunnelCount);
         tunnel.Close();
         server.Disconnect();
