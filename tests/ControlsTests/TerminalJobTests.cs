@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -52,6 +54,34 @@ namespace ControlsTests
             Answer(DialogResult.Yes);
             Priv.Call(form, "powerDownToolStripMenuItem_Click", form, EventArgs.Empty);
             Assert.Equal("8", device.State.Get("CIM_AssociatedPowerManagementService", "PowerState"));
+        }
+
+        [Fact]
+        public void CaptureWritesWhatTheDeviceSends()
+        {
+            // The capture menu item asks for a file (Mono's save dialog is a managed form): its
+            // file name box gets a new path and its Save button is clicked.
+            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+            Modal.Steps(() =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
+                if (dialog == null) return false;
+                Control[] all = Descendants(dialog).ToArray();
+                all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+                return true;
+            });
+            Priv.Get<ToolStripMenuItem>(form, "captureTerminalDataToolStripMenuItem").PerformClick();
+            Priv.Get<SerialHighDriver>(form, "serial").Write("ver\r");
+            Priv.Pump(() => new string(form.screen, 2 * form.terminalControl.TermWidth, 23) == "Stand-in OS version 1.0");
+            Priv.Get<ToolStripMenuItem>(form, "captureTerminalDataToolStripMenuItem").PerformClick();
+            Assert.Contains("ver\r\nStand-in OS version 1.0\r\n> ", File.ReadAllText(file));
+            File.Delete(file);
+        }
+
+        static IEnumerable<Control> Descendants(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
         }
 
         [Fact]
