@@ -3,6 +3,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using AmtDevice;
+using ManageabilityControls;
 using ManageabilityStack;
 using ManageabilityOutpostTool;
 using MainForm = ManageabilityOutpostServiceControlPanelTool.MainForm;
@@ -23,9 +24,9 @@ namespace OutpostTests
     }
 
     /// <summary>
-    /// The service control panel (010) driven through its handlers; no SCM here, so the service
-    /// runs in-process in debug mode. Its dialogs are not opened: what a dialog would return is
-    /// put in place and the handler's next steps are called.
+    /// The service control panel (010) driven through its handlers and controls; no SCM here, so
+    /// the service runs in-process in debug mode (its credentials, disabled without a service, are
+    /// written where the panel keeps them).
     /// </summary>
     [Collection("Outpost registry")]
     public class ControlPanelTests : IClassFixture<LocalDevice>, IDisposable
@@ -122,40 +123,45 @@ namespace OutpostTests
             Assert.Equal("False", RegistryCtlClass.OutpostDataRegistry.GetValue("Connected"));
         }
 
+        // Fills the watchdog dialog the next click opens, then clicks its OK
+        private static void Answer(Action<AddWatchdogForm> fill)
+        {
+            Modal.Steps(() =>
+            {
+                AddWatchdogForm dialog = Modal.Shown<AddWatchdogForm>();
+                if (dialog != null) { fill(dialog); Priv.Get<Button>(dialog, "okButton").PerformClick(); }
+                return dialog != null;
+            });
+        }
+
         [Fact]
         public void AddsEditsAndRemovesAWatchdog()
         {
             Open();
             AmtWatchdogLocal running = Priv.Get<AmtWatchdogLocal>(StartConnectedService(), "watchdogs");
+            Priv.Get<TabControl>(form, "mainTabControl").SelectedTab = Priv.Get<TabPage>(form, "watchdogsTabPage");
             ListView list = Priv.Get<ListView>(form, "watchdogListView");
 
-            // Add: what AddWatchdogForm returns, then as addWatchdogButton_Click
-            Guid id = Guid.NewGuid();
-            AmtWatchdogLocal.AmtWatchdog wd = new AmtWatchdogLocal.AmtWatchdog("Backup", id);
-            wd.processCondition = "backup";
-            ListViewItem li = new ListViewItem(new string[] { "Backup", id.ToString(), "backup" });
-            li.Checked = true;
-            li.Tag = wd;
-            list.Items.Add(li);
-            Priv.Call(form, "SyncWdToRegistry");
-            form.SendServiceCommand(ServiceCtlClass.CC_WATCHDOG_ADD);
+            Answer(d => { Priv.Get<TextBox>(d, "nameTextBox").Text = "Backup"; Priv.Get<TextBox>(d, "conditionTextBox").Text = "backup"; });
+            Priv.Get<Button>(form, "addWatchdogButton").PerformClick();
+            Guid id = new Guid(list.Items[0].SubItems[1].Text);
             Assert.Equal("backup", running.GetWatchdog(id).processCondition);
-            Click("wgRefreshButton_Click");
-            Assert.Equal("Backup", list.Items[0].Text);
-            wd = (AmtWatchdogLocal.AmtWatchdog)list.Items[0].Tag;
 
-            // Edit, as editWatchdogButton_Click
-            wd.name = "Nightly backup";
-            Priv.Call(form, "SyncWdToRegistry");
-            form.SendServiceCommand(ServiceCtlClass.CC_WATCHDOG_EDIT);
+            list.Items[0].Selected = true;
+            Answer(d => Priv.Get<TextBox>(d, "nameTextBox").Text = "Nightly backup");
+            Priv.Get<Button>(form, "editWatchdogButton").PerformClick();
             Assert.Equal("Nightly backup", running.GetWatchdog(id).name);
 
-            // Remove, as removeWatchdogButton_Click once confirmed
-            list.Items.Remove(list.Items[0]);
-            Priv.Call(form, "SyncWdToRegistry");
-            form.SendServiceCommand(ServiceCtlClass.CC_WATCHDOG_REMOVE);
+            // Removed once the message box is answered Yes
+            Modal.Steps(() =>
+            {
+                Form box = Modal.Shown<Form>("MessageBoxForm");
+                if (box != null) box.DialogResult = DialogResult.Yes;
+                return box != null;
+            });
+            Priv.Get<Button>(form, "removeWatchdogButton").PerformClick();
             Assert.Null(running.GetWatchdog(id));
-            Assert.Equal("", RegistryCtlClass.OutpostDataRegistry.GetValue("WatchdogsEx"));
+            Assert.Empty(list.Items);
         }
     }
 }
