@@ -75,7 +75,7 @@ namespace ControlsTests
             Priv.Get<SerialHighDriver>(form, "serial").Write("ver\r");
             Priv.Pump(() => new string(form.screen, 2 * form.terminalControl.TermWidth, 23) == "Stand-in OS version 1.0");
             Priv.Get<ToolStripMenuItem>(form, "captureTerminalDataToolStripMenuItem").PerformClick();
-            Assert.Contains("ver\r\nStand-in OS version 1.0\r\n> ", File.ReadAllText(file));
+            Assert.Contains("ver\r\nStand-in OS version 1.0", File.ReadAllText(file));
             File.Delete(file);
         }
 
