@@ -63,6 +63,8 @@ namespace ManageabilityControls
 
         void WatchdogDataBlockHandlerEx(SerialHighDriver sender, string name, byte[] data)
         {
+            // A reply marshalled before the form closed must not switch the timer on again.
+            if (serial == null) return;
             if (name.CompareTo("WGRS") == 0)
             {
                 // Update the watchdog dialog
