@@ -16,6 +16,18 @@ namespace ManageabilityCommanderTool
         private void AddMpsForm_Load(object sender, EventArgs e)
         {
             if (this.Owner != null) this.Icon = this.Owner.Icon;
+            UpdateInfo();
+        }
+
+        private void UpdateInfo()
+        {
+            // OK needs a server name.
+            okButton.Enabled = nameTextBox.Text.Length > 0;
+        }
+
+        private void textBox_TextChanged(object sender, EventArgs e)
+        {
+            UpdateInfo();
         }
 
         /// <summary>

@@ -45,6 +45,7 @@ namespace ManageabilityCommanderTool
             // 
             resources.ApplyResources(this.nameTextBox, "nameTextBox");
             this.nameTextBox.Name = "nameTextBox";
+            this.nameTextBox.TextChanged += new System.EventHandler(this.textBox_TextChanged);
             // 
             // label2
             // 

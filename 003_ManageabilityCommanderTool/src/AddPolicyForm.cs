@@ -25,6 +25,18 @@ namespace ManageabilityCommanderTool
             }
             CircuitBreakerFilterInfoType[] filters = computer.CircuitBreaker.GetCircuitBreakerFilters();
             if (filters != null) foreach (CircuitBreakerFilterInfoType filter in filters) filtersCheckedListBox.Items.Add(new Utils.DropDownItem(filter.Filter.FilterName, 0, filter));
+            UpdateInfo();
+        }
+
+        private void UpdateInfo()
+        {
+            // OK needs a policy name.
+            okButton.Enabled = nameTextBox.Text.Length > 0;
+        }
+
+        private void textBox_TextChanged(object sender, EventArgs e)
+        {
+            UpdateInfo();
         }
 
         private static CircuitBreakerDefaultFilterType GetAction(ComboBox box, bool drop)

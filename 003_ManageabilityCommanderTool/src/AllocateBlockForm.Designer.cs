@@ -38,6 +38,7 @@ namespace ManageabilityCommanderTool
             // 
             resources.ApplyResources(this.vendorTextBox, "vendorTextBox");
             this.vendorTextBox.Name = "vendorTextBox";
+            this.vendorTextBox.TextChanged += new System.EventHandler(this.textBox_TextChanged);
             // 
             // applicationLabel
             // 
@@ -48,6 +49,7 @@ namespace ManageabilityCommanderTool
             // 
             resources.ApplyResources(this.applicationTextBox, "applicationTextBox");
             this.applicationTextBox.Name = "applicationTextBox";
+            this.applicationTextBox.TextChanged += new System.EventHandler(this.textBox_TextChanged);
             // 
             // label1
             // 

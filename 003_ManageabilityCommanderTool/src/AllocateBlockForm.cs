@@ -29,6 +29,18 @@ namespace ManageabilityCommanderTool
         private void AllocateBlockForm_Load(object sender, EventArgs e)
         {
             if (this.Owner != null) this.Icon = this.Owner.Icon;
+            UpdateInfo();
+        }
+
+        private void UpdateInfo()
+        {
+            // OK needs the vendor and the application.
+            okButton.Enabled = (vendorTextBox.Text.Length > 0) && (applicationTextBox.Text.Length > 0);
+        }
+
+        private void textBox_TextChanged(object sender, EventArgs e)
+        {
+            UpdateInfo();
         }
 
         /// <summary>

@@ -69,6 +69,7 @@ namespace ManageabilityCommanderTool
             // 
             resources.ApplyResources(this.enterpriseTextBox, "enterpriseTextBox");
             this.enterpriseTextBox.Name = "enterpriseTextBox";
+            this.enterpriseTextBox.TextChanged += new System.EventHandler(this.textBox_TextChanged);
             // 
             // addEnterpriseButton
             // 
@@ -128,11 +129,13 @@ namespace ManageabilityCommanderTool
             // 
             resources.ApplyResources(this.vendorTextBox, "vendorTextBox");
             this.vendorTextBox.Name = "vendorTextBox";
+            this.vendorTextBox.TextChanged += new System.EventHandler(this.textBox_TextChanged);
             // 
             // applicationTextBox
             // 
             resources.ApplyResources(this.applicationTextBox, "applicationTextBox");
             this.applicationTextBox.Name = "applicationTextBox";
+            this.applicationTextBox.TextChanged += new System.EventHandler(this.textBox_TextChanged);
             // 
             // sizeNumericUpDown
             // 

@@ -27,6 +27,19 @@ namespace ManageabilityCommanderTool
         {
             if (this.Owner != null) this.Icon = this.Owner.Icon;
             UpdateLists();
+            UpdateInfo();
+        }
+
+        private void UpdateInfo()
+        {
+            // Adding needs the enterprise's name, or the allocation's vendor and application.
+            addEnterpriseButton.Enabled = enterpriseTextBox.Text.Length > 0;
+            addAllocButton.Enabled = (vendorTextBox.Text.Length > 0) && (applicationTextBox.Text.Length > 0);
+        }
+
+        private void textBox_TextChanged(object sender, EventArgs e)
+        {
+            UpdateInfo();
         }
 
         private void UpdateLists()

@@ -29,7 +29,8 @@ namespace ManageabilityCommanderTool
 
         /// <summary>
         /// "-h:host -u:user -p:password [-tls]" (as the monitor's "Open Commander" passes them)
-        /// opens that computer: the listed one of that name, else a new one, and connects it.
+        /// opens that computer: the listed one of that name, else a new one, and connects it
+        /// (with the user and password given, where they are: a listed one may be saved without them).
         /// A host written "host:port" names another port than the device's usual one.
         /// </summary>
         public MainForm(string[] args)
@@ -63,6 +64,7 @@ namespace ManageabilityCommanderTool
                     if (n.Tag is AmtSystem && string.Compare(((AmtSystem)n.Tag).HostName, hostName, true) == 0 && ((AmtSystem)n.Tag).Port == port) node = n;
                 }
                 AmtSystem computer = (node != null) ? (AmtSystem)node.Tag : AddNewComputer(rootNode, host, user, pass, false, tls);
+                if (user.Length > 0) { computer.Username = user; computer.Password = pass; }
                 mainTreeView.SelectedNode = Utils.GetNodeWithTagRec(rootNode, computer);
                 // The connection reports back through Invoke, which needs the window's handle.
                 CreateHandle();

@@ -45,6 +45,8 @@ namespace ManageabilityCommanderTool
 
         private void refreshButton_Click(object sender, EventArgs e)
         {
+            // The active policies may have changed since the stack cached them.
+            computer.CircuitBreaker.ClearPoliciesCache();
             UpdateStatistics();
         }
     }

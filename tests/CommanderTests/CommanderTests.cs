@@ -180,6 +180,20 @@ namespace CommanderTests
         }
 
         [Fact]
+        public void StartArgumentsGiveTheirPasswordToTheListedComputer()
+        {
+            // A computer an earlier -h start added, saved without its password.
+            Call(form, "AddNewComputer", Root, "127.0.0.1:" + device.Port, "admin", "P@ssw0rd", false, false);
+            using (MainForm opened = NewForm("-h:127.0.0.1:" + device.Port, "-u:admin", "-p:P@ssw0rd"))
+            {
+                AmtSystem computer = (AmtSystem)Get<TreeNode>(opened, "rootNode").Nodes.Cast<TreeNode>().Single().Tag;
+                Pump(() => computer.State == AmtSystemObjState.Ready || computer.State == AmtSystemObjState.AmtSystemFailed);
+                Assert.Equal(AmtSystemObjState.Ready, computer.State);
+                computer.Disconnect();
+            }
+        }
+
+        [Fact]
         public void EachNodeShowsItsPanel()
         {
             AmtSystem computer = AddAndConnect("P@ssw0rd");
