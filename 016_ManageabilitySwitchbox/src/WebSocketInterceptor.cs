@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Collections;
 using ManageabilityStack;
 
@@ -36,12 +37,15 @@ namespace ManageabilitySwitchbox
     /// WS-Management relay with server-side authentication: the browser sends its HTTP requests
     /// without credentials, this interceptor keeps the device's last Digest challenge and adds
     /// an Authorization header to each request, with the user and password given here or in the
-    /// query (user=, pass=).
+    /// query (user=, pass=). A request the device answers with a challenge is sent once more with
+    /// it, and only that answer goes to the browser (a wrong password: the device's 401).
     /// </summary>
     public class WebSocketInterceptorWSMAN : WebSocketInterceptor
     {
         private string user, pass, realm, nonce, qop;
-        private int nc = 0;
+        private int nc = 0, skip = 0;
+        private Stream relay;
+        private byte[] request;
 
         public WebSocketInterceptorWSMAN(string host, int port, Hashtable query, string user, string pass)
         {
@@ -49,15 +53,30 @@ namespace ManageabilitySwitchbox
             this.pass = pass ?? (string)query["pass"];
         }
 
+        public override bool Start(Stream relayStream) { relay = relayStream; return true; }
+
         public override byte[] processAmtData(byte[] buf, int off, int len, out bool close)
         {
             close = false;
+            // What is left of a challenge answered below goes nowhere.
+            int n = Math.Min(skip, len);
+            skip -= n; off += n; len -= n;
+            if (len == 0) return null;
             string s = Encoding.ASCII.GetString(buf, off, len);
             int i = s.IndexOf("WWW-Authenticate: Digest ", StringComparison.OrdinalIgnoreCase);
             if (i >= 0)
             {
                 string line = s.Substring(i + 25, s.IndexOf("\r\n", i) - i - 25);
                 realm = MicroWebServerSession.DigestValue(line, "realm"); nonce = MicroWebServerSession.DigestValue(line, "nonce"); qop = MicroWebServerSession.DigestValue(line, "qop"); nc = 0;
+                if (request != null)
+                {
+                    Match length = Regex.Match(s, "\r\nContent-Length:\\s*(\\d+)", RegexOptions.IgnoreCase);
+                    skip = Math.Max(0, s.IndexOf("\r\n\r\n") + 4 + (length.Success ? int.Parse(length.Groups[1].Value) : 0) - len);
+                    byte[] again = processBrowserData(request, 0, request.Length, out close);
+                    request = null;
+                    relay.Write(again, 0, again.Length);
+                    return null;
+                }
             }
             return Copy(buf, off, len);
         }
@@ -68,7 +87,9 @@ namespace ManageabilitySwitchbox
             string s = Encoding.ASCII.GetString(buf, off, len);
             int eol = s.IndexOf("\r\n");
             string[] first = (eol > 0) ? s.Substring(0, eol).Split(' ') : null;
-            if (nonce == null || user == null || first == null || first.Length != 3 || !first[2].StartsWith("HTTP/") || s.IndexOf("\r\nAuthorization:", StringComparison.OrdinalIgnoreCase) >= 0) return Copy(buf, off, len);
+            if (user == null || first == null || first.Length != 3 || !first[2].StartsWith("HTTP/") || s.IndexOf("\r\nAuthorization:", StringComparison.OrdinalIgnoreCase) >= 0) return Copy(buf, off, len);
+            request = Copy(buf, off, len);
+            if (nonce == null) return request;
             string ncs = (++nc).ToString("x8"), cnonce = Guid.NewGuid().ToString("N");
             string ha1 = MicroWebServerSession.Md5(user + ":" + realm + ":" + pass), ha2 = MicroWebServerSession.Md5(first[0] + ":" + first[1]);
             string auth = "Authorization: Digest username=\"" + user + "\", realm=\"" + realm + "\", nonce=\"" + nonce + "\", uri=\"" + first[1] + "\", ";

@@ -127,13 +127,14 @@ namespace AmtDevice
                 try { client = listener.AcceptTcpClient(); }
                 catch (SocketException) { return; }
                 catch (ObjectDisposedException) { return; }
-                ThreadPool.QueueUserWorkItem(delegate { Serve(client); });
+                new Thread(() => Serve(client)) { IsBackground = true }.Start();
             }
         }
 
         /// <summary>
-        /// One request per connection: read it, check Digest, answer, close. A request that cannot be
-        /// read or answered (a probe, a TLS hello, a line without a path) ends this connection only.
+        /// HTTP/1.1 persistent connection: read each request, check Digest, answer, until the client
+        /// closes it or asks Connection: close (or speaks HTTP/1.0). A request that cannot be read or
+        /// answered (a probe, a TLS hello, a line without a path) ends this connection only.
         /// </summary>
         private void Serve(TcpClient client)
         {
@@ -142,45 +143,51 @@ namespace AmtDevice
                 try
                 {
                     NetworkStream stream = client.GetStream();
-                    string[] requestLine = ReadLine(stream).Split(' ');
-                    Dictionary<string, string> headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-                    for (string line = ReadLine(stream); line.Length > 0; line = ReadLine(stream))
+                    bool open;
+                    do
                     {
-                        int colon = line.IndexOf(':');
-                        if (colon > 0) headers[line.Substring(0, colon).Trim()] = line.Substring(colon + 1).Trim();
-                    }
-                    string method = requestLine[0], path = requestLine[1];
-                    string value;
-                    if (headers.TryGetValue("Expect", out value) && value.ToLowerInvariant() == "100-continue") Write(stream, "HTTP/1.1 100 Continue\r\n\r\n");
-                    byte[] body = ReadBody(stream, headers);
+                        string[] requestLine = ReadLine(stream).Split(' ');
+                        Dictionary<string, string> headers = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                        for (string line = ReadLine(stream); line.Length > 0; line = ReadLine(stream))
+                        {
+                            int colon = line.IndexOf(':');
+                            if (colon > 0) headers[line.Substring(0, colon).Trim()] = line.Substring(colon + 1).Trim();
+                        }
+                        string method = requestLine[0], path = requestLine[1];
+                        string value;
+                        if (headers.TryGetValue("Expect", out value) && value.ToLowerInvariant() == "100-continue") Write(stream, "HTTP/1.1 100 Continue\r\n\r\n");
+                        byte[] body = ReadBody(stream, headers);
+                        open = requestLine[2] == "HTTP/1.1" && !(headers.TryGetValue("Connection", out value) && value.ToLowerInvariant().Contains("close"));
 
-                    if (method == "HEAD" || method == "GET" && path == "/")
-                    {
-                        Respond(stream, 200, "OK", null, null, method == "HEAD");
-                        return;
+                        if (method == "HEAD" || method == "GET" && path == "/")
+                        {
+                            Respond(stream, 200, "OK", null, null, method == "HEAD");
+                            continue;
+                        }
+                        if (!headers.TryGetValue("Authorization", out value) || !CheckDigest(method, value))
+                        {
+                            string nonce = Guid.NewGuid().ToString("N");
+                            lock (nonces) nonces[nonce] = DateTime.Now;
+                            Respond(stream, 401, "Unauthorized", "WWW-Authenticate: Digest realm=\"" + Realm + "\", nonce=\"" + nonce + "\", stale=\"false\", qop=\"auth\"\r\n", null, false);
+                            continue;
+                        }
+                        string request = Encoding.UTF8.GetString(body), response = null;
+                        bool handled = false;
+                        if (method == "POST" && path.ToLowerInvariant() == "/wsman")
+                        {
+                            response = HandleWsMan(request);
+                            handled = true;
+                        }
+                        else if (method == "POST")
+                        {
+                            string action;
+                            headers.TryGetValue("SOAPAction", out action);
+                            HandleSoap(path, action == null ? null : action.Trim('"'), request, ref response, ref handled);
+                        }
+                        if (!handled) Respond(stream, 404, "Not Found", null, null, false);
+                        else Respond(stream, response.Contains("Fault>") ? (path.ToLowerInvariant() == "/wsman" ? 400 : 500) : 200, "OK", null, response, false);
                     }
-                    if (!headers.TryGetValue("Authorization", out value) || !CheckDigest(method, value))
-                    {
-                        string nonce = Guid.NewGuid().ToString("N");
-                        lock (nonces) nonces[nonce] = DateTime.Now;
-                        Respond(stream, 401, "Unauthorized", "WWW-Authenticate: Digest realm=\"" + Realm + "\", nonce=\"" + nonce + "\", stale=\"false\", qop=\"auth\"\r\n", null, false);
-                        return;
-                    }
-                    string request = Encoding.UTF8.GetString(body), response = null;
-                    bool handled = false;
-                    if (method == "POST" && path.ToLowerInvariant() == "/wsman")
-                    {
-                        response = HandleWsMan(request);
-                        handled = true;
-                    }
-                    else if (method == "POST")
-                    {
-                        string action;
-                        headers.TryGetValue("SOAPAction", out action);
-                        HandleSoap(path, action == null ? null : action.Trim('"'), request, ref response, ref handled);
-                    }
-                    if (!handled) Respond(stream, 404, "Not Found", null, null, false);
-                    else Respond(stream, response.Contains("Fault>") ? (path.ToLowerInvariant() == "/wsman" ? 400 : 500) : 200, "OK", null, response, false);
+                    while (open);
                 }
                 catch (Exception) { }
             }
@@ -234,7 +241,7 @@ namespace AmtDevice
             byte[] data = Encoding.UTF8.GetBytes(body == null ? "" : body);
             Write(s, "HTTP/1.1 " + status + " " + reason + "\r\nServer: Intel(R) Active Management Technology " + AmtVersion("") + "\r\n" + (extraHeaders ?? "") +
                 "Content-Type: " + (body != null && body.Contains(SoapNs) ? "application/soap+xml; charset=UTF-8" : "text/xml; charset=UTF-8") + "\r\n" +
-                "Content-Length: " + data.Length + "\r\nConnection: close\r\n\r\n");
+                "Content-Length: " + data.Length + "\r\n\r\n");
             if (!headOnly) s.Write(data, 0, data.Length);
             s.Flush();
         }

@@ -154,6 +154,43 @@ public class SwitchboxTests : IDisposable
         device.Stop();
     }
 
+    [Fact]
+    public void WsManRelayLogsInForBrowser()
+    {
+        DeviceServer device = new DeviceServer(0, "admin", "P@ssw0rd", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "device.txt"));
+        device.Start();
+        server.Start();
+        // Two Gets with no credentials on one relay get the device's answers; a wrong pass its 401.
+        ClientWebSocket ws = WsManRelay(device.Port, "P@ssw0rd");
+        for (int i = 0; i < 2; i++) Assert.Matches("(?s)^HTTP/1.1 200 .*HostName>standin<", GetSettings(ws, "Envelope>"));
+        Assert.StartsWith("HTTP/1.1 401", GetSettings(WsManRelay(device.Port, "wrong"), "\r\n\r\n"));
+        device.Stop();
+    }
+
+    ClientWebSocket WsManRelay(int port, string pass)
+    {
+        ClientWebSocket ws = new ClientWebSocket();
+        ws.ConnectAsync(new Uri("ws://127.0.0.1:" + server.HttpPort + "/webrelay.ashx?host=127.0.0.1&port=" + port + "&tls=0&p=1&serverauth=1&user=admin&pass=" + pass), CancellationToken.None).Wait();
+        return ws;
+    }
+
+    // Sends a Get of AMT_GeneralSettings as a browser page would and returns the answer up to end.
+    static string GetSettings(ClientWebSocket ws, string end)
+    {
+        string body = "<Envelope xmlns=\"http://www.w3.org/2003/05/soap-envelope\" xmlns:a=\"http://schemas.xmlsoap.org/ws/2004/08/addressing\" xmlns:w=\"http://schemas.dmtf.org/wbem/wsman/1/wsman.xsd\"><Header><a:Action>http://schemas.xmlsoap.org/ws/2004/09/transfer/Get</a:Action><w:ResourceURI>http://intel.com/wbem/wscim/1/amt-schema/1/AMT_GeneralSettings</w:ResourceURI></Header><Body/></Envelope>";
+        byte[] b = Encoding.ASCII.GetBytes("POST /wsman HTTP/1.1\r\nHost: 127.0.0.1\r\nContent-Type: application/soap+xml\r\nContent-Length: " + body.Length + "\r\n\r\n" + body);
+        ws.SendAsync(new ArraySegment<byte>(b), WebSocketMessageType.Binary, true, CancellationToken.None).Wait();
+        string answer = "";
+        b = new byte[65536];
+        while (!answer.Contains(end))
+        {
+            Task<WebSocketReceiveResult> r = ws.ReceiveAsync(new ArraySegment<byte>(b), CancellationToken.None);
+            Assert.True(r.Wait(10000));
+            answer += Encoding.ASCII.GetString(b, 0, r.Result.Count);
+        }
+        return answer;
+    }
+
     // A local port whose connections are each carried over a WebSocket of the switchbox's
     // /webrelay.ashx to 127.0.0.1:target, as a browser page would.
     static int Bridge(int relayPort, int target)
