@@ -6,7 +6,8 @@
 // named "Soap:<Service>" (settings: property = element name, value = its XML) and
 // "Soap:<Service>/<Table>" (entries: Handle plus the XML of the entry's elements).
 // A Set stores, a Get or Enumerate returns, a Delete removes; an unknown handle or name gets
-// INVALID_HANDLE (0x803). Status codes are plain numbers, 0 for success.
+// INVALID_HANDLE (0x803). Status codes are plain numbers, 0 for success. An operation the device
+// does not serve gets a SOAP fault.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -16,7 +17,7 @@ namespace AmtDevice
 {
     public partial class DeviceServer
     {
-        private const uint INVALID_HANDLE = 0x803;
+        private const uint INVALID_HANDLE = 0x803, INVALID_PARAMETER = 36;
         private static readonly XNamespace SoapEnv = "http://schemas.xmlsoap.org/soap/envelope/";
         private static readonly XNamespace CommonNs = "http://schemas.intel.com/platform/client/Common/2006/01";
         private static readonly XNamespace AuditNs = "http://schemas.intel.com/platform/client/AuditLog/2008/01";
@@ -26,8 +27,16 @@ namespace AmtDevice
             XElement op = XDocument.Parse(body).Root.Element(SoapEnv + "Body").Elements().First();
             SoapCall c = new SoapCall { Server = this, Service = path.Trim('/'), Op = op, Ns = op.Name.Namespace };
             uint status;
-            lock (State) status = c.Answer();
-            XElement reply = new XElement(c.Ns + (op.Name.LocalName + "Response"), new XElement(c.Ns + "StatusCode", status), c.Outs);
+            XElement reply;
+            try
+            {
+                lock (State) status = c.Answer();
+                reply = new XElement(c.Ns + (op.Name.LocalName + "Response"), new XElement(c.Ns + "StatusCode", status), c.Outs);
+            }
+            catch (NotSupportedException e)
+            {
+                reply = new XElement(SoapEnv + "Fault", new XElement("faultcode", "soap:Client"), new XElement("faultstring", e.Message), new XElement("detail"));
+            }
             response = new XDocument(new XDeclaration("1.0", "utf-8", null), new XElement(SoapEnv + "Envelope", new XAttribute(XNamespace.Xmlns + "soap", SoapEnv), new XElement(SoapEnv + "Body", reply))).ToString(SaveOptions.DisableFormatting);
             handled = true;
         }
@@ -143,7 +152,10 @@ namespace AmtDevice
                         foreach (string i in EnabledInterfaces()) Out("EnabledInterfaces", i);
                         return 0;
                     case "SecurityAdministrationService/SetEnabledInterfaces":
-                        S.Set("Soap:EnabledInterfaces", "Names", string.Join("\n", Ins().Select(e => e.Value))); return 0;
+                        List<string> names = Ins().Select(e => e.Value).ToList();
+                        SetCim("AMT_WebUIService", "EnabledState", names.Contains("WebUI") ? "2" : "3");
+                        SetCim("AMT_RedirectionService", "EnabledState", (32768 + (names.Contains("IdeRedirection") ? 1 : 0) + (names.Contains("SerialOverLAN") ? 2 : 0)).ToString());
+                        return 0;
                     case "GeneralInfoService/GetNetworkState":
                         Out("IsEnabled", Cim("AMT_GeneralSettings", "NetworkInterfaceEnabled", "true") == "true"); return 0;
                     case "GeneralInfoService/GetVlanParameters":
@@ -307,11 +319,11 @@ namespace AmtDevice
                         if (Ethernet(InU("InterfaceHandle")) == null) return INVALID_HANDLE;
                         S.Set("Soap:8021X", In("InterfaceHandle"), Xml(Ins("InterfaceHandle"))); return 0;
 
-                    // ----- device clock: the WS-Management side's GetLowAccuracyTimeSynch output -----
+                    // ----- device clock: the WS-Management side's -----
                     case "NetworkTimeService/GetLowAccuracyTimeSynch":
-                        Out("Ta0", Cim("AMT_TimeSynchronizationService/GetLowAccuracyTimeSynch", "Ta0", Clock().ToString())); return 0;
+                        Out("Ta0", Server.DeviceClock()); return 0;
                     case "NetworkTimeService/SetHighAccuracyTimeSynch":
-                        SetCim("AMT_TimeSynchronizationService/GetLowAccuracyTimeSynch", "Ta0", In("Tm1")); return 0;
+                        Server.SetDeviceClock(In("Tm1")); return 0;
 
                     // ----- redirection and power -----
                     case "RedirectionService/GetRedirectionListenerState":
@@ -321,8 +333,8 @@ namespace AmtDevice
                     case "RemoteControlService/RemoteControl":
                         uint command = InU("Command");
                         if (command < 16 || (command > 19 && command != 33)) return INVALID_HANDLE;
+                        if (!KeepBootOptions()) return INVALID_PARAMETER;
                         if (command != 33) SetCim("CIM_AssociatedPowerManagementService", "PowerState", command == 18 ? "8" : "2");
-                        KeepBootOptions();
                         return 0;
                     case "RemoteControlService/GetSystemPowerState":
                         // CIM PowerState -> system power state, as the stack pairs them: 2 S0, 3 S1, 4 S3, 7 S4,
@@ -517,24 +529,71 @@ namespace AmtDevice
                         wb["Data"] = Convert.ToBase64String(data);
                         Out("BytesWritten", count); return 0;
 
-                    // ----- remote access (CIRA) -----
-                    case "RemoteAccessAdminService/AddMpServer": return Add("MpServer", Ins(), "Handle");
-                    case "RemoteAccessAdminService/GetMpServer": return GetEntry("MpServer", In("Handle"));
-                    case "RemoteAccessAdminService/UpdateMpServer": return Update("MpServer", In("Handle"), Ins("Handle"));
-                    case "RemoteAccessAdminService/RemoveMpServer": return Remove("MpServer", In("Handle"));
-                    case "RemoteAccessAdminService/EnumerateMpServers": return Enumerate("MpServer", "Handles");
+                    // ----- remote access (CIRA): the servers and policies are the WS-Management side's
+                    // instances (see its AddMpServer and LinkPolicy); a handle is the number ending
+                    // the instance's name -----
+                    case "RemoteAccessAdminService/AddMpServer":
+                        Out("Handle", Handle(Server.AddMpServer(MpServerArgs()), "Name")); return 0;
+                    case "RemoteAccessAdminService/GetMpServer":
+                        Dictionary<string, string> mps = Numbered(MpsClass, "Name", In("Handle"));
+                        if (mps == null) return INVALID_HANDLE;
+                        Func<string, string> m = k => mps.ContainsKey(k) ? mps[k] : null;
+                        Outs.Add(new XElement(Ns + "Address", m("InfoFormat") == "201" ? new XElement(Ns + "String", m("AccessInfo")) :
+                            new XElement(Ns + "IpAddress", new XElement(Ns + "Ip", new XElement(Ns + (m("InfoFormat") == "4" ? "IPv6Address" : "IPv4Address"), m("AccessInfo"))), m("CN") == null ? null : new XElement(Ns + "CN", m("CN")))));
+                        Out("Port", m("Port"));
+                        string credentialClass, credential = MpsContext(mps)["ElementInContext"];
+                        Dictionary<string, string> password = S.Get("AMT_MPSUsernamePassword", DeviceState.ParseRef(credential, out credentialClass));
+                        Outs.Add(new XElement(Ns + "Authentication", credentialClass != "AMT_MPSUsernamePassword" ? new XElement(Ns + "MutualAuth", new XElement(Ns + "TlsCertHandle", Handle(credential, "InstanceID"))) :
+                            new XElement(Ns + "UserNamePwd", new XElement(Ns + "UserName", password.ContainsKey("RemoteID") ? password["RemoteID"] : ""), new XElement(Ns + "Password", password.ContainsKey("Secret") ? password["Secret"] : ""))));
+                        return 0;
+                    case "RemoteAccessAdminService/UpdateMpServer":
+                        Dictionary<string, string> update = Numbered(MpsClass, "Name", In("Handle")), mpsArgs = MpServerArgs();
+                        if (update == null) return INVALID_HANDLE;
+                        foreach (string k in new[] { "AccessInfo", "InfoFormat", "Port", "CN" })
+                            if (mpsArgs[k] == null) update.Remove(k); else update[k] = mpsArgs[k];
+                        string userClass;
+                        Dictionary<string, string> context = MpsContext(update), user = S.Get("AMT_MPSUsernamePassword", DeviceState.ParseRef(context["ElementInContext"], out userClass));
+                        if (userClass == "AMT_MPSUsernamePassword" && !mpsArgs.ContainsKey("Certificate")) { user["RemoteID"] = mpsArgs["Username"]; user["Secret"] = mpsArgs["Password"]; }
+                        else context["ElementInContext"] = Server.MpsCredential(mpsArgs);
+                        return 0;
+                    case "RemoteAccessAdminService/RemoveMpServer":
+                        return Delete(MpsClass, "Name", In("Handle"));
+                    case "RemoteAccessAdminService/EnumerateMpServers":
+                        foreach (Dictionary<string, string> e in S.Find(MpsClass)) Out("Handles", Handle(e["Name"]));
+                        return 0;
                     case "RemoteAccessAdminService/AddRemoteAccessPolicy":
-                        if (Op.Elements(Ns + "MpsHandles").Any(h => Entry("MpServer", "Handle", h.Value) == null)) return INVALID_HANDLE;
-                        return Add("Policy", Ins(), "Handle");
-                    case "RemoteAccessAdminService/GetRemoteAccessPolicy": return GetEntry("Policy", In("PolicyHandle"));
-                    case "RemoteAccessAdminService/UpdateRemoteAccessPolicy": return Update("Policy", In("PolicyHandle"), Ins("PolicyHandle"));
-                    case "RemoteAccessAdminService/RemoveRemoteAccessPolicy": return Remove("Policy", In("Handle"));
-                    case "RemoteAccessAdminService/EnumerateRemoteAccessPolicies": return Enumerate("Policy", "Handles");
+                    case "RemoteAccessAdminService/UpdateRemoteAccessPolicy":
+                        List<Dictionary<string, string>> servers = Op.Elements(Ns + "MpsHandles").Select(h => Numbered(MpsClass, "Name", h.Value)).ToList();
+                        Dictionary<string, string> rule = name.StartsWith("Add") ? new Dictionary<string, string>() : Numbered(RuleClass, "PolicyRuleName", In("PolicyHandle"));
+                        if (rule == null || servers.Contains(null)) return INVALID_HANDLE;
+                        foreach (string k in new[] { "Trigger", "TunnelLifeTime", "ExtendedData" }) if (In(k) != null) rule[k] = In(k);
+                        string ruleRef = name.StartsWith("Add") ? Server.AddNumbered(RuleClass, "PolicyRuleName", "Intel(r) AMT:Remote Access Policy ", rule) : NumberedRef(RuleClass, "PolicyRuleName", rule);
+                        Server.LinkPolicy(ruleRef, servers.Select(e => NumberedRef(MpsClass, "Name", e)).ToArray());
+                        if (name.StartsWith("Add")) Out("Handle", Handle(ruleRef, "PolicyRuleName"));
+                        return 0;
+                    case "RemoteAccessAdminService/GetRemoteAccessPolicy":
+                        Dictionary<string, string> policyRule = Numbered(RuleClass, "PolicyRuleName", In("PolicyHandle"));
+                        if (policyRule == null) return INVALID_HANDLE;
+                        Out("TunnelLifeTime", policyRule.ContainsKey("TunnelLifeTime") ? policyRule["TunnelLifeTime"] : "0"); Out("Trigger", policyRule.ContainsKey("Trigger") ? policyRule["Trigger"] : "0");
+                        foreach (Dictionary<string, string> link in S.Find("AMT_RemoteAccessPolicyAppliesToMPS").Where(l => l["PolicySet"] == NumberedRef(RuleClass, "PolicyRuleName", policyRule)).OrderBy(l => int.Parse(l["OrderOfAccess"])))
+                            Out("MpsHandles", Handle(link["ManagedElement"], "Name"));
+                        if (policyRule.ContainsKey("ExtendedData")) Out("ExtendedData", policyRule["ExtendedData"]);
+                        return 0;
+                    case "RemoteAccessAdminService/RemoveRemoteAccessPolicy":
+                        return Delete(RuleClass, "PolicyRuleName", In("Handle"));
+                    case "RemoteAccessAdminService/EnumerateRemoteAccessPolicies":
+                        foreach (Dictionary<string, string> e in S.Find(RuleClass)) Out("Handles", Handle(e["PolicyRuleName"]));
+                        return 0;
                     case "RemoteAccessAdminService/CloseRemoteAccessConnection": return 0;
+                    // The user-initiated interfaces are AMT_UserInitiatedConnectionService's state:
+                    // 32768 plus 1 for source 0 and 2 for source 1.
                     case "RemoteAccessAdminService/EnableUserInitiatedInterface":
-                        S.Set("Soap:UserInitiated", In("Source"), In("IsEnabled")); return 0;
+                        if (InU("Source") > 1) return INVALID_HANDLE;
+                        uint bit = 1u << (int)InU("Source"), enabled = uint.Parse(Cim(UserInitiatedClass, "EnabledState", "32768"));
+                        SetCim(UserInitiatedClass, "EnabledState", (In("IsEnabled") == "true" ? enabled | bit : enabled & ~bit).ToString()); return 0;
                     case "RemoteAccessAdminService/GetUserInitiatedInterfaceConfiguration":
-                        Out("IsEnabled", S.Get("Soap:UserInitiated", In("Source")) == "true"); return 0;
+                        if (InU("Source") > 1) return INVALID_HANDLE;
+                        Out("IsEnabled", (uint.Parse(Cim(UserInitiatedClass, "EnabledState", "32768")) & (1u << (int)InU("Source"))) != 0); return 0;
 
                     // ----- security administration -----
                     case "SecurityAdministrationService/GetAdminAclEntry":
@@ -596,10 +655,13 @@ namespace AmtDevice
                     case "SecurityAdministrationService/ResetFlashWearOutProtection":
                         return 0;
                 }
-                // The remaining settings of a service: Set<X>/Enable<X> store, Get<X> returns what was stored.
-                if (name.StartsWith("Set") || name.StartsWith("Enable")) { Store(name.Substring(name.StartsWith("Set") ? 3 : 6), Ins()); return 0; }
-                if (name.StartsWith("Get")) { Get(name.Substring(3), null); return 0; }
-                return INVALID_HANDLE;
+                // The remaining settings of a service, those the state has: Set<X> stores, Get<X>
+                // returns what was stored.
+                string setting = name.Substring(Math.Min(3, name.Length));
+                if (Setting(setting) == null || !name.StartsWith("Set") && !name.StartsWith("Get")) throw new NotSupportedException("The device does not serve " + Service + "/" + name + ".");
+                if (name.StartsWith("Set")) Store(setting, Ins());
+                else Get(setting, null);
+                return 0;
             }
 
             // --- values shared with the WS-Management side ---
@@ -607,9 +669,14 @@ namespace AmtDevice
             {
                 return new[] { "ProvisioningStatePre", "ProvisioningStateIn", "ProvisioningStatePost" }[int.Parse(Cim("AMT_SetupAndConfigurationService", "ProvisioningState", "2"))];
             }
+            // The enabled interfaces are the WS-Management side's states: AMT_WebUIService 2 is the
+            // web interface on; AMT_RedirectionService 32768 plus 1 for IDE redirection and 2 for
+            // serial-over-LAN (or 2 both, 3 neither).
             private List<string> EnabledInterfaces()
             {
-                return Lines(S.Get("Soap:EnabledInterfaces", "Names") ?? "WebUI\nSerialOverLAN\nIdeRedirection");
+                string redirection = Cim("AMT_RedirectionService", "EnabledState", "32771");
+                int on = redirection == "2" ? 3 : redirection == "3" ? 0 : int.Parse(redirection) & 3;
+                return new[] { Cim("AMT_WebUIService", "EnabledState", "2") == "2" ? "WebUI" : null, (on & 2) != 0 ? "SerialOverLAN" : null, (on & 1) != 0 ? "IdeRedirection" : null }.Where(i => i != null).ToList();
             }
             private static List<string> Lines(string value) { return value.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).ToList(); }
             private uint SetAuditPolicy()
@@ -657,11 +724,12 @@ namespace AmtDevice
             {
                 return S.Find("AMT_AgentPresenceWatchdog").FirstOrDefault(e => e.ContainsKey("DeviceID") && e["DeviceID"] == In("AgentID"));
             }
-            // An agent registers once the console created it; heartbeats and shutdown need a running one.
+            // An agent registers once the console created it; heartbeats and shutdown need a running
+            // one and the session's next number.
             private uint LocalAgent(bool register)
             {
                 Dictionary<string, string> agent = Agent();
-                if (agent == null || (!register && (agent["CurrentState"] != "4" || In("SessionSequenceNumber") != S.Get("AgentSession", agent["DeviceID"])))) return INVALID_HANDLE;
+                if (agent == null || (!register && !Server.AgentBeat(agent, In("SessionSequenceNumber")))) return INVALID_HANDLE;
                 if (!register) agent["CurrentState"] = Op.Name.LocalName == "AgentWatchdogShutdown" ? "2" : "4";
                 if (register)
                 {
@@ -677,17 +745,54 @@ namespace AmtDevice
             private static uint CertHashHandle(Dictionary<string, string> hash) { return uint.Parse(System.Text.RegularExpressions.Regex.Match(hash["InstanceID"], "\\d*$").Value); }
             private Dictionary<string, string> CertHash() { return CertHashes().FirstOrDefault(h => CertHashHandle(h).ToString() == In("Handle")); }
             // Boot options sent with a remote-control command become the WS-Management side's
-            // AMT_BootSettingData (bits as the stack's AmtRemoteControl sends them).
-            private void KeepBootOptions()
+            // AMT_BootSettingData (bits as the stack's AmtRemoteControl sends them), the special
+            // command's boot source (1 network, 2 hard drive, 4 diagnostics, 5 CD/DVD; 3 is the
+            // hard drive in safe mode) the boot order; false, with nothing kept, when the device
+            // does not support an option or have the source.
+            private bool KeepBootOptions()
             {
-                uint options = InU("BootOptions"), parameter = InU("SpecialCommandParameter");
+                uint options = InU("BootOptions"), parameter = InU("SpecialCommandParameter"), special = InU("SpecialCommand");
                 Func<uint, uint, string> bit = (v, b) => ((v & b) != 0).ToString().ToLowerInvariant();
-                foreach (KeyValuePair<string, string> p in new Dictionary<string, string> { { "LockPowerButton", bit(options, 0x2) }, { "LockResetButton", bit(options, 0x4) }, { "LockKeyboard", bit(options, 0x20) },
+                Dictionary<string, string> settings = new Dictionary<string, string> { { "LockPowerButton", bit(options, 0x2) }, { "LockResetButton", bit(options, 0x4) }, { "LockKeyboard", bit(options, 0x20) },
                     { "LockSleepButton", bit(options, 0x40) }, { "UserPasswordBypass", bit(options, 0x800) }, { "ForcedProgressEvents", bit(options, 0x1000) }, { "FirmwareVerbosity", ((options >> 13) & 3).ToString() },
-                    { "ConfigurationDataReset", bit(options, 0x8000) }, { "UseSOL", bit(parameter, 0x1) }, { "ReflashBIOS", bit(parameter, 0x4) }, { "BIOSSetup", bit(parameter, 0x8) }, { "BIOSPause", bit(parameter, 0x10) } })
-                    SetCim("AMT_BootSettingData", p.Key, p.Value);
-                S.Set("Soap:" + Service, "SpecialCommand", In("SpecialCommand") ?? "0");
+                    { "ConfigurationDataReset", bit(options, 0x8000) }, { "UseSOL", bit(parameter, 0x1) }, { "ReflashBIOS", bit(parameter, 0x4) }, { "BIOSSetup", bit(parameter, 0x8) }, { "BIOSPause", bit(parameter, 0x10) },
+                    { "UseSafeMode", (special == 3).ToString().ToLowerInvariant() } };
+                string[] sources = new[] { null, "Force PXE Boot", "Force Hard-drive Boot", null, "Force Diagnostic Boot", "Force CD/DVD Boot" }.Where((source, i) => source != null && i == special)
+                    .Select(source => DeviceState.Ref("CIM_BootSourceSetting", new Dictionary<string, string> { { "InstanceID", "Intel(r) AMT: " + source } })).ToArray();
+                Dictionary<string, string> configuration = S.Get("CIM_BootConfigSetting");
+                if (Server.UnsupportedBootOption(settings) != null || configuration == null || !Server.ChangeBootOrder(DeviceState.Ref("CIM_BootConfigSetting", new Dictionary<string, string> { { "InstanceID", configuration["InstanceID"] } }), sources)) return false;
+                foreach (KeyValuePair<string, string> p in settings) SetCim("AMT_BootSettingData", p.Key, p.Value);
+                return true;
             }
+            private Dictionary<string, string> MpServerArgs()
+            {
+                XElement address = Op.Element(Ns + "Address"), ip = address.Element(Ns + "IpAddress"), node = ip == null ? null : ip.Element(Ns + "Ip").Elements().First();
+                XElement auth = Op.Element(Ns + "Authentication"), user = auth.Element(Ns + "UserNamePwd"), certificate = auth.Descendants(Ns + "TlsCertHandle").FirstOrDefault();
+                Dictionary<string, string> args = new Dictionary<string, string> { { "AccessInfo", ip == null ? address.Value : node.Value }, { "InfoFormat", ip == null ? "201" : node.Name.LocalName == "IPv6Address" ? "4" : "3" },
+                    { "CN", ip == null ? null : (string)ip.Element(Ns + "CN") }, { "Port", In("Port") }, { "Username", user == null ? null : (string)user.Element(Ns + "UserName") }, { "Password", user == null ? null : (string)user.Element(Ns + "Password") } };
+                if (certificate != null) args["Certificate"] = DeviceState.Ref("AMT_PublicKeyCertificate", new Dictionary<string, string> { { "InstanceID", "Intel(r) AMT Certificate: Handle: " + certificate.Value } });
+                return args;
+            }
+            private Dictionary<string, string> MpsContext(Dictionary<string, string> server)
+            {
+                return S.Find("AMT_RemoteAccessCredentialContext").First(c => c["ElementProvidingContext"] == NumberedRef(MpsClass, "Name", server));
+            }
+            // An instance by the number ending its key (its handle); the handle of a name, or of a
+            // reference by its key.
+            private Dictionary<string, string> Numbered(string cls, string key, string handle)
+            {
+                return S.Find(cls).FirstOrDefault(e => e.ContainsKey(key) && Handle(e[key]) == handle);
+            }
+            private static string Handle(string name) { return System.Text.RegularExpressions.Regex.Match(name, "\\d*$").Value; }
+            private static string Handle(string reference, string key) { string cls; return Handle(DeviceState.ParseRef(reference, out cls)[key]); }
+            private uint Delete(string cls, string key, string handle)
+            {
+                Dictionary<string, string> e = Numbered(cls, key, handle);
+                if (e == null) return INVALID_HANDLE;
+                Server.Delete(cls, DeviceState.ParseRef(NumberedRef(cls, key, e), out cls));
+                return 0;
+            }
+            private const string MpsClass = "AMT_ManagementPresenceRemoteSAP", RuleClass = "AMT_RemoteAccessPolicyRule", UserInitiatedClass = "AMT_UserInitiatedConnectionService";
             private const string StorageAttributes = "AMT_ThirdPartyDataStorageAdministrationService/GetGlobalStorageAttributes";
         }
     }

@@ -154,11 +154,14 @@ namespace AmtDevice
         }
 
         /// <summary>
-        /// The sent representation replaces the instance; fields left out are removed.
+        /// The sent representation replaces the instance; fields left out are removed. Boot
+        /// settings with an option the device does not support are refused.
         /// </summary>
         private string Put(string cls, Dictionary<string, string> instance, XmlElement input)
         {
             Dictionary<string, string> props = ReadProperties(input);
+            string unsupported = cls == "AMT_BootSettingData" ? UnsupportedBootOption(props) : null;
+            if (unsupported != null) throw new WsManFault("s:Sender", "w:InvalidRepresentation", "The device does not support the boot option " + unsupported + ".", "http://schemas.dmtf.org/wbem/wsman/1/wsman/faultDetail/InvalidValues");
             instance.Clear();
             foreach (KeyValuePair<string, string> p in props) instance[p.Key] = p.Value;
             return InstanceXml(cls, instance);
@@ -207,36 +210,38 @@ namespace AmtDevice
         }
 
         /// <summary>
-        /// Returns ReturnValue 0 plus the outputs the data file gives for Class/Method, after the
-        /// state change the method makes: RequestPowerStateChange sets the power state the next Get
-        /// of CIM_AssociatedPowerManagementService shows (cycles and resets end powered on),
-        /// RequestStateChange sets the instance's EnabledState, and the methods in Act below act on
-        /// the logs, provisioning, agents, clock and third-party storage.
+        /// Serves a method from the state: the state change and outputs of a method in Act below
+        /// (power, enabled state, logs, provisioning, agents, clock, boot, remote access,
+        /// third-party storage), or the outputs the data file gives for Class/Method; ReturnValue
+        /// is 0 unless Act set another. Any other method faults: the action is not supported.
         /// </summary>
         private string Invoke(string cls, Dictionary<string, string> instance, string method, XmlElement input)
         {
-            Dictionary<string, string> args = ReadProperties(input);
-            if (method == "RequestPowerStateChange" && args.ContainsKey("PowerState"))
-            {
-                string state = args["PowerState"];
-                if (state == "5" || state == "9" || state == "10" || state == "11" || state == "14") state = "2";
-                else if (state == "12") state = "8";
-                else if (state == "13") state = "6";
-                State.Set("CIM_AssociatedPowerManagementService", "PowerState", state);
-            }
-            if (method == "RequestStateChange" && args.ContainsKey("RequestedState")) instance["EnabledState"] = args["RequestedState"];
-            Dictionary<string, string> output = new Dictionary<string, string>(State.Get(cls + "/" + method) ?? new Dictionary<string, string>());
-            Act(cls, instance, method, args, output);
+            Dictionary<string, string> args = ReadProperties(input), outputs = State.Get(cls + "/" + method);
+            Dictionary<string, string> output = new Dictionary<string, string>(outputs ?? new Dictionary<string, string>());
+            if (!Act(cls, instance, method, args, output) && outputs == null) throw new WsManFault("s:Sender", "a:ActionNotSupported", "The action is not supported: " + cls + "/" + method, "");
             if (!output.ContainsKey("ReturnValue")) output["ReturnValue"] = "0";
             string xml = InstanceXml(method + "_OUTPUT", output);
             return xml.Replace(ResourceUri(method + "_OUTPUT"), ResourceUri(cls));
         }
 
-        private void Act(string cls, Dictionary<string, string> instance, string method, Dictionary<string, string> args, Dictionary<string, string> output)
+        /// <summary>
+        /// The state change and outputs of a method the device serves; false for any other.
+        /// </summary>
+        private bool Act(string cls, Dictionary<string, string> instance, string method, Dictionary<string, string> args, Dictionary<string, string> output)
         {
             Func<string, int> number = name => args.ContainsKey(name) ? int.Parse(args[name]) : 0;
             switch (cls + "/" + method)
             {
+                // The power state the next Get of CIM_AssociatedPowerManagementService shows
+                // (cycles and resets end powered on).
+                case "CIM_PowerManagementService/RequestPowerStateChange":
+                    string state = args.ContainsKey("PowerState") ? args["PowerState"] : null;
+                    if (state == "5" || state == "9" || state == "10" || state == "11" || state == "14") state = "2";
+                    else if (state == "12") state = "8";
+                    else if (state == "13") state = "6";
+                    if (state != null) State.Set("CIM_AssociatedPowerManagementService", "PowerState", state);
+                    break;
                 // The audit log from StartIndex (1 is the first) on; the event log from
                 // IterationIdentifier on, at most MaxReadRecords at a time.
                 case "AMT_AuditLog/ReadRecords":
@@ -267,48 +272,159 @@ namespace AmtDevice
                     if (args.ContainsKey("ProvisioningMode")) instance["ProvisioningMode"] = args["ProvisioningMode"];
                     break;
                 // An agent's session: RegisterAgent starts one (a new sequence number, the agent's
-                // timeout); AssertPresence and AssertShutdown must name it (else 36, invalid parameter).
+                // timeout); AssertPresence and AssertShutdown must bear the session's next number
+                // (else 36, invalid parameter).
                 case "AMT_AgentPresenceWatchdog/RegisterAgent":
                     output["SessionSequenceNumber"] = StartAgentSession(instance).ToString();
                     output["TimeoutInterval"] = instance.ContainsKey("TimeoutInterval") ? instance["TimeoutInterval"] : "0";
                     break;
                 case "AMT_AgentPresenceWatchdog/AssertPresence":
                 case "AMT_AgentPresenceWatchdog/AssertShutdown":
-                    if (instance["CurrentState"] != "4" || !args.ContainsKey("SequenceNumber") || args["SequenceNumber"] != State.Get("AgentSession", instance["DeviceID"])) output["ReturnValue"] = "36";
+                    if (!AgentBeat(instance, args.ContainsKey("SequenceNumber") ? args["SequenceNumber"] : null)) output["ReturnValue"] = "36";
                     else if (method == "AssertShutdown") instance["CurrentState"] = "2";
                     break;
+                case "AMT_TimeSynchronizationService/GetLowAccuracyTimeSynch":
+                    output["Ta0"] = DeviceClock().ToString();
+                    break;
                 case "AMT_TimeSynchronizationService/SetHighAccuracyTimeSynch":
-                    if (args.ContainsKey("Tm1")) State.Set(cls + "/GetLowAccuracyTimeSynch", "Ta0", args["Tm1"]);
+                    if (args.ContainsKey("Tm1")) SetDeviceClock(args["Tm1"]);
+                    break;
+                // Settings take effect when made, and no connection to a presence server is ever
+                // open: nothing to commit or close.
+                case "AMT_SetupAndConfigurationService/CommitChanges":
+                case "AMT_RemoteAccessService/CloseRemoteAccessConnection":
+                    break;
+                case "CIM_BootConfigSetting/ChangeBootOrder":
+                    if (!ChangeBootOrder(DeviceState.Ref(cls, new Dictionary<string, string> { { "InstanceID", instance["InstanceID"] } }), args.ContainsKey("Source") ? args["Source"].Split('\n') : new string[0])) output["ReturnValue"] = "36";
+                    break;
+                // The role (0 default, 1 next) of a boot configuration the device has, in its
+                // CIM_ElementSettingData.
+                case "CIM_BootService/SetBootConfigRole":
+                    Dictionary<string, string> role = State.Find("CIM_ElementSettingData").FirstOrDefault(e => args.ContainsKey("BootConfigSetting") && e["SettingData"] == args["BootConfigSetting"]);
+                    if (role == null || !args.ContainsKey("Role") || number("Role") > 1) output["ReturnValue"] = "36";
+                    else role[number("Role") == 0 ? "IsDefault" : "IsNext"] = "1";
                     break;
                 case "AMT_ThirdPartyDataStorageAdministrationService/GetGlobalStorageAttributes":
                     break;
                 case "AMT_ThirdPartyDataStorageAdministrationService/SetGlobalStorageAttributes":
                     foreach (KeyValuePair<string, string> a in args) State.Set(cls + "/GetGlobalStorageAttributes", a.Key, a.Value);
                     break;
-                // An MPS server is an AMT_ManagementPresenceRemoteSAP tied to its user name and
-                // password (or certificate) by an AMT_RemoteAccessCredentialContext; a remote access
-                // policy an AMT_RemoteAccessPolicyRule tied to each of its servers by an
-                // AMT_RemoteAccessPolicyAppliesToMPS.
                 case "AMT_RemoteAccessService/AddMpServer":
-                    Func<string, string> value = name => args.ContainsKey(name) ? args[name] : null;
-                    string server = AddNumbered("AMT_ManagementPresenceRemoteSAP", "Name", "Intel(r) AMT:Management Presence Server ",
-                        new Dictionary<string, string> { { "AccessInfo", value("AccessInfo") }, { "InfoFormat", value("InfoFormat") }, { "Port", value("Port") }, { "CN", value("CN") } });
-                    string credential = value("Certificate") ?? AddNumbered("AMT_MPSUsernamePassword", "InstanceID", "Intel(r) AMT:MPS Username Password ",
-                        new Dictionary<string, string> { { "RemoteID", value("Username") }, { "Secret", value("Password") } });
-                    State.Add("AMT_RemoteAccessCredentialContext", new Dictionary<string, string> { { "ElementInContext", credential }, { "ElementProvidingContext", server } });
-                    output["MpServer"] = server;
+                    output["MpServer"] = AddMpServer(args);
                     break;
                 case "AMT_RemoteAccessService/AddRemoteAccessPolicyRule":
                     string rule = AddNumbered("AMT_RemoteAccessPolicyRule", "PolicyRuleName", "Intel(r) AMT:Remote Access Policy ", args.Where(a => a.Key != "MpServer").ToDictionary(a => a.Key, a => a.Value));
-                    string[] servers = args.ContainsKey("MpServer") ? args["MpServer"].Split('\n') : new string[0];
-                    for (int i = 0; i < servers.Length; i++)
-                        State.Add("AMT_RemoteAccessPolicyAppliesToMPS", new Dictionary<string, string> { { "PolicySet", rule }, { "ManagedElement", servers[i] }, { "OrderOfAccess", i.ToString() }, { "MpsType", "2" } });
+                    LinkPolicy(rule, args.ContainsKey("MpServer") ? args["MpServer"].Split('\n') : new string[0]);
                     output["PolicyRule"] = rule;
                     break;
                 default:
-                    if (cls == "AMT_ThirdPartyDataStorageAdministrationService") StorageCall(method, args, output);
+                    if (method != "RequestStateChange") return cls == "AMT_ThirdPartyDataStorageAdministrationService" && StorageCall(method, args, output);
+                    if (args.ContainsKey("RequestedState")) instance["EnabledState"] = args["RequestedState"];
                     break;
             }
+            return true;
+        }
+
+        /// <summary>
+        /// A heartbeat or shutdown of a running agent: its number must be the session's next one
+        /// (after RegisterAgent the number it gave, then one more at each); true when accepted.
+        /// </summary>
+        private bool AgentBeat(Dictionary<string, string> agent, string number)
+        {
+            if (agent["CurrentState"] != "4" || number == null || number != State.Get("AgentSession", agent["DeviceID"])) return false;
+            State.Set("AgentSession", agent["DeviceID"], (uint.Parse(number) + 1).ToString());
+            return true;
+        }
+
+        /// <summary>
+        /// The device clock (seconds since 1970): the time last set (at first the data file's Ta0,
+        /// or the host's clock without one) and the seconds since it was set.
+        /// </summary>
+        private uint DeviceClock()
+        {
+            string set = State.Get(ClockEntry, "Ta0");
+            return set == null ? (uint)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds : uint.Parse(set) + (uint)(DateTime.UtcNow - clockSet).TotalSeconds;
+        }
+
+        private void SetDeviceClock(string time)
+        {
+            State.Set(ClockEntry, "Ta0", time);
+            clockSet = DateTime.UtcNow;
+        }
+
+        private const string ClockEntry = "AMT_TimeSynchronizationService/GetLowAccuracyTimeSynch";
+        private DateTime clockSet = DateTime.UtcNow;
+
+        /// <summary>
+        /// The boot order of a boot configuration: CIM_OrderedComponent associations to the boot
+        /// sources named, in their order. False, with nothing changed, when one is not a boot
+        /// source the device has.
+        /// </summary>
+        private bool ChangeBootOrder(string configuration, string[] sources)
+        {
+            string cls;
+            if (sources.Any(s => State.Get("CIM_BootSourceSetting", DeviceState.ParseRef(s, out cls)) == null || cls != "CIM_BootSourceSetting")) return false;
+            foreach (Dictionary<string, string> o in State.Find("CIM_OrderedComponent").Where(o => o["GroupComponent"] == configuration)) State.Remove("CIM_OrderedComponent", o);
+            for (int i = 0; i < sources.Length; i++)
+                State.Add("CIM_OrderedComponent", new Dictionary<string, string> { { "GroupComponent", configuration }, { "PartComponent", sources[i] }, { "AssignedSequence", (i + 1).ToString() } });
+            return true;
+        }
+
+        /// <summary>
+        /// The first boot option set in AMT_BootSettingData's terms that AMT_BootCapabilities says
+        /// the device does not support, or null.
+        /// </summary>
+        private string UnsupportedBootOption(Dictionary<string, string> settings)
+        {
+            return settings.Select(s => s.Key == "FirmwareVerbosity" ? s.Key + s.Value : s.Value == "true" ? s.Key : null)
+                .FirstOrDefault(o => o != null && BootNeeds.ContainsKey(o) && State.Get("AMT_BootCapabilities", BootNeeds[o]) != "true");
+        }
+
+        // The AMT_BootCapabilities property each boot option needs (FirmwareVerbosity by value).
+        private static readonly Dictionary<string, string> BootNeeds = new Dictionary<string, string> {
+            { "UseSafeMode", "ForceHardDriveSafeModeBoot" }, { "UseSOL", "SOL" }, { "SecureErase", "SecureErase" }, { "UseIDER", "IDER" }, { "ReflashBIOS", "BIOSReflash" },
+            { "BIOSPause", "BIOSPause" }, { "BIOSSetup", "BIOSSetup" }, { "LockPowerButton", "PowerButtonLock" }, { "LockResetButton", "ResetButtonLock" },
+            { "LockKeyboard", "KeyboardLock" }, { "LockSleepButton", "SleepButtonLock" }, { "UserPasswordBypass", "UserPasswordBypass" },
+            { "ForcedProgressEvents", "ForcedProgressEvents" }, { "ConfigurationDataReset", "ConfigurationDataReset" }, { "EnforceSecureBoot", "BIOSSecureBoot" },
+            { "FirmwareVerbosity1", "VerbosityQuiet" }, { "FirmwareVerbosity2", "VerbosityVerbose" }, { "FirmwareVerbosity3", "VerbosityScreenBlank" } };
+
+        /// <summary>
+        /// An MPS server is an AMT_ManagementPresenceRemoteSAP tied to its certificate, or to its
+        /// user name and password (an AMT_MPSUsernamePassword), by an
+        /// AMT_RemoteAccessCredentialContext; returns its reference.
+        /// </summary>
+        private string AddMpServer(Dictionary<string, string> args)
+        {
+            Func<string, string> value = name => args.ContainsKey(name) ? args[name] : null;
+            string server = AddNumbered("AMT_ManagementPresenceRemoteSAP", "Name", "Intel(r) AMT:Management Presence Server ",
+                new Dictionary<string, string> { { "AccessInfo", value("AccessInfo") }, { "InfoFormat", value("InfoFormat") }, { "Port", value("Port") }, { "CN", value("CN") } });
+            State.Add("AMT_RemoteAccessCredentialContext", new Dictionary<string, string> { { "ElementInContext", MpsCredential(args) }, { "ElementProvidingContext", server } });
+            return server;
+        }
+
+        private string MpsCredential(Dictionary<string, string> args)
+        {
+            return args.ContainsKey("Certificate") ? args["Certificate"] : AddNumbered("AMT_MPSUsernamePassword", "InstanceID", "Intel(r) AMT:MPS Username Password ",
+                new Dictionary<string, string> { { "RemoteID", args.ContainsKey("Username") ? args["Username"] : null }, { "Secret", args.ContainsKey("Password") ? args["Password"] : null } });
+        }
+
+        /// <summary>
+        /// A remote access policy is an AMT_RemoteAccessPolicyRule tied to each of its servers, in
+        /// order, by an AMT_RemoteAccessPolicyAppliesToMPS; these replace the ones it had.
+        /// </summary>
+        private void LinkPolicy(string rule, string[] servers)
+        {
+            foreach (Dictionary<string, string> link in State.Find("AMT_RemoteAccessPolicyAppliesToMPS").Where(l => l["PolicySet"] == rule)) State.Remove("AMT_RemoteAccessPolicyAppliesToMPS", link);
+            for (int i = 0; i < servers.Length; i++)
+                State.Add("AMT_RemoteAccessPolicyAppliesToMPS", new Dictionary<string, string> { { "PolicySet", rule }, { "ManagedElement", servers[i] }, { "OrderOfAccess", i.ToString() }, { "MpsType", "2" } });
+        }
+
+        /// <summary>
+        /// The reference of an instance AddNumbered made.
+        /// </summary>
+        private static string NumberedRef(string cls, string key, Dictionary<string, string> instance)
+        {
+            return DeviceState.Ref(cls, instance.Where(p => p.Key == key || p.Key == "CreationClassName" || p.Key == "SystemCreationClassName" || p.Key == "SystemName").ToDictionary(p => p.Key, p => p.Value));
         }
 
         /// <summary>
@@ -338,9 +454,9 @@ namespace AmtDevice
         /// <summary>
         /// The other third-party storage methods act on the SOAP storage administration service's
         /// tables: the same call is made there and its outputs are given flat (a list of handles as
-        /// the wrapper's values, a UUID in base64, no empty value).
+        /// the wrapper's values, a UUID in base64, no empty value); false when it serves none.
         /// </summary>
-        private void StorageCall(string method, Dictionary<string, string> args, Dictionary<string, string> output)
+        private bool StorageCall(string method, Dictionary<string, string> args, Dictionary<string, string> output)
         {
             XNamespace ns = "http://schemas.intel.com/platform/client/StorageAdministration/2004/01";
             Func<string, XElement> arg = name => args.ContainsKey(name) ? new XElement(ns + name, args[name]) : null;
@@ -349,13 +465,15 @@ namespace AmtDevice
                 method == "AddStorageFpaclEntry" ? new XElement(ns + "Entry", arg("AttrType"), new XElement(ns + "StorageAllocSnrpEntry", arg("ApplicationName"), arg("VendorName")), arg("IsPartner"), arg("TotalAllocationSize")) :
                 (object)args.Select(a => new XElement(ns + a.Key, a.Value)).ToList());
             SoapCall call = new SoapCall { Server = this, Service = "StorageAdministrationService", Op = op, Ns = ns };
-            output["ReturnValue"] = call.Answer().ToString();
+            try { output["ReturnValue"] = call.Answer().ToString(); }
+            catch (NotSupportedException) { return false; }
             foreach (XElement e in call.Outs.Cast<XElement>().SelectMany(o => o.DescendantsAndSelf()).Where(e => e.Name.LocalName != "Byte" && e.Value != "" && e.Elements().All(c => c.Name.LocalName == "Byte")))
             {
                 string name = e.Name.LocalName == "Handle" && e.Parent != null ? e.Parent.Name.LocalName : e.Name.LocalName;
                 string value = e.HasElements ? Convert.ToBase64String(e.Elements().Select(b => byte.Parse(b.Value)).ToArray()) : e.Value;
                 output[name] = output.ContainsKey(name) ? output[name] + "\n" + value : value;
             }
+            return true;
         }
     }
 }

@@ -81,6 +81,32 @@ namespace StackTests
         }
 
         [Fact]
+        public void AgentHeartbeatsAfterTheFirstAreAccepted()
+        {
+            AmtSystem system = Connect("P@ssw0rd");
+            AmtWatchdogLocal local = new AmtWatchdogLocal(system, system.CreateService<AgentWatchdogLocalService>());
+            // The agent of device.txt
+            Guid agent = new Guid(Convert.FromBase64String("AAECAwQFBgcICQoLDA0ODw=="));
+            uint number;
+            ushort timeout;
+            Assert.Equal(AmtCallStatus.SUCCESS, local.AgentWatchdogRegister(agent, out number, out timeout));
+            Assert.Equal(AmtCallStatus.SUCCESS, local.AgentWatchdogHeartbeat(agent, number));
+            Assert.Equal(AmtCallStatus.SUCCESS, local.AgentWatchdogHeartbeat(agent, number + 1));
+        }
+
+        [Fact]
+        public void DeviceClockRunsOn()
+        {
+            AmtSystem system = Connect("P@ssw0rd");
+            AmtNetworkTime time = new AmtNetworkTime(system.CreateService<NetworkTimeService>(), system);
+            DateTime first, second;
+            Assert.Equal(AmtCallStatus.SUCCESS, time.GetLowAccuracyTimeSynch(out first));
+            Thread.Sleep(1100);
+            Assert.Equal(AmtCallStatus.SUCCESS, time.GetLowAccuracyTimeSynch(out second));
+            Assert.True(second > first);
+        }
+
+        [Fact]
         public void SerialSettingsRoundTrip()
         {
             AmtSystem system = new AmtSystem("host1", 16993, "admin", "P@ssw0rd", true, false);
