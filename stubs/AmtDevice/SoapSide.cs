@@ -651,8 +651,8 @@ namespace AmtDevice
                         SetCim("AMT_SetupAndConfigurationService", "ProvisioningState", "0");
                         if (In("ProvisioningMode") != null) SetCim("AMT_SetupAndConfigurationService", "ProvisioningMode", In("ProvisioningMode"));
                         return 0;
+                    // Settings take effect when made: nothing to commit.
                     case "SecurityAdministrationService/CommitChanges":
-                    case "SecurityAdministrationService/ResetFlashWearOutProtection":
                         return 0;
                 }
                 // The remaining settings of a service, those the state has: Set<X> stores, Get<X>
