@@ -739,10 +739,9 @@ namespace AmtDevice
                 return 0;
             }
             private uint AuditState() { return uint.Parse(Cim("AMT_AuditLog", "AuditState", "0")); }
-            private static uint Clock() { return (uint)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds; }
             private const string CertHashClass = "AMT_ProvisioningCertificateHash";
             private List<Dictionary<string, string>> CertHashes() { return S.Find(CertHashClass); }
-            private static uint CertHashHandle(Dictionary<string, string> hash) { return uint.Parse(System.Text.RegularExpressions.Regex.Match(hash["InstanceID"], "\\d*$").Value); }
+            private static uint CertHashHandle(Dictionary<string, string> hash) { return uint.Parse(Handle(hash["InstanceID"])); }
             private Dictionary<string, string> CertHash() { return CertHashes().FirstOrDefault(h => CertHashHandle(h).ToString() == In("Handle")); }
             // Boot options sent with a remote-control command become the WS-Management side's
             // AMT_BootSettingData (bits as the stack's AmtRemoteControl sends them), the special

@@ -343,8 +343,13 @@ namespace AmtDevice
         private uint DeviceClock()
         {
             string set = State.Get(ClockEntry, "Ta0");
-            return set == null ? (uint)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds : uint.Parse(set) + (uint)(DateTime.UtcNow - clockSet).TotalSeconds;
+            return set == null ? Clock() : uint.Parse(set) + (uint)(DateTime.UtcNow - clockSet).TotalSeconds;
         }
+
+        /// <summary>
+        /// The host's clock in seconds since 1970.
+        /// </summary>
+        private static uint Clock() { return (uint)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds; }
 
         private void SetDeviceClock(string time)
         {
