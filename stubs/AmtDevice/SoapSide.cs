@@ -624,15 +624,28 @@ namespace AmtDevice
                     case "SecurityAdministrationService/EnableCertificateHashEntry":
                         if (CertHash() == null) return INVALID_HANDLE;
                         CertHash()["Enabled"] = In("Enabled"); return 0;
-                    case "SecurityAdministrationService/AddTrustedRootCertificate": return Add("TrustedRoot", Ins(), "CertHandle");
-                    case "SecurityAdministrationService/GetTrustedRootCertificate": return GetEntry("TrustedRoot", In("CertHandle"));
-                    case "SecurityAdministrationService/DeleteTrustedRootCertificate": return Remove("TrustedRoot", In("CertHandle"));
-                    case "SecurityAdministrationService/EnumerateTrustedRootCertificates": return Enumerate("TrustedRoot", "CertHandle");
-                    case "SecurityAdministrationService/CertStoreAddCertificate": return Add("Cert", Ins(), "CertHandle");
-                    case "SecurityAdministrationService/CertStoreGetCertificate": return GetEntry("Cert", In("CertHandle"));
-                    case "SecurityAdministrationService/CertStoreUpdateCertificate": return Update("Cert", In("CertHandle"), Ins("CertHandle"));
-                    case "SecurityAdministrationService/CertStoreRemoveCertificate": return Remove("Cert", In("CertHandle"));
-                    case "SecurityAdministrationService/CertStoreEnumerateCertificates": return Enumerate("Cert", "CertHandles");
+                    // Stored certificates are the WS-Management side's AMT_PublicKeyCertificate
+                    // instances, trusted roots or not by TrustedRootCertficate; the handle is the
+                    // number ending the InstanceID.
+                    case "SecurityAdministrationService/AddTrustedRootCertificate":
+                    case "SecurityAdministrationService/CertStoreAddCertificate":
+                        string certRef = Server.AddNumbered(CertClass, "InstanceID", "Intel(r) AMT Certificate: Handle: ", new Dictionary<string, string> { { "ElementName", "Intel(r) AMT Certificate" },
+                            { "X509Certificate", Op.Element(Ns + "Certificate").Element(Ns + "X509cert").Value }, { "TrustedRootCertficate", (name == "AddTrustedRootCertificate").ToString().ToLowerInvariant() }, { "ReadOnlyCertificate", "false" } });
+                        Out("CertHandle", Handle(certRef, "InstanceID")); return 0;
+                    case "SecurityAdministrationService/GetTrustedRootCertificate":
+                    case "SecurityAdministrationService/CertStoreGetCertificate":
+                        if (StoredCert() == null) return INVALID_HANDLE;
+                        Outs.Add(new XElement(Ns + "Certificate", new XElement(Ns + "X509cert", StoredCert()["X509Certificate"]))); return 0;
+                    case "SecurityAdministrationService/CertStoreUpdateCertificate":
+                        if (StoredCert() == null) return INVALID_HANDLE;
+                        StoredCert()["X509Certificate"] = Op.Element(Ns + "Certificate").Element(Ns + "X509cert").Value; return 0;
+                    case "SecurityAdministrationService/DeleteTrustedRootCertificate":
+                    case "SecurityAdministrationService/CertStoreRemoveCertificate":
+                        return StoredCert() == null ? INVALID_HANDLE : Delete(CertClass, "InstanceID", In("CertHandle"));
+                    case "SecurityAdministrationService/EnumerateTrustedRootCertificates":
+                    case "SecurityAdministrationService/CertStoreEnumerateCertificates":
+                        foreach (Dictionary<string, string> c in StoredCerts()) Out(name == "EnumerateTrustedRootCertificates" ? "CertHandle" : "CertHandles", Handle(c["InstanceID"]));
+                        return 0;
                     case "SecurityAdministrationService/CertStoreAddKey": return Add("Key", Ins(), "KeyPairHandle");
                     case "SecurityAdministrationService/CertStoreGetKey":
                         uint ks = GetEntry("Key", In("KeyPairHandle"));
@@ -743,6 +756,11 @@ namespace AmtDevice
             private List<Dictionary<string, string>> CertHashes() { return S.Find(CertHashClass); }
             private static uint CertHashHandle(Dictionary<string, string> hash) { return uint.Parse(Handle(hash["InstanceID"])); }
             private Dictionary<string, string> CertHash() { return CertHashes().FirstOrDefault(h => CertHashHandle(h).ToString() == In("Handle")); }
+            // The stored certificates the operation is about: the trusted roots for the
+            // TrustedRoot operations, the others for the CertStore ones; one of them by CertHandle.
+            private const string CertClass = "AMT_PublicKeyCertificate";
+            private List<Dictionary<string, string>> StoredCerts() { return S.Find(CertClass).Where(c => (c.ContainsKey("TrustedRootCertficate") && c["TrustedRootCertficate"] == "true") == Op.Name.LocalName.Contains("TrustedRoot")).ToList(); }
+            private Dictionary<string, string> StoredCert() { return StoredCerts().FirstOrDefault(c => Handle(c["InstanceID"]) == In("CertHandle")); }
             // Boot options sent with a remote-control command become the WS-Management side's
             // AMT_BootSettingData (bits as the stack's AmtRemoteControl sends them), the special
             // command's boot source (1 network, 2 hard drive, 4 diagnostics, 5 CD/DVD; 3 is the

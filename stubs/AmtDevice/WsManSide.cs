@@ -170,9 +170,9 @@ namespace AmtDevice
         private string Create(string cls, XmlElement input)
         {
             Dictionary<string, string> instance = ReadProperties(input);
-            // The firmware names a new certificate hash itself, by the next handle.
-            if (cls == "AMT_ProvisioningCertificateHash" && !instance.ContainsKey("InstanceID"))
-                return "<t:ResourceCreated xmlns:t=\"" + TransferNs + "\">" + ValueXml(AddNumbered(cls, "InstanceID", "Intel(r) AMT: Certificate Hash ", instance)) + "</t:ResourceCreated>";
+            // The firmware names a new certificate hash or stored certificate itself, by the next handle.
+            if ((cls == "AMT_ProvisioningCertificateHash" || cls == "AMT_PublicKeyCertificate") && !instance.ContainsKey("InstanceID"))
+                return "<t:ResourceCreated xmlns:t=\"" + TransferNs + "\">" + ValueXml(AddNumbered(cls, "InstanceID", cls == "AMT_PublicKeyCertificate" ? "Intel(r) AMT Certificate: Handle: " : "Intel(r) AMT: Certificate Hash ", instance)) + "</t:ResourceCreated>";
             State.Add(cls, instance);
             Dictionary<string, string> keys = instance.Where(p => p.Key == "InstanceID" || p.Key == "Name" || p.Key == "DeviceID").ToDictionary(p => p.Key, p => p.Value);
             return "<t:ResourceCreated xmlns:t=\"" + TransferNs + "\">" + ValueXml(DeviceState.Ref(cls, keys)) + "</t:ResourceCreated>";

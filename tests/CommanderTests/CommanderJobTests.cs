@@ -22,9 +22,10 @@ namespace CommanderTests
             {
                 xProfileEditForm dialog = Modal.Shown<xProfileEditForm>();
                 if (dialog == null) return false;
-                Get<ComboBox>(dialog, "profileTypeComboBox").SelectedIndex = 3;     // PEAP MSCHAPv2
-                Get<TextBox>(dialog, "roamingIdentityTextBox").Text = "roamer";
-                Get<TextBox>(dialog, "ucUsernameTextBox").Text = "alice";
+                Get<ComboBox>(dialog, "profileTypeComboBox").SelectedIndex = 1;     // EAP-TLS: the device's client certificate, its root as issuer
+                Get<TextBox>(dialog, "usernameTextBox").Text = "alice";
+                Get<ComboBox>(dialog, "clientCertificateComboBox").SelectedIndex = 0;
+                Get<ComboBox>(dialog, "issuerCertificateComboBox").SelectedIndex = 1;
                 Call(dialog, "okButton_Click", dialog, EventArgs.Empty);
                 return true;
             });
@@ -35,12 +36,13 @@ namespace CommanderTests
             {
                 xProfileEditForm dialog = Modal.Shown<xProfileEditForm>();
                 if (dialog == null) return false;
-                shown = new[] { Get<ComboBox>(dialog, "profileTypeComboBox").SelectedIndex.ToString(), Get<TextBox>(dialog, "roamingIdentityTextBox").Text, Get<TextBox>(dialog, "ucUsernameTextBox").Text };
+                shown = new[] { Get<ComboBox>(dialog, "profileTypeComboBox").SelectedIndex.ToString(), Get<TextBox>(dialog, "usernameTextBox").Text,
+                    Get<ComboBox>(dialog, "clientCertificateComboBox").Text, Get<ComboBox>(dialog, "issuerCertificateComboBox").Text };
                 dialog.DialogResult = DialogResult.Cancel;
                 return true;
             });
             Call(form, "mainTreeView_DoubleClick", form, EventArgs.Empty);
-            Assert.Equal(new[] { "3", "roamer", "alice" }, shown);
+            Assert.Equal(new[] { "1", "alice", "Stand-in Client", "Stand-in Root CA" }, shown);
         }
 
         [Fact]
