@@ -97,7 +97,8 @@ namespace ManageabilityAutomationTool
         }
 
         /// <summary>
-        /// Raised on the connecting thread at every change of a computer's connection state.
+        /// Raised on the connecting thread at every change of a computer's connection state; the
+        /// completion runs on the window's thread, where the batch's counters are kept.
         /// </summary>
         private void ComputerStateChanged(AmtSystem computer)
         {
@@ -110,7 +111,7 @@ namespace ManageabilityAutomationTool
             computer.Disconnect();
             computer.OnStateChanged -= new AmtSystem.ObjectStateHandler(ComputerStateChanged);
             state.operationcompleted = true;
-            state.OperationCompleted();
+            Invoke(new MethodInvoker(state.OperationCompleted));
         }
 
         public void SetAutomationFlagCT(bool running)
