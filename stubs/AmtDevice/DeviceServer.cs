@@ -105,12 +105,20 @@ namespace AmtDevice
 
         public void Start()
         {
-            listener = new TcpListener(IPAddress.Loopback, port);
-            listener.Start();
-            port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            // Started on port 0, the device takes a free port whose Port + 2 (the redirection
+            // side) is free too.
+            int wanted = port;
+            while (true)
+            {
+                listener = new TcpListener(IPAddress.Loopback, wanted);
+                listener.Start();
+                port = ((IPEndPoint)listener.LocalEndpoint).Port;
+                StartExtraSides();
+                if (wanted != 0 || redirectionListener != null) break;
+                listener.Stop();
+            }
             acceptThread = new Thread(AcceptLoop) { IsBackground = true };
             acceptThread.Start();
-            StartExtraSides();
         }
 
         public void Stop()
@@ -127,6 +135,7 @@ namespace AmtDevice
                 try { client = listener.AcceptTcpClient(); }
                 catch (SocketException) { return; }
                 catch (ObjectDisposedException) { return; }
+                catch (InvalidOperationException) { return; } // stopped before the first accept
                 new Thread(() => Serve(client)) { IsBackground = true }.Start();
             }
         }

@@ -23,12 +23,12 @@ public class MeshTests
         return server;
     }
 
-    // An echo server on 127.0.0.1 that answers each read with the same bytes.
+    // An echo server on 127.0.0.1 that answers each read with the same bytes; a reset ends it quietly.
     static int StartEcho()
     {
         TcpListener l = new TcpListener(IPAddress.Loopback, 0);
         l.Start();
-        new Thread(() => { TcpClient c = l.AcceptTcpClient(); byte[] b = new byte[100]; int n; while ((n = c.GetStream().Read(b, 0, b.Length)) > 0) c.GetStream().Write(b, 0, n); }) { IsBackground = true }.Start();
+        new Thread(() => { TcpClient c = l.AcceptTcpClient(); byte[] b = new byte[100]; int n; try { while ((n = c.GetStream().Read(b, 0, b.Length)) > 0) c.GetStream().Write(b, 0, n); } catch (Exception) { } }) { IsBackground = true }.Start();
         return ((IPEndPoint)l.LocalEndpoint).Port;
     }
 

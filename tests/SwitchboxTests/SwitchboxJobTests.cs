@@ -65,7 +65,7 @@ public class SwitchboxJobTests
             {
                 TcpListener echo = new TcpListener(IPAddress.Loopback, 0);
                 echo.Start();
-                new Thread(() => { TcpClient c = echo.AcceptTcpClient(); byte[] b = new byte[100]; int n; while ((n = c.GetStream().Read(b, 0, b.Length)) > 0) c.GetStream().Write(b, 0, n); }) { IsBackground = true }.Start();
+                new Thread(() => { TcpClient c = echo.AcceptTcpClient(); byte[] b = new byte[100]; int n; try { while ((n = c.GetStream().Read(b, 0, b.Length)) > 0) c.GetStream().Write(b, 0, n); } catch (Exception) { } }) { IsBackground = true }.Start();
                 relays[i] = new ClientWebSocket();
                 relays[i].ConnectAsync(new Uri("ws://127.0.0.1:" + server.HttpPort + "/webrelay.ashx?host=127.0.0.1&port=" + ((IPEndPoint)echo.LocalEndpoint).Port + "&tls=0"), CancellationToken.None).Wait();
             }
