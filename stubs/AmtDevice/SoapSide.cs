@@ -629,7 +629,7 @@ namespace AmtDevice
                     // number ending the InstanceID.
                     case "SecurityAdministrationService/AddTrustedRootCertificate":
                     case "SecurityAdministrationService/CertStoreAddCertificate":
-                        string certRef = Server.AddNumbered(CertClass, "InstanceID", "Intel(r) AMT Certificate: Handle: ", new Dictionary<string, string> { { "ElementName", "Intel(r) AMT Certificate" },
+                        string certRef = Server.AddNumbered(CertClass, "InstanceID", CertPrefix, new Dictionary<string, string> { { "ElementName", "Intel(r) AMT Certificate" },
                             { "X509Certificate", Op.Element(Ns + "Certificate").Element(Ns + "X509cert").Value }, { "TrustedRootCertficate", (name == "AddTrustedRootCertificate").ToString().ToLowerInvariant() }, { "ReadOnlyCertificate", "false" } });
                         Out("CertHandle", Handle(certRef, "InstanceID")); return 0;
                     case "SecurityAdministrationService/GetTrustedRootCertificate":
@@ -787,7 +787,7 @@ namespace AmtDevice
                 XElement auth = Op.Element(Ns + "Authentication"), user = auth.Element(Ns + "UserNamePwd"), certificate = auth.Descendants(Ns + "TlsCertHandle").FirstOrDefault();
                 Dictionary<string, string> args = new Dictionary<string, string> { { "AccessInfo", ip == null ? address.Value : node.Value }, { "InfoFormat", ip == null ? "201" : node.Name.LocalName == "IPv6Address" ? "4" : "3" },
                     { "CN", ip == null ? null : (string)ip.Element(Ns + "CN") }, { "Port", In("Port") }, { "Username", user == null ? null : (string)user.Element(Ns + "UserName") }, { "Password", user == null ? null : (string)user.Element(Ns + "Password") } };
-                if (certificate != null) args["Certificate"] = DeviceState.Ref("AMT_PublicKeyCertificate", new Dictionary<string, string> { { "InstanceID", "Intel(r) AMT Certificate: Handle: " + certificate.Value } });
+                if (certificate != null) args["Certificate"] = DeviceState.Ref("AMT_PublicKeyCertificate", new Dictionary<string, string> { { "InstanceID", CertPrefix + certificate.Value } });
                 return args;
             }
             private Dictionary<string, string> MpsContext(Dictionary<string, string> server)

@@ -17,6 +17,8 @@ namespace AmtDevice
         private const string WsManNs = "http://schemas.dmtf.org/wbem/wsman/1/wsman.xsd";
         private const string TransferNs = "http://schemas.xmlsoap.org/ws/2004/09/transfer";
         private const string EnumerationNs = "http://schemas.xmlsoap.org/ws/2004/09/enumeration";
+        // A stored certificate's InstanceID is this prefix and its handle, on both sides.
+        private const string CertPrefix = "Intel(r) AMT Certificate: Handle: ";
 
         private Dictionary<string, Queue<string>> enumerations = new Dictionary<string, Queue<string>>();
 
@@ -172,7 +174,7 @@ namespace AmtDevice
             Dictionary<string, string> instance = ReadProperties(input);
             // The firmware names a new certificate hash or stored certificate itself, by the next handle.
             if ((cls == "AMT_ProvisioningCertificateHash" || cls == "AMT_PublicKeyCertificate") && !instance.ContainsKey("InstanceID"))
-                return "<t:ResourceCreated xmlns:t=\"" + TransferNs + "\">" + ValueXml(AddNumbered(cls, "InstanceID", cls == "AMT_PublicKeyCertificate" ? "Intel(r) AMT Certificate: Handle: " : "Intel(r) AMT: Certificate Hash ", instance)) + "</t:ResourceCreated>";
+                return "<t:ResourceCreated xmlns:t=\"" + TransferNs + "\">" + ValueXml(AddNumbered(cls, "InstanceID", cls == "AMT_PublicKeyCertificate" ? CertPrefix : "Intel(r) AMT: Certificate Hash ", instance)) + "</t:ResourceCreated>";
             State.Add(cls, instance);
             Dictionary<string, string> keys = instance.Where(p => p.Key == "InstanceID" || p.Key == "Name" || p.Key == "DeviceID").ToDictionary(p => p.Key, p => p.Value);
             return "<t:ResourceCreated xmlns:t=\"" + TransferNs + "\">" + ValueXml(DeviceState.Ref(cls, keys)) + "</t:ResourceCreated>";
