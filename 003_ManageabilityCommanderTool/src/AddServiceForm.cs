@@ -19,6 +19,18 @@ namespace ManageabilityCommanderTool
             InitializeComponent();
         }
 
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            if (swarmserver != null)
+            {
+                swarmserver.OnConnectionStateChanged -= new MeshSwarmServer.OnServerChangedHandler(swarmserver_OnConnectionStateChanged);
+                swarmserver.OnError -= new MeshSwarmServer.OnErrorCodeHandler(swarmserver_OnError);
+                swarmserver.Disconnect();
+                swarmserver = null;
+            }
+        }
+
         private void AddServiceForm_Load(object sender, EventArgs e)
         {
             // Load resources
@@ -115,7 +127,7 @@ namespace ManageabilityCommanderTool
 
         void UpdateInfo()
         {
-            if (((MeshServiceInfo)serviceComboBox.SelectedItem).DomainAuth == true) { label2.Text = "Domain\\User"; } else { label2.Text = "Username"; }
+            if (serviceComboBox.SelectedItem != null && ((MeshServiceInfo)serviceComboBox.SelectedItem).DomainAuth == true) { label2.Text = "Domain\\User"; } else { label2.Text = "Username"; }
             bool enable = true;
             // OK is only enabled when both username and password are non-empty.
             if (usernameTextBox.Text.Length == 0) { enable = false; }
