@@ -105,7 +105,7 @@ namespace ManageabilityCommanderTool
             // disconnected and unhooked before its node is removed.
             foreach (TreeNode c in node.Nodes)
             {
-                foreach (TreeNode c2 in c.Nodes)
+                foreach (TreeNode c2 in new ArrayList(c.Nodes))
                 {
                     AmtSystem computer = (AmtSystem)c2.Tag;
                     computer.Disconnect();
