@@ -190,15 +190,18 @@ namespace ManageabilityCommanderTool.Panels
                     filterMatchListView.Items.Add(new ListViewItem(new string[] { Resources.LV_Proto_Ver, "IPv6" }));
                     CircuitBreakerIPv6Type ipitem = (CircuitBreakerIPv6Type)item.IPPacket.Item;
                     CircuitBreakerIPv6AddressAndMaskType ipaddr = ipitem.IPv6Desc;
-                    filterMatchListView.Items.Add(new ListViewItem(new string[] { Resources.LV_Addr, ipaddr.Address }));
-                    filterMatchListView.Items.Add(new ListViewItem(new string[] { Resources.LV_Mask, ipaddr.AddressMask }));
-                    if (ipaddr.IPAddressDirection == EnterpriseNetworkTrafficDirection.TX)
+                    if (ipaddr != null)
                     {
-                        filterMatchListView.Items.Add(new ListViewItem(new string[] { Resources.LV_Direction, Resources.LV_TX }));
-                    }
-                    else
-                    {
-                        filterMatchListView.Items.Add(new ListViewItem(new string[] { Resources.LV_Direction, Resources.LV_RX }));
+                        filterMatchListView.Items.Add(new ListViewItem(new string[] { Resources.LV_Addr, ipaddr.Address }));
+                        filterMatchListView.Items.Add(new ListViewItem(new string[] { Resources.LV_Mask, ipaddr.AddressMask }));
+                        if (ipaddr.IPAddressDirection == EnterpriseNetworkTrafficDirection.TX)
+                        {
+                            filterMatchListView.Items.Add(new ListViewItem(new string[] { Resources.LV_Direction, Resources.LV_TX }));
+                        }
+                        else
+                        {
+                            filterMatchListView.Items.Add(new ListViewItem(new string[] { Resources.LV_Direction, Resources.LV_RX }));
+                        }
                     }
                 } else {
                     // This runs for every inner item that is not IPv6, but only
@@ -241,15 +244,18 @@ namespace ManageabilityCommanderTool.Panels
                     filterMatchListView.Items.Add(new ListViewItem(new string[] { Resources.LV_Proto_Ver, "IPv6" }));
                     CircuitBreakerIPv6Type ipitem = (CircuitBreakerIPv6Type)item.IPPacket.Item;
                     CircuitBreakerIPv6AddressAndMaskType ipaddr = ipitem.IPv6Desc;
-                    filterMatchListView.Items.Add(new ListViewItem(new string[] { Resources.LV_Addr, ipaddr.Address }));
-                    filterMatchListView.Items.Add(new ListViewItem(new string[] { Resources.LV_Mask, ipaddr.AddressMask }));
-                    if (ipaddr.IPAddressDirection == EnterpriseNetworkTrafficDirection.TX)
+                    if (ipaddr != null)
                     {
-                        filterMatchListView.Items.Add(new ListViewItem(new string[] { Resources.LV_Direction, Resources.LV_TX }));
-                    }
-                    else
-                    {
-                        filterMatchListView.Items.Add(new ListViewItem(new string[] { Resources.LV_Direction, Resources.LV_RX }));
+                        filterMatchListView.Items.Add(new ListViewItem(new string[] { Resources.LV_Addr, ipaddr.Address }));
+                        filterMatchListView.Items.Add(new ListViewItem(new string[] { Resources.LV_Mask, ipaddr.AddressMask }));
+                        if (ipaddr.IPAddressDirection == EnterpriseNetworkTrafficDirection.TX)
+                        {
+                            filterMatchListView.Items.Add(new ListViewItem(new string[] { Resources.LV_Direction, Resources.LV_TX }));
+                        }
+                        else
+                        {
+                            filterMatchListView.Items.Add(new ListViewItem(new string[] { Resources.LV_Direction, Resources.LV_RX }));
+                        }
                     }
                 }
                 if (item.IPLayeredPort != null)
