@@ -35,6 +35,7 @@ namespace ManageabilityConnectorTool
             foreach (MspProfile profile in profiles) providerComboBox.Items.Add(new DropDownItem(profile.FriendlyName, 0, profile));
             // Throws if the profile array is empty, so callers must pass at least one profile.
             providerComboBox.SelectedIndex = 0;
+            UpdateInfo();
         }
 
         /// <summary>
