@@ -313,6 +313,7 @@ namespace ManageabilityDirectorTool
             }
             catch (Exception ex)
             {
+                this.mainTreeView.EndUpdate();
                 // Failures here are reported and written to a file rather than shown, since this
                 // runs for every state change.
                 ManageabilityControls.AutoUpdate.ReportCrash(Application.ProductName, ex.ToString());
