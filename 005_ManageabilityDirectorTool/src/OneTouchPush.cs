@@ -77,7 +77,7 @@ namespace ManageabilityDirectorTool
             StringBuilder config = new StringBuilder();
             config.Append("<?xml version=\"1.0\" encoding=\"UTF-8\"?><config>");
             AppendCommonConfig(config, tempdir, adminPassword, MachineName, DomainName, addr, template, tlsRootCert);
-            config.Append("<pki_configuration><full_cert_chain_file>" + tempdir + "ConfigScripts\\FullChain.pem</full_cert_chain_file><root_cert_file>" + tempdir + "ConfigScripts\\RootCert.pem</root_cert_file><new_mebx_password>" + adminPassword + "</new_mebx_password></pki_configuration>");
+            config.Append("<pki_configuration><full_cert_chain_file>" + tempdir + "ConfigScripts\\FullChain.pem</full_cert_chain_file><root_cert_file>" + tempdir + "ConfigScripts\\RootCert.pem</root_cert_file><new_mebx_password>" + System.Security.SecurityElement.Escape(adminPassword) + "</new_mebx_password></pki_configuration>");
             config.Append("</config>");
             File.WriteAllText(tempdir + "ConfigScripts\\default.conf.xml", config.ToString());
 
@@ -108,8 +108,8 @@ namespace ManageabilityDirectorTool
 
         private static void AppendCommonConfig(StringBuilder config, string tempdir, string adminPassword, string computerName, string domainName, IPAddress addr, SecurityTemplate template, X509Certificate2 tlsRootCert)
         {
-            config.Append("<cfg_username>admin</cfg_username><cfg_password>" + adminPassword + "</cfg_password>");
-            config.Append("<host_name>" + computerName + "</host_name><domain_name>" + domainName + "</domain_name>");
+            config.Append("<cfg_username>admin</cfg_username><cfg_password>" + System.Security.SecurityElement.Escape(adminPassword) + "</cfg_password>");
+            config.Append("<host_name>" + System.Security.SecurityElement.Escape(computerName) + "</host_name><domain_name>" + System.Security.SecurityElement.Escape(domainName) + "</domain_name>");
             // Without a root certificate, TLS is turned off on both sides and no certificate files
             // are written.
             if (tlsRootCert == null)
@@ -128,7 +128,7 @@ namespace ManageabilityDirectorTool
                 // config.
                 WriteTlsCertificate(tempdir, computerName, domainName, addr, template, tlsRootCert);
             }
-            config.Append("<provisioning_mode>enterprise</provisioning_mode><ping_response>true</ping_response><new_network_username>admin</new_network_username><new_network_password>" + adminPassword + "</new_network_password>");
+            config.Append("<provisioning_mode>enterprise</provisioning_mode><ping_response>true</ping_response><new_network_username>admin</new_network_username><new_network_password>" + System.Security.SecurityElement.Escape(adminPassword) + "</new_network_password>");
             config.Append("<set_network_time>true</set_network_time><set_enabled_interfaces><interface>WebUI</interface><interface>SerialOverLAN</interface><interface>IdeRedirection</interface></set_enabled_interfaces>");
         }
 
