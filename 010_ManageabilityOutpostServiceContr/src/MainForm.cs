@@ -33,6 +33,8 @@ namespace ManageabilityOutpostServiceControlPanelTool
             versionLabel.Text = global::ManageabilityStack.Utils.FilterStrEx(versionLabel.Text);
             this.Text = global::ManageabilityStack.Utils.FilterStrEx(this.Text);
 
+            // The stored start type is read first, since ChangeUIStatus(Installed) writes Start = 2.
+            int startType = (int)RegistryCtlClass.GetServiceKey().GetValue("Start", 3);
             // Check the service status
             ServiceCtlClass.ServiceCtlStatus status = ServiceCtlClass.GetServiceStatus();
             if (status != ServiceCtlClass.ServiceCtlStatus.Invalid)
@@ -54,8 +56,8 @@ namespace ManageabilityOutpostServiceControlPanelTool
 
             SyncWdFromRegistry();
             // This runs after ChangeUIStatus, so the checkbox ends up showing the stored start
-            // type. A missing Start value reads as 3 and shows as unchecked.
-            autoLaunchServiceCheckBox.Checked = (int)RegistryCtlClass.GetServiceKey().GetValue("Start", 3) == 2;
+            // type and writes it back. A missing Start value reads as 3 and shows as unchecked.
+            autoLaunchServiceCheckBox.Checked = startType == 2;
             autoConnectCheckBox.Checked = RegistryCtlClass.OutpostDataRegistry.GetValue("ConnectAutomatic", Boolean.FalseString).ToString().CompareTo(Boolean.TrueString) == 0;
             // If the stored value is "True", this raises useSerialAgentCheckBox_CheckedChanged,
             // which sends 134 and waits for confirmation.
