@@ -54,6 +54,7 @@ namespace ManageabilityOutpostTool
             // Resetting the flag is enough. The stale bool is never read while the flag is false.
             GetEACStatusCached = false;
             GetPostureCache = null;
+            GetPostureHashCache = null;
         }
 
         public void FetchCache()
