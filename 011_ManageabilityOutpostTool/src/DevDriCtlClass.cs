@@ -325,7 +325,7 @@ namespace ManageabilityOutpostTool
 			Int32 DescriptionBufferSize;
 
 			DescriptionBufferSize = LINE_LEN;
-			DescriptionBuffer = new byte[LINE_LEN];
+			DescriptionBuffer = new byte[LINE_LEN * 2];
 			if (!SetupDiGetClassDescriptionEx(
 							   ref ClassGuid,
 							   DescriptionBuffer,
@@ -696,6 +696,8 @@ namespace ManageabilityOutpostTool
 
             for (int devindex = 0; devindex < RequiredSize; devindex++)
             {
+                if (DeviceInfoStatusList[devindex].DeviceName == null)
+                    continue;
                 // The branches are tried in order, and the first name match wins.
                 if (DeviceInfoStatusList[devindex].DeviceName.Contains("SOL"))
                 {
