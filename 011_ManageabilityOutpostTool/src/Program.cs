@@ -105,7 +105,7 @@ namespace ManageabilityOutpostTool
             {
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
-                Settings.Default.Upgrade();
+                if (!Settings.Default.Upgraded) Settings.Default.Upgrade();
 
                 // Make sure the user registry settings can be read
                 try
