@@ -350,10 +350,8 @@ namespace ManageabilityStack
                         // Unfortunately, CD/DVD links to the main chassis, not to the CD/DVD drive physical object that holds this information.
                         // It's possible that the chasis never links to the CD/DVD drive chassis. Informaiton might not be available using model.
                         Collection<CimBase> phyPacks = AssociationTraversalTypedUtils.EnumerateAssociated(system.WsMan.Client, mediaDevices[i].Reference, typeof(CIM_PhysicalPackage), typeof(CIM_Realizes), "Dependent", null);
-                        // Indexing the first associated package throws if none is linked; the
-                        // catch then turns the whole media list into an empty cached array and
-                        // returns null.
-                        CIM_PhysicalPackage phyPack = (CIM_PhysicalPackage)phyPacks[0];
+                        // When no package is linked, the device is built without package details.
+                        CIM_PhysicalPackage phyPack = (phyPacks != null && phyPacks.Count > 0) ? (CIM_PhysicalPackage)phyPacks[0] : null;
                         devices[i] = new AmtHardwareMediaDevice(mediaDevices[i], phyPack);
                     }
                     MediaDevicesCache = devices;

@@ -124,11 +124,12 @@ namespace ManageabilityStack
         }
 
         /// <summary>
-        /// First value of a field the typed class may not carry; null when absent.
+        /// First value of a field the typed class may not carry; null when absent or when there is
+        /// no instance.
         /// </summary>
         internal static string Field(CimBase obj, string name)
         {
-            string[] values = obj[name];
+            string[] values = (obj == null) ? null : obj[name];
             return (values == null || values.Length == 0) ? null : values[0];
         }
 
