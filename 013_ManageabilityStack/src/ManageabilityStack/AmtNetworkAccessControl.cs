@@ -37,10 +37,11 @@ namespace ManageabilityStack
         /// </summary>
         public void ClearCache()
         {
-            // The posture hash cache is not cleared here, so GetPostureHash keeps returning the
-            // old hash after a ClearCache.
+            // The posture hash cache is cleared too, so GetPostureHash asks the device again
+            // after a ClearCache.
             GetEACStatusCached = false;
             GetPostureCache = null;
+            GetPostureHashCache = null;
         }
 
         /// <summary>
@@ -143,7 +144,7 @@ namespace ManageabilityStack
         {
             postureChangeHash = null;
             // Once set, this hash is returned without asking the device again, so a posture change
-            // goes unseen through this method.
+            // goes unseen through this method until ClearCache is called.
             if (GetPostureHashCache != null)
             {
                 postureChangeHash = GetPostureHashCache;
