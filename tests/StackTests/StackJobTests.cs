@@ -73,6 +73,11 @@ namespace StackTests
             Assert.Equal(AmtCallStatus.SUCCESS, wired.SetInterfaceSettings(descriptor));
             Assert.Equal("127.0.0.2", device.State.Get("AMT_EthernetPortSettings", "IPAddress"));
             Assert.Equal(0x7F000002u, wired.GetInterfaceSettings().IPv4Parameters.LocalAddress);
+            // Without addresses it goes back to DHCP, and with them to static again.
+            Assert.Equal(AmtCallStatus.SUCCESS, wired.SetInterfaceSettings(new InterfaceDescriptorSetType()));
+            Assert.True(wired.GetInterfaceSettings().DhcpEnabled);
+            Assert.Equal(AmtCallStatus.SUCCESS, wired.SetInterfaceSettings(descriptor));
+            Assert.False(wired.GetInterfaceSettings().DhcpEnabled);
             system.Disconnect();
         }
 

@@ -266,9 +266,9 @@ namespace ManageabilityStack
             {
                 Collection<AMT_EthernetPortSettings> enets = AMT_EthernetPortSettings.Enumerate(system.WsMan.Client);
                 AMT_EthernetPortSettings enet = enets[(int)handle];
-                // The branch is chosen by the port's DHCP state as read from the device, not by
-                // the descriptor.
-                if (enet.DHCPEnabled)
+                // The branch is chosen by the descriptor: without IPv4Parameters it selects DHCP,
+                // otherwise static.
+                if (descriptor.IPv4Parameters == null)
                 {
                     // The static fields are removed before Put so the stored instance carries no
                     // leftover static addresses next to DHCP.
