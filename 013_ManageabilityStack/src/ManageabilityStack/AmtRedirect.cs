@@ -298,9 +298,9 @@ namespace ManageabilityStack
             {
                 // Parse local timestamp
                 string timestamp = logentry.Substring(0, idx);
-                // A null provider uses the current culture. A timestamp that does not match throws
-                // out of the constructor.
-                TimeStamp = DateTime.ParseExact(timestamp, "MM/dd/yyyy, HH:mm:ss", null /* current culture */);
+                // The English culture is used so the date separator is always a slash. A timestamp
+                // that does not match throws out of the constructor.
+                TimeStamp = DateTime.ParseExact(timestamp, "MM/dd/yyyy, HH:mm:ss", EnglishCultureInfo);
                 logentry = logentry.Substring(idx+2);
                 // Splitting on the last colon leaves any colons inside the address untouched, so
                 // "address:port" splits correctly.
@@ -315,7 +315,7 @@ namespace ManageabilityStack
             }
         }
         /// <summary>
-        /// This field is not used by either constructor shown here.
+        /// Culture used to parse timestamps in the older text log format.
         /// </summary>
         private static CultureInfo EnglishCultureInfo = new CultureInfo("en-US",true);
         /// <summary>
