@@ -1133,9 +1133,8 @@ namespace ManageabilityStack
                     AmtCallStatus status = (AmtCallStatus)services.RequestStateChange(participantSetting, null, out newService);
                     if (status != AmtCallStatus.SUCCESS)
                         return status;
-                    // This marks source 0 as unfetched and source 1 as fetched, without storing
-                    // the value just set.
-                    UserInitiatedInterfaceConfigurationCacheSet = new bool[2] { false, true };
+                    // This marks both sources as unfetched, so the next read queries the device.
+                    UserInitiatedInterfaceConfigurationCacheSet = new bool[2] { false, false };
                     return status;
                 }
                 catch (Exception e)
