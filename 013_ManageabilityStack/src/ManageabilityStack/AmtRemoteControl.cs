@@ -451,8 +451,8 @@ namespace ManageabilityStack
         /// <summary>
         /// Reads the capabilities and the current settings, clears the IDER fields, then sets every
         /// flag from the three parameters. It throws when a requested feature is not supported, and
-        /// that exception reaches the caller's catch. A failed Get or Put is only logged, and the
-        /// method returns without rethrowing.
+        /// that exception reaches the caller's catch. A failed Get is only logged, and the
+        /// method returns without rethrowing. A failed Put is logged and rethrown to the caller.
         /// </summary>
         private void Put_BootSettingData(int specialCommand, int oemParameter, int specialCommandParameters, int bootOptions)
         {
@@ -641,7 +641,7 @@ namespace ManageabilityStack
                       string.Format("{0}\r\n{1}", e.Message, e.StackTrace));
                 System.Diagnostics.Debug.Print("EXCEPTION: {0} (type {1})", e.Message, e.GetType().ToString());
                 System.Diagnostics.Debug.Print("EXCEPTION STACK: {0}", e.StackTrace);
-                return;
+                throw;
             }
             #endregion
         }
