@@ -480,6 +480,8 @@ namespace ManageabilityStack
 					}
 					else
 						RetVal = (AmtCallStatus)storageAdministrationService.AdminGetApplicationAttributes(ApplicationHandles[i], out AppAttr);
+					if (RetVal != 0)
+						return null;
 
 					Apps[i] = new AmtApplication(ApplicationHandles[i], AppAttr);
 					newApplicationCache.Add(ApplicationHandles[i], Apps[i]);
@@ -607,10 +609,14 @@ namespace ManageabilityStack
 			if (system.WsMan != null) //No application attributes/informational functions available to ME
 			{
 				AmtCallStatus RetVal = WSMAN_AddStorageEaclEntry(EnterpriseName, out Handle);
+				if (RetVal != 0)
+					return null;
 			}
 			else
 			{
 				AmtCallStatus RetVal = (AmtCallStatus)storageAdministrationService.AddStorageEaclEntry(entry, out Handle);
+				if (RetVal != 0)
+					return null;
 			}
 
 			AmtEnterprise NewEntry = new AmtEnterprise();
@@ -804,10 +810,14 @@ namespace ManageabilityStack
 			{
 				AmtCallStatus RetVal = WSMAN_AddStorageFpaclEntry(newAlloc.Attribute, newAlloc.SnrpEntryApplicationName, newAlloc.SnrpEntryVendorName,
 					newAlloc.IsPartner, newAlloc.TotalAllocationSize, out Handle);
+				if (RetVal != 0)
+					return null;
 			}
 			else
 			{
 				AmtCallStatus RetVal = (AmtCallStatus)storageAdministrationService.AddStorageFpaclEntry(newAlloc.storageEntryType, out Handle);
+				if (RetVal != 0)
+					return null;
 			}
 			newAlloc.Handle = Handle;
 
@@ -822,10 +832,14 @@ namespace ManageabilityStack
 			if (system.WsMan != null) //No application attributes/informational functions available to ME
 			{
 				AmtCallStatus RetVal = WSMAN_UpdateStorageFpaclEntry(entry.Handle, newSize);
+				if (RetVal != 0)
+					return null;
 			}
 			else
 			{
 				AmtCallStatus RetVal = (AmtCallStatus)storageAdministrationService.UpdateStorageFpaclEntry(entry.Handle, newSize);
+				if (RetVal != 0)
+					return null;
 			}
 			entry.TotalAllocationSize = newSize;
 			storageAllocationsCache[entry.Handle] = entry;
