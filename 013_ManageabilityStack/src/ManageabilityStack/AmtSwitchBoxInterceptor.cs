@@ -70,12 +70,12 @@ namespace ManageabilityStack
             ReceiveBuffer = new byte[5000];
             Client = new TcpClient();
             AmtDebugForm.LogEvent(this, AmtDebugForm.EventType.Information, "Interceptor: Trying to connect.");
-            try { Client.BeginConnect(Switchbox.HostName, Switchbox.TelnetPort, new AsyncCallback(ConnectAsyncCallback), null); } catch (SocketException) { ChangeState(AmtSwitchBox.AmtSwitchBoxObjState.Disconnected); }
+            try { Client.BeginConnect(Switchbox.HostName, Switchbox.TelnetPort, new AsyncCallback(ConnectAsyncCallback), null); } catch (SocketException) { Client.Close(); Client = null; ChangeState(AmtSwitchBox.AmtSwitchBoxObjState.Disconnected); }
         }
 
         private void ConnectAsyncCallback(IAsyncResult ar)
         {
-            try { Client.EndConnect(ar); } catch (SocketException) { AmtDebugForm.LogEvent(this, AmtDebugForm.EventType.Information, "Interceptor: Connect attempt failed."); ChangeState(AmtSwitchBox.AmtSwitchBoxObjState.Disconnected); return; }
+            try { Client.EndConnect(ar); } catch (SocketException) { AmtDebugForm.LogEvent(this, AmtDebugForm.EventType.Information, "Interceptor: Connect attempt failed."); Client.Close(); Client = null; ChangeState(AmtSwitchBox.AmtSwitchBoxObjState.Disconnected); return; }
             AmtDebugForm.LogEvent(this, AmtDebugForm.EventType.Information, "Interceptor: Starting socket read.");
             NetStream = Client.GetStream();
             NetStream.BeginRead(ReceiveBuffer, 0, ReceiveBuffer.Length, new AsyncCallback(ReceiveAsyncCallback), null);
@@ -218,6 +218,12 @@ namespace ManageabilityStack
                 if (ReceiveBuffer != null) NetStream.BeginRead(ReceiveBuffer, receiveBufferPtr, ReceiveBuffer.Length - receiveBufferPtr, new AsyncCallback(ReceiveAsyncCallback), null);
             }
             catch (SocketException)
+            {
+                AmtDebugForm.LogEvent(this, AmtDebugForm.EventType.Error, "Interceptor: Disconnected.");
+                NetStream = null; Client = null; ReceptionMode = 0; receiveBufferPtr = 0; ReceiveBuffer = null; lastFilter = 0;
+                ChangeState(AmtSwitchBox.AmtSwitchBoxObjState.Disconnected);
+            }
+            catch (IOException)
             {
                 AmtDebugForm.LogEvent(this, AmtDebugForm.EventType.Error, "Interceptor: Disconnected.");
                 NetStream = null; Client = null; ReceptionMode = 0; receiveBufferPtr = 0; ReceiveBuffer = null; lastFilter = 0;
