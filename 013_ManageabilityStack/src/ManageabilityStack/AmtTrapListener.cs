@@ -70,12 +70,13 @@ namespace ManageabilityStack
         private void ReceiveSink(IAsyncResult result)
         {
             // Stop may have closed the client while a receive was pending.
-            if (udpClient == null) return;
+            UdpClient client = udpClient;
+            if (client == null) return;
             System.Net.IPEndPoint remoteEP = null;
             byte[] data;
             // EndReceive throws once the socket is closed; returning here also ends the receive
             // loop.
-            try { data = udpClient.EndReceive(result, ref remoteEP); }
+            try { data = client.EndReceive(result, ref remoteEP); }
             catch (Exception) { return; }
 
             AmtAlert alert = null;
@@ -86,7 +87,8 @@ namespace ManageabilityStack
                 AmtDebugForm.LogException(this, ex);
                 // A packet that fails to decode must not stop listening, so the next receive is
                 // queued before returning.
-                if (udpClient != null) udpClient.BeginReceive(new AsyncCallback(ReceiveSink), null);
+                try { client.BeginReceive(new AsyncCallback(ReceiveSink), null); }
+                catch (ObjectDisposedException) { }
                 return;
             }
             if (alert != null)
@@ -118,10 +120,17 @@ namespace ManageabilityStack
 
                 // Assumes the BER decode succeeded whenever the alert decode did.
                 debug2 += "\r\n-- BER DECODER --\r\n\r\n" + berPacket.GetDebugString();
-                if (AmtNetworkDebugEvent != null) AmtNetworkDebugEvent(alert, berPacket.ToString(), debug2);
-                AmtDebugForm.LogEvent(this, AmtDebugForm.EventType.Event, "Received Event Trap from " + remoteEP.ToString() + ". Trap is " + data.Length.ToString() + " bytes long: " + berPacket.ToString());
-                // Subscribers are called on the socket callback thread, not the UI thread.
-                if (alert != null && AmtNetworkEvent != null) AmtNetworkEvent(remoteEP, alert);
+                try
+                {
+                    if (AmtNetworkDebugEvent != null) AmtNetworkDebugEvent(alert, berPacket.ToString(), debug2);
+                    AmtDebugForm.LogEvent(this, AmtDebugForm.EventType.Event, "Received Event Trap from " + remoteEP.ToString() + ". Trap is " + data.Length.ToString() + " bytes long: " + berPacket.ToString());
+                    // Subscribers are called on the socket callback thread, not the UI thread.
+                    if (alert != null && AmtNetworkEvent != null) AmtNetworkEvent(remoteEP, alert);
+                }
+                catch (Exception ex)
+                {
+                    AmtDebugForm.LogException(this, ex);
+                }
             }
             else
             {
@@ -129,7 +138,8 @@ namespace ManageabilityStack
             }
 
             // Re-arms the loop; each callback queues exactly one next receive.
-            udpClient.BeginReceive(new AsyncCallback(ReceiveSink), null);
+            try { client.BeginReceive(new AsyncCallback(ReceiveSink), null); }
+            catch (ObjectDisposedException) { }
         }
 
 
