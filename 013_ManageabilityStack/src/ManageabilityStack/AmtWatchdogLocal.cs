@@ -235,7 +235,7 @@ namespace ManageabilityStack
         {
             try
             {
-                while (timerThread != null)
+                while (timerThread == Thread.CurrentThread)
                 {
                     ArrayList beats;
                     lock (watchdogs) { beats = new ArrayList(watchdogs.Values); }
@@ -301,7 +301,7 @@ namespace ManageabilityStack
                 }
             }
             catch (ThreadInterruptedException) { }
-            timerThread = null;
+            Interlocked.CompareExchange(ref timerThread, null, Thread.CurrentThread);
         }
     }
 }
