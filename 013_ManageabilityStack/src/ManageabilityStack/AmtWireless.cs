@@ -315,6 +315,7 @@ namespace ManageabilityStack
             if (ActiveProfileCache != null) return ActiveProfileCache;
             WirelessSettingsType sb;
             AmtCallStatus ret = (AmtCallStatus)service.GetWirelessSettings(out sb);
+            if (ret != AmtCallStatus.SUCCESS || sb == null) return null;
             AmtWirelessProfile[] profiles = GetWirelessProfiles();
             foreach (AmtWirelessProfile p in profiles)
             {
