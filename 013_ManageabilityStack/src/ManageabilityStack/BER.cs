@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Net;
+using System.Runtime.CompilerServices;
 
 namespace ManageabilityStack {
 
@@ -131,13 +132,18 @@ namespace ManageabilityStack {
 					case 0x30:    // SEQUENCE
 					case 0xA4:    // SNMP Trap
 						// Constructed types recurse on their own value bytes, so nesting depth
-						// follows the input.
+						// follows the input until stack space runs low; deeper items are skipped.
+						if (!HasStackRoom()) break;
 						seq.Add(DecodeBER(buffer, i + 2, l));
 						break;
 				}
 				i += 2 + l;
 			}
 			return new BerSEQUENCE(seq);
+		}
+		private static bool HasStackRoom() {
+			try { RuntimeHelpers.EnsureSufficientExecutionStack(); return true; }
+			catch (InsufficientExecutionStackException) { return false; }
 		}
 	}
 	
