@@ -24,7 +24,7 @@ namespace ManageabilityStack
         public bool Start()
         {
             if (tcpListener != null) return true;
-            tcpListener = new TcpListener(System.Net.IPAddress.Any, port);
+            tcpListener = new TcpListener(System.Net.IPAddress.Loopback, port);
             try 
             {
                 tcpListener.Start();
@@ -54,6 +54,7 @@ namespace ManageabilityStack
             TcpClient client;
             try { client = tcpListener.EndAcceptTcpClient(r); }
             catch (ObjectDisposedException) { return; }
+            lock (tcpClients) { tcpClients.Add(client); }
             byte[] buf = new byte[30000];
             client.GetStream().BeginRead(buf, 0, 30000, new AsyncCallback(ReadEvent), new TcpClientState(client, buf));
             tcpListener.BeginAcceptTcpClient(new AsyncCallback(ListenerEvent), this);
