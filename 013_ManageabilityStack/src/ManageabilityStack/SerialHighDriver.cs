@@ -306,83 +306,83 @@ namespace ManageabilityStack
         }
 
         public void WriteKeyUp() {
-            serial.Write(new byte[] { 27, (byte)'[', (byte)'A' });
+            Write(new byte[] { 27, (byte)'[', (byte)'A' });
         }
 
         public void WriteKeyDown() {
-            serial.Write(new byte[] { 27, (byte)'[', (byte)'B' });
+            Write(new byte[] { 27, (byte)'[', (byte)'B' });
         }
 
         public void WriteKeyRight() {
-            serial.Write(new byte[] { 27, (byte)'[', (byte)'C' });
+            Write(new byte[] { 27, (byte)'[', (byte)'C' });
         }
 
         public void WriteKeyLeft() {
-            serial.Write(new byte[] { 27, (byte)'[', (byte)'D' });
+            Write(new byte[] { 27, (byte)'[', (byte)'D' });
         }
 
         public void WriteKeyHome() {
-            serial.Write(new byte[] { 27, (byte)'[', (byte)'H' });
+            Write(new byte[] { 27, (byte)'[', (byte)'H' });
         }
 
         public void WriteKeyEnd() {
-            serial.Write(new byte[] { 27, (byte)'[', (byte)'K' });
+            Write(new byte[] { 27, (byte)'[', (byte)'K' });
         }
 
         public void WriteKeyInsert() {
-            serial.Write(new byte[] { 27, (byte)'[', (byte)'@' });
+            Write(new byte[] { 27, (byte)'[', (byte)'@' });
         }
 
         public void WriteKeyDelete() {
-            serial.Write(new byte[] { 27, (byte)'[', (byte)'P' });
+            Write(new byte[] { 27, (byte)'[', (byte)'P' });
         }
 
         public void WriteKeyPageUp() {
-            serial.Write(new byte[] { 27, (byte)'[', (byte)'?' });
+            Write(new byte[] { 27, (byte)'[', (byte)'?' });
         }
 
         public void WriteKeyPageDown() {
-            serial.Write(new byte[] { 27, (byte)'[', (byte)'/' });
+            Write(new byte[] { 27, (byte)'[', (byte)'/' });
         }
 
         public void WriteKeyF1() {
-            serial.Write(new byte[] { 27, (byte)'[', (byte)'O', (byte)'P' });
+            Write(new byte[] { 27, (byte)'[', (byte)'O', (byte)'P' });
         }
 
         public void WriteKeyF2() {
-            serial.Write(new byte[] { 27, (byte)'[', (byte)'O', (byte)'Q' });
+            Write(new byte[] { 27, (byte)'[', (byte)'O', (byte)'Q' });
         }
 
         public void WriteKeyF3() {
-            serial.Write(new byte[] { 27, (byte)'[', (byte)'O', (byte)'w' });
+            Write(new byte[] { 27, (byte)'[', (byte)'O', (byte)'w' });
         }
 
         public void WriteKeyF4() {
-            serial.Write(new byte[] { 27, (byte)'[', (byte)'O', (byte)'x' });
+            Write(new byte[] { 27, (byte)'[', (byte)'O', (byte)'x' });
         }
 
         public void WriteKeyF5() {
-            serial.Write(new byte[] { 27, (byte)'[', (byte)'O', (byte)'t' });
+            Write(new byte[] { 27, (byte)'[', (byte)'O', (byte)'t' });
         }
 
         public void WriteKeyF6() {
-            serial.Write(new byte[] { 27, (byte)'[', (byte)'O', (byte)'u' });
+            Write(new byte[] { 27, (byte)'[', (byte)'O', (byte)'u' });
         }
 
         public void WriteKeyF7() {
-            serial.Write(new byte[] { 27, (byte)'[', (byte)'O', (byte)'q' });
+            Write(new byte[] { 27, (byte)'[', (byte)'O', (byte)'q' });
         }
 
         public void WriteKeyF8() {
-            serial.Write(new byte[] { 27, (byte)'[', (byte)'O', (byte)'r' });
+            Write(new byte[] { 27, (byte)'[', (byte)'O', (byte)'r' });
         }
 
         public void WriteKeyF9() {
-            serial.Write(new byte[] { 27, (byte)'[', (byte)'O', (byte)'p' });
+            Write(new byte[] { 27, (byte)'[', (byte)'O', (byte)'p' });
         }
 
         public void WriteKeyF10() {
-            serial.Write(new byte[] { 27, (byte)'[', (byte)'O', (byte)'M' });
+            Write(new byte[] { 27, (byte)'[', (byte)'O', (byte)'M' });
         }
 
         public void WriteSpecialKey(bool press, ushort control, ushort key, ushort scan) {
