@@ -160,7 +160,7 @@ namespace ManageabilityStack
 
         private int GetNextId()
         {
-            return nextId++;
+            return Interlocked.Increment(ref nextId) - 1;
         }
 
         /// <summary>
@@ -259,7 +259,7 @@ namespace ManageabilityStack
                 remoteport = remote;
                 dataout = 0;
                 datain = 0;
-                tcpListener = new TcpListener(IPAddress.Any, localport);
+                tcpListener = new TcpListener(IPAddress.Loopback, localport);
                 try
                 {
                     tcpListener.Start();
@@ -288,10 +288,10 @@ namespace ManageabilityStack
                 // The short pause gives the "TCPL" notices time to go out before the local sockets
                 // are closed.
                 Thread.Sleep(10);
-                foreach (int id in tcpList.Keys)
+                foreach (int id in new ArrayList(tcpList.Keys))
                 {
                     TcpClient c = (TcpClient)tcpList[id];
-                    c.Close();
+                    if (c != null) c.Close();
                 }
                 tcpList.Clear();
                 tcpBufList.Clear();
@@ -302,11 +302,12 @@ namespace ManageabilityStack
             {
                 // Once Dispose has cleared the listener, accept callbacks that are still pending
                 // return without doing anything.
-                if (tcpListener == null) return;
+                TcpListener listener = tcpListener;
+                if (listener == null) return;
                 TcpClient newclient;
                 try
                 {
-                    newclient = tcpListener.EndAcceptTcpClient(r);
+                    newclient = listener.EndAcceptTcpClient(r);
                 }
                 catch (ObjectDisposedException)
                 {
@@ -322,14 +323,19 @@ namespace ManageabilityStack
                 parent.tcpIdList.Add(id, this);
                 // The next accept is posted only after this one ends. Without it the port would
                 // take just one connection.
-                tcpListener.BeginAcceptTcpClient(this.ListenerEvent, this);
+                try { listener.BeginAcceptTcpClient(this.ListenerEvent, this); }
+                catch (ObjectDisposedException) { }
+                catch (InvalidOperationException) { }
                 parent.serial.WriteDataBlock("TCPC|127.0.0.1:" + this.remoteport + "|" + id, null);
                 UpdateState();
                 byte[] buffer = new byte[1024];
                 tcpBufList[id] = buffer;
                 // The ID is the async state, so ReadEvent can find the client and buffer for it in
                 // the per-redirect tables.
-                newclient.GetStream().BeginRead(buffer, 0, 1024, this.ReadEvent, id);
+                try { newclient.GetStream().BeginRead(buffer, 0, 1024, this.ReadEvent, id); }
+                catch (ObjectDisposedException) { }
+                catch (InvalidOperationException) { parent.serial.WriteDataBlock("TCPL|" + id, null, 0, 0); Close(id); }
+                catch (IOException) { parent.serial.WriteDataBlock("TCPL|" + id, null, 0, 0); Close(id); }
             }
 
             private void ReadEvent(IAsyncResult r)
