@@ -112,8 +112,9 @@ namespace ManageabilityControls
         /// <summary>
         /// Order matters here. Setting typeComboBox to 0 raises typeComboBox_SelectedIndexChanged,
         /// which moves the Ethernet panel into containerPanel. The "Not specified" entries are
-        /// inserted only after the direction lists have been given an index, so index 0 of those
-        /// lists means "Not specified" from here on, and GetFilter depends on that.
+        /// inserted after the direction lists have been given an index, so index 0 of those lists
+        /// means "Not specified" from here on, and GetFilter depends on that. Each list is then set
+        /// to that entry.
         /// </summary>
         private void AddFilterForm_Load(object sender, System.EventArgs e)
         {
@@ -162,6 +163,9 @@ namespace ManageabilityControls
             ip6DirectionComboBox.Items.Insert(0, Properties.Resources.NotSpecified);
             tcpDirectionComboBox.Items.Insert(0, Properties.Resources.NotSpecified);
             udpDirectionComboBox.Items.Insert(0, Properties.Resources.NotSpecified);
+            ipDirectionComboBox.SelectedIndex = 0;
+            tcpDirectionComboBox.SelectedIndex = 0;
+            udpDirectionComboBox.SelectedIndex = 0;
 
             // These handlers are called directly so that the Enabled state of the address and mask
             // boxes is computed from the lists as they are after the insert, without relying on a
@@ -179,11 +183,19 @@ namespace ManageabilityControls
 
         /// <summary>
         /// GetFilter and the create call run before DialogResult is set. If either throws, the
-        /// dialog is not closed with OK.
+        /// error is shown and the dialog stays open.
         /// </summary>
         private void okButton_Click(object sender, System.EventArgs e)
         {
-            computer.CircuitBreaker.CircuitBreakerCreateFilter(GetFilter());
+            try
+            {
+                computer.CircuitBreaker.CircuitBreakerCreateFilter(GetFilter());
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             // okButton has no DialogResult of its own, so this assignment is what closes the modal
             // dialog.
             this.DialogResult = DialogResult.OK;
