@@ -42,7 +42,7 @@ namespace ManageabilityControls {
                         arg2TextBox.Text = command.arg2;
                         // For Reset, arg3 holds the index into the reset list rather than a count.
                         resetComboBox.SelectedIndex = command.arg3;
-                        arg4NumericUpDown.Value = (decimal)command.arg4;
+                        if (command.arg4 != Int32.MinValue) arg4NumericUpDown.Value = (decimal)command.arg4;
                         break;
                     default:
                         arg1TextBox.Text = command.arg1;

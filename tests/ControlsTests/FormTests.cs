@@ -84,6 +84,18 @@ namespace ControlsTests
         }
 
         [Fact]
+        public void ScriptStepEditorReopensASavedResetStep()
+        {
+            using (ScriptCommandForm form = new ScriptCommandForm())
+            {
+                // A Reset step as OK stores it: its unused fourth argument holds the marker.
+                form.command = new ScriptingForm.ScriptCommand(ScriptingForm.ScriptCommands.Reset, "", "", 1, Int32.MinValue);
+                Priv.Call(form, "ScriptCommandForm_Load", form, EventArgs.Empty);
+                Assert.Equal(1, Priv.Get<ComboBox>(form, "resetComboBox").SelectedIndex);
+            }
+        }
+
+        [Fact]
         public void CrashReportGoesToTheConfiguredServerOnly()
         {
             object settings = typeof(AboutForm).Assembly.GetType("ManageabilityControls.Properties.Settings").GetProperty("Default").GetValue(null);
