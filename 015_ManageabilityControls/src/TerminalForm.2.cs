@@ -90,7 +90,7 @@ namespace ManageabilityControls
                     floppyPathLabel.Text = floppyImagePath;
                 }
                 // The image file item is checked only for a file path, not for a drive letter.
-                redirectToImageFileToolStripMenuItem.Checked = (floppyImagePath.Length > 2);
+                redirectToImageFileToolStripMenuItem.Checked = ((floppyImagePath != null) && (floppyImagePath.Length > 2));
             }
             if ((cdromImagePath != null) && (cdromImagePath.Length > 0))
             {
@@ -105,7 +105,7 @@ namespace ManageabilityControls
                 }
                 // The same rule as for the floppy: the image item is checked only for a file path
                 // longer than two characters.
-                redirectToImageFileToolStripMenuItem1.Checked = (cdromImagePath.Length > 2);
+                redirectToImageFileToolStripMenuItem1.Checked = ((cdromImagePath != null) && (cdromImagePath.Length > 2));
             }
             toolStripMenuItem4.Visible = false;
             toolStripMenuItem5.Visible = false;
