@@ -429,9 +429,8 @@ namespace ManageabilityControls
 
             if (computer.AmtRev > 8) softRemoteCommandsToolStripMenuItem.Visible = true;
 
-            // Unlike the other AmtSystem constructor, this one calls computer.Remote without a
-            // null check.
-            AMT_BootCapabilities boot = computer.Remote.GetBootCapabilities();
+            // Unlike the other AmtSystem constructor, this one sets only the diagnostic boot item.
+            AMT_BootCapabilities boot = (computer.Remote != null) ? computer.Remote.GetBootCapabilities() : null;
             remoteRebootToDiagnosticToolStripMenuItem.Visible = ((boot != null) && (boot.ForceDiagnosticBootExist == true) && (boot.ForceDiagnosticBoot == true));
         }
 
@@ -621,21 +620,25 @@ namespace ManageabilityControls
             }
 
             // Broadcast escape codes to relay clients
-            foreach (TcpClient client in relayClientsBuffers.Keys) {
-                NetworkStream stream;
-                try { stream = client.GetStream(); } catch (Exception) { continue; }
-                stream.WriteByte(0x1B);
-                stream.WriteByte(0x5B);
-                if (args != null) {
-                    bool first = true;
-                    foreach (int arg in args) {
-                        if (!first) stream.WriteByte(0x3B);
-                        byte[] x = System.Text.Encoding.UTF8.GetBytes(arg.ToString());
-                        stream.Write(x, 0, x.Length);
-                        first = false;
-                    }
+            lock (relayClientsBuffers) {
+                foreach (TcpClient client in relayClientsBuffers.Keys) {
+                    NetworkStream stream;
+                    try { stream = client.GetStream(); } catch (Exception) { continue; }
+                    try {
+                        stream.WriteByte(0x1B);
+                        stream.WriteByte(0x5B);
+                        if (args != null) {
+                            bool first = true;
+                            foreach (int arg in args) {
+                                if (!first) stream.WriteByte(0x3B);
+                                byte[] x = System.Text.Encoding.UTF8.GetBytes(arg.ToString());
+                                stream.Write(x, 0, x.Length);
+                                first = false;
+                            }
+                        }
+                        stream.WriteByte((byte)code);
+                    } catch (Exception) { }
                 }
-                stream.WriteByte((byte)code);
             }
             switch (code) {
                 case (SerialHighDriver.EscCode)'H': // Cursor Home
