@@ -69,7 +69,13 @@ namespace ManageabilityControls
             {
                 // Update the watchdog dialog
                 string watchdogdata = Encoding.UTF8.GetString(data);
-                if (watchdogdata.Length < 5) return; // No watchdogs
+                if (watchdogdata.Length < 5) // No watchdogs
+                {
+                    watchDogListView.Items.Clear();
+                    removeButton.Enabled = false;
+                    refreshTimer.Enabled = autoRefreshCheckBox.Checked;
+                    return;
+                }
                 // Adding items with Checked set raises ItemChecked. This flag stops that handler
                 // from sending the state back to the remote side during the rebuild.
                 updating = true;

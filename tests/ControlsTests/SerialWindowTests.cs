@@ -47,7 +47,7 @@ namespace ControlsTests
             byte[] removed = null;
             agent.ProcessDataBlockEvent += delegate (SerialHighDriver sender, string name, byte[] data)
             {
-                if (name == "WGRQ") sender.WriteDataBlock("WGRS", Encoding.UTF8.GetBytes(id + "~Backup agent~backup.exe~1~Registered~"));
+                if (name == "WGRQ") sender.WriteDataBlock("WGRS", Encoding.UTF8.GetBytes(removed == null ? id + "~Backup agent~backup.exe~1~Registered~" : ""));
                 if (name == "WGRM") removed = data;
             };
             using (WatchdogMonitorForm form = new WatchdogMonitorForm(window, null))
@@ -66,6 +66,9 @@ namespace ControlsTests
                 Priv.Call(form, "removeButton_Click", form, EventArgs.Empty);
                 Priv.Pump(() => removed != null);
                 Assert.Equal(id.ToByteArray(), removed);
+                // The agent now lists none, and the window shows none.
+                Priv.Call(form, "refreshToolStripMenuItem_Click", form, EventArgs.Empty);
+                Priv.Pump(() => list.Items.Count == 0);
                 Priv.Call(form, "WatchdogMonitorForm_FormClosing", form, new FormClosingEventArgs(CloseReason.UserClosing, false));
             }
         }
