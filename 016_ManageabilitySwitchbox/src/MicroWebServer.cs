@@ -81,8 +81,7 @@ namespace ManageabilitySwitchbox
             TcpClient c = null;
             try { c = l.EndAcceptTcpClient(ar); }
             catch (Exception) { }
-            if (c == null) return;
-
+            if (c != null)
             try
             {
                 if (certificate == null)
@@ -94,7 +93,7 @@ namespace ManageabilitySwitchbox
                     try
                     {
                         SslStream s = new SslStream(c.GetStream(), false, new RemoteCertificateValidationCallback(RemoteCertificateValidationCallback), new LocalCertificateSelectionCallback(LocalCertificateSelectionCallback));
-                        s.BeginAuthenticateAsServer(certificate, false, System.Security.Authentication.SslProtocols.Default, false, OnAuthenticateAsServer, new Object[] { s, c });
+                        s.BeginAuthenticateAsServer(certificate, false, System.Security.Authentication.SslProtocols.Default | System.Security.Authentication.SslProtocols.Tls11 | System.Security.Authentication.SslProtocols.Tls12, false, OnAuthenticateAsServer, new Object[] { s, c });
                     }
                     catch (Exception)
                     {
@@ -136,6 +135,8 @@ namespace ManageabilitySwitchbox
             try { s.EndAuthenticateAsServer(a); }
             catch (Exception)
             {
+                lock (clients) { clients.Remove(c); }
+                try { s.Dispose(); } catch (Exception) { }
                 try
                 {
                     c.Client.Disconnect(false);
