@@ -185,9 +185,10 @@ namespace ManageabilitySwitchbox
                     for (int i = credentialsuffix; i < context.Request.Url.Segments.Length; i++) { hostname = hostname + context.Request.Url.Segments[i]; }
                     hostname = hostname + context.Request.Url.Query;
                     byte[] tmp = MeshUtils.GetByteArray();
-                    int tmplen = context.Request.InputStream.Read(tmp, 0, tmp.Length);
-                    byte[] data = new byte[tmplen];
-                    Array.Copy(tmp, 0, data, 0, tmplen);
+                    MemoryStream ms = new MemoryStream();
+                    int tmplen;
+                    while ((tmplen = context.Request.InputStream.Read(tmp, 0, tmp.Length)) > 0) { ms.Write(tmp, 0, tmplen); }
+                    byte[] data = ms.ToArray();
                     MeshUtils.RecycleByteArray(tmp);
                     requestor.LaunchRequest(hostname, data, null, credentials, context);
                     return;
@@ -322,8 +323,11 @@ namespace ManageabilitySwitchbox
                             sb.AppendFormat(",\"powerstate\":\"{0}\"", node.power.ToString());
                             sb.AppendFormat(",\"id\":\"{0}\"", node.NodeIdHex);
                             sb.AppendFormat(",\"meshid\":\"{0}\"", node.NodeInfo.TrustedPolicyHex);
-                            sb.AppendFormat(",\"localintMac\":\"{0}\"", getStringMacAddress(node.NodeInfo.LocalInterfaces[0].mac));
-                            sb.AppendFormat(",\"localintIPv4\":\"{0}\"", node.NodeInfo.LocalInterfaces[0].Address.ToString());
+                            if ((node.NodeInfo.LocalInterfaces != null) && (node.NodeInfo.LocalInterfaces.Length > 0))
+                            {
+                                sb.AppendFormat(",\"localintMac\":\"{0}\"", getStringMacAddress(node.NodeInfo.LocalInterfaces[0].mac));
+                                sb.AppendFormat(",\"localintIPv4\":\"{0}\"", node.NodeInfo.LocalInterfaces[0].Address.ToString());
+                            }
                             if (node.Tag != null) { sb.AppendFormat(",\"cloud\":true"); }
                             string meshname = GetMeshNameFromList(meshes, node.NodeInfo.TrustedPolicyHex);
                             if (meshname != null) { sb.AppendFormat(",\"meshname\":\"{0}\"", meshname); }
