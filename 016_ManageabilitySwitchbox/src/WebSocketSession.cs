@@ -33,6 +33,8 @@ namespace ManageabilitySwitchbox
         int WebSocketVersion = -1; // -1 = Unknown, 0 = Hixie 76, 1 = Hybi Version 7
         IPEndPoint ep = null;
         bool ReadRunning = false;
+        bool StartPending = false;
+        readonly object ReadLock = new object();
         Stream stream = null;
         BufferedStream bstream = null;
         string wsecured = "ws";
@@ -121,7 +123,7 @@ namespace ManageabilitySwitchbox
                 else
                 {
                     // New style
-                    SendHybi(data, 1);
+                    SendHybi(data, (WebSocketProtocol == 1) ? 1 : 2);
                 }
             }
         }
@@ -165,12 +167,15 @@ namespace ManageabilitySwitchbox
             {
                 if (stream != null)
                 {
-                    await bstream.WriteAsync(((MemoryStream)bw.BaseStream).GetBuffer(), 0, (int)((MemoryStream)bw.BaseStream).Length).ConfigureAwait(false); // Buffered Write
-                    await bstream.FlushAsync().ConfigureAwait(false);
+                    using (await WebSocketAsyncLock.LockAsync())
+                    {
+                        await bstream.WriteAsync(((MemoryStream)bw.BaseStream).GetBuffer(), 0, (int)((MemoryStream)bw.BaseStream).Length).ConfigureAwait(false); // Buffered Write
+                        await bstream.FlushAsync().ConfigureAwait(false);
+                    }
                 }
                 MeshInterface.MeshUtils.RecycleBinaryWriter(bw);
             }
-            catch (Exception) { }
+            catch (Exception) { Close(); }
         }
 
         // Write raw data
@@ -239,7 +244,7 @@ namespace ManageabilitySwitchbox
         private async void Start()
         {
             // Async Read
-            if (ReadRunning) return; ReadRunning = true; // Take control of the read loop
+            lock (ReadLock) { if (ReadRunning) { StartPending = true; return; } ReadRunning = true; } // Take control of the read loop
             if (webSocket != null) { Start2(); return; } // Websocket code path for IIS
             bool relayConnected = (relayClient == null);
             try
@@ -283,7 +288,8 @@ namespace ManageabilitySwitchbox
                     if (relayConnected && r > 0)
                     {
                         // This is a HTTP request for a non-websocket page, but we are doing a relay. Unlock the read function and allow the relay code to take over.
-                        ReadRunning = false;
+                        lock (ReadLock) { ReadRunning = false; if (!StartPending) break; StartPending = false; }
+                        Start();
                         break;
                     }
                 }
@@ -316,7 +322,7 @@ namespace ManageabilitySwitchbox
                 if (len < 10) return 0;
                 payloadLen = IPAddress.NetworkToHostOrder((int)BitConverter.ToInt64(buf, 2));
             }
-            if (len < (payloadLen + pos)) return 0; // Incomplete data, no actions
+            if (len < (payloadLen + pos + (mask ? 4 : 0))) return 0; // Incomplete data, no actions
             byte[] mask4 = null;
             if (mask == true) { mask4 = new byte[4]; Array.Copy(buf, pos, mask4, 0, 4); pos += 4; }
 
@@ -326,11 +332,13 @@ namespace ManageabilitySwitchbox
 
             switch (opcode)
             {
+                case 0: // Continuation
                 case 1: // Text
+                case 2: // Binary
                     byte[] payload = new byte[payloadLen];
                     Array.Copy(buf, pos, payload, 0, payloadLen);
                     if (mask == true) { for (int i = 0; i < payload.Length; i++) { payload[i] = (byte)(payload[i] ^ mask4[i % 4]); } }
-                    if (WebSocketProtocol == 1) { try { payload = Convert.FromBase64String(Encoding.UTF8.GetString(payload, 0, payload.Length)); } catch (Exception) { return -1; } }// Incoming data is binary packed into Base64, decode if needed.
+                    if ((WebSocketProtocol == 1) && (opcode != 2)) { try { payload = Convert.FromBase64String(Encoding.UTF8.GetString(payload, 0, payload.Length)); } catch (Exception) { return -1; } }// Incoming data is binary packed into Base64, decode if needed.
                     if (relaystream == null) return -1;
                     relaystream.Write(payload, 0, payload.Length);
                     return (payloadLen + pos);
@@ -499,7 +507,7 @@ namespace ManageabilitySwitchbox
                 BinaryWriter bw = MeshInterface.MeshUtils.GetBinaryWriter();
                 bw.Write(sheader, 0, sheader.Length);
                 bw.Write(r, 0, r.Length);
-                try { WriteEx(bw); } catch (Exception) { MeshInterface.MeshUtils.RecycleBinaryWriter(bw); return -1; }
+                try { WriteEx(((MemoryStream)bw.BaseStream).ToArray()); } catch (Exception) { MeshInterface.MeshUtils.RecycleBinaryWriter(bw); return -1; }
                 MeshInterface.MeshUtils.RecycleBinaryWriter(bw);
 
                 headerEnd += 8;
@@ -524,11 +532,13 @@ namespace ManageabilitySwitchbox
             // Fetch the path and remove and "/ajax/" prefix
             string path = accessUri.PathAndQuery;
             if (path.StartsWith("/ajax/")) { path = path.Substring(5); }
+            string localPath = accessUri.LocalPath;
+            if (localPath.StartsWith("/ajax/")) { localPath = localPath.Substring(5); }
 
             if (path.StartsWith("/relaynode/") && path.Length > 76)
             {
                 // Connect to Relayed TCP Port by nodeid and port. This gets around remote TCP port blocks by connecting to an agent device inside.
-                string[] gg = accessUri.LocalPath.Substring(11).Split(new char[] { ':' });
+                string[] gg = localPath.Substring(11).Split(new char[] { ':' });
                 if ((gg.Length != 2) || (gg[0].Length == 0) || (gg[1].Length == 0)) return false; // Invalid address/port
                 string nodeid = gg[0], portstr = gg[1];
                 int port = 0; if ((int.TryParse(portstr, out port) == false) || (port < 1) || (port > 65535)) return false; // Invalid address/port
@@ -541,7 +551,7 @@ namespace ManageabilitySwitchbox
             else if (path.StartsWith("/relayhost/") && path.Length > 12)
             {
                 // Connect to Relayed TCP Port by host name and port
-                string[] gg = accessUri.LocalPath.Substring(11).Split(new char[] { ':' });
+                string[] gg = localPath.Substring(11).Split(new char[] { ':' });
                 if ((gg.Length != 2) || (gg[0].Length == 0) || (gg[1].Length == 0)) return false; // Invalid address/port
                 string host = gg[0], portstr = gg[1];
                 int port = 0; if ((int.TryParse(portstr, out port) == false) || (port < 1) || (port > 65535)) return false; // Invalid address/port
@@ -569,8 +579,6 @@ namespace ManageabilitySwitchbox
                 Close();
                 return;
             }
-            Start();
-
             byte[] data = new byte[4096];
 
             // We have a TCP connection connected, setup TLS for this relay client session
@@ -607,6 +615,7 @@ namespace ManageabilitySwitchbox
             }
 
             // Enter main data relay loop
+            Start();
             while (true)
             {
                 int len;
