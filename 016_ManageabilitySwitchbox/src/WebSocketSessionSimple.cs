@@ -118,7 +118,7 @@ namespace ManageabilitySwitchbox
             }
             else
             {
-                SendHybi(data, 0x01);
+                SendHybi(data, (WebSocketProtocol == 1) ? 0x01 : 0x02);
             }
         }
 
@@ -270,7 +270,7 @@ namespace ManageabilitySwitchbox
             }
 
             // Check if we have enough data for the entire payload
-            if (len < length + pos) return 0; // Not enough data, get more.
+            if (len < length + pos + (mask ? 4 : 0)) return 0; // Not enough data, get more.
 
             byte[] mask_bytes = null;
             if (mask == true)
@@ -286,8 +286,10 @@ namespace ManageabilitySwitchbox
 
             switch (opcode)
             {
+                case 0:
                 case 1:
-                    // We got text frame.
+                case 2:
+                    // We got a text, binary or continuation frame.
                     byte[] data = new byte[length]; System.Array.Copy(buf, pos, data, 0, length);
                     if (mask == true) { for (int i = 0; i < data.Length; i++) { data[i] = (byte)((int)data[i] ^ (int)mask_bytes[i % 4]); } }
                     if (WebSocketProtocol == 1) { try { data = Convert.FromBase64String(System.Text.Encoding.UTF8.GetString(data, 0, data.Length)); } catch (Exception) { return -1; } } // The input is not valid base64
