@@ -76,7 +76,7 @@ namespace MeshInterface
             if (CurrentState != State.Connecting) { replaytimer.Enabled = false; return; }
             Debug("Relay Stage " + InternalState + ".");
             // Every 2 s this re-sends whatever step the handshake is stuck on. Stage 6 has no
-            // retry because the timers are stopped there.
+            // retry because the retry timer is stopped there.
             switch (InternalState)
             {
                 case 1: { server.RequestPingPacket(currentRequestId); break; }
@@ -254,8 +254,8 @@ namespace MeshInterface
                             ReliableUdpTunnel.SetCryptoKey(TunnelCryptoKey);
                             ReliableUdpTunnel.Connect();
 
-                            // Stop the retry timers
-                            timer.Enabled = false;
+                            // Stop the retry timer, keep the keepalive/timeout timer running
+                            timer.Enabled = true;
                             replaytimer.Enabled = false;
 
                             // Start by testing the MTU
@@ -294,6 +294,7 @@ namespace MeshInterface
             else if (client.CurrentState == RUdpClient.State.Connected)
             {
                 UpdateState(State.Connected);
+                TestMtu();
             }
         }
 
