@@ -71,6 +71,8 @@ namespace MeshInterface
             }
             catch (SocketException)
             {
+                if (this.listener != null) this.listener.Stop();
+                this.listener = null;
                 return false;
             }
             this.localport = ((IPEndPoint)listener.LocalEndpoint).Port;

@@ -87,6 +87,10 @@ public class MeshTests
         int n = 0;
         while (n < 5) n += c.GetStream().Read(b, n, 5 - n);
         Assert.Equal("hello", Encoding.ASCII.GetString(b));
+        // A second tunnel on the port the first holds does not start, then or when asked again.
+        MeshTcpTunnel second = new MeshTcpTunnel(server, server.Meshs[0].nodes[0].nodeid, tunnel.localport, 1, false, false);
+        Assert.False(second.Start());
+        Assert.False(second.Start());
         tunnel.Close();
         server.Disconnect();
         standin.Stop();
