@@ -493,10 +493,10 @@ namespace ManageabilityStack
             catch (Exception) { }
             if (ReleaseDate == DateTime.MinValue)
             {
-                // ParseExact with a null provider uses the current culture; a string matching
+                // The invariant culture keeps the slash as the date separator; a string matching
                 // neither format leaves ReleaseDate at DateTime.MinValue, which callers can treat
                 // as "no date".
-                try { ReleaseDate = DateTime.ParseExact(ReleaseDateStr, "MM/dd/yyyy", null).ToLocalTime(); }
+                try { ReleaseDate = DateTime.ParseExact(ReleaseDateStr, "MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture).ToLocalTime(); }
                 catch (Exception) { }
             }
             Characteristics = BitConverter.ToUInt32(data, 200);
@@ -517,7 +517,7 @@ namespace ManageabilityStack
                     // Unlike the byte-array constructor, a failure of this second parse is caught
                     // by the outer handler, so ReleaseDateStr stays set while ReleaseDate stays
                     // MinValue.
-                    if (ReleaseDate == DateTime.MinValue) ReleaseDate = DateTime.ParseExact(ReleaseDateStr, "MM/dd/yyyy", null).ToLocalTime();
+                    if (ReleaseDate == DateTime.MinValue) ReleaseDate = DateTime.ParseExact(ReleaseDateStr, "MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture).ToLocalTime();
                 }
                 catch (Exception) { }
             }
