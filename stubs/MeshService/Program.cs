@@ -1,5 +1,5 @@
 // Stand-in for the mesh service, which is not part of this tree. It speaks the message framing
-// of 017_MeshInterface's MeshSwarmServer ([type u16][length u16][body]) on 127.0.0.1 only,
+// of MeshInterface's MeshSwarmServer ([type u16][length u16][body]) on 127.0.0.1 only,
 // accepts one user and password, serves one mesh with two nodes whose push blocks name the
 // device stand-in (127.0.0.1 and its port) as the management address of the first node, and
 // relays TCP tunnels (type 34) to ports on 127.0.0.1. TLS on a tunnel is not done: the flag is

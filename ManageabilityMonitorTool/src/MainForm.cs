@@ -661,7 +661,7 @@ namespace ManageabilityMonitorTool
             // user name or password stay inside one argument.
             // The Commander's program beside this one, else where its own build puts it.
             string commander = Path.Combine(Application.StartupPath, "ManageabilityCommanderTool.exe");
-            if (!File.Exists(commander)) commander = Path.Combine(Application.StartupPath, "../../../003_ManageabilityCommanderTool/bin/Debug/ManageabilityCommanderTool.exe");
+            if (!File.Exists(commander)) commander = Path.Combine(Application.StartupPath, "../../../ManageabilityCommanderTool/bin/Debug/ManageabilityCommanderTool.exe");
             Run(commander, QuoteArgument("-h:" + c.HostName) + " " + QuoteArgument("-u:" + c.Username) + " " + QuoteArgument("-p:" + c.Password) + tlsFlag);
         }
 

@@ -1,5 +1,5 @@
 // Data types, delegates and event arguments of SecurityAdministrationService (its slices
-// are SecurityAdministrationService*.cs and the parts in AMT_01, IntelManageabilityCore and
+// are SecurityAdministrationService*.cs and the parts in IntelManageabilityCore and
 // Core/Services), in the generated style of the present clients. Types carry the members the
 // operations and their callers use.
 using System.Xml.Serialization;
