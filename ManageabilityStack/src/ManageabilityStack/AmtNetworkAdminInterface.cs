@@ -211,7 +211,7 @@ namespace ManageabilityStack
                 StaticIPv4ParametersType staticIPv4Parameters;
 
                 AmtCallStatus status = parent.GetTcpIpParameters(out dhcpMode, out staticIPv4Parameters);
-                if (0 != (uint)status)
+                if (status != AmtCallStatus.SUCCESS)
                     return null;
 
                 InterfaceDescriptorGetType result = new InterfaceDescriptorGetType();
@@ -244,7 +244,7 @@ namespace ManageabilityStack
 
                 // Any nonzero status returns null and leaves the cache untouched.
                 AmtCallStatus status = (AmtCallStatus)service.GetInterfaceSettings(handle, out settings);
-                if (0 != (uint)status)
+                if (status != AmtCallStatus.SUCCESS)
                     return null;
                 GetInterfaceSettingsCache = settings;
                 return GetInterfaceSettingsCache;

@@ -493,7 +493,7 @@ namespace ManageabilityStack
             BootSettingData.IDERBootDevice = BootSettingData.BootMediaIndex = 0;
 
             //Option 1 
-            if (specialCommand == 3)
+            if (specialCommand == ForceHardDriveSafeModeBoot)
             {
                 // Special command 3 has no boot source entry and is expressed only through this
                 // safe-mode flag.
@@ -503,14 +503,14 @@ namespace ManageabilityStack
             else BootSettingData.UseSafeMode = false;
             // oemParameter is compared as a whole value, not as bits. 1 selects SOL and 2 selects
             // secure erase, so 3 turns on neither.
-            if (oemParameter == 1)
+            if (oemParameter == UseSol)
             {
                 //Verify if settable
                 if (!BootCapabilities.SOL) throw new Exception("\nSol not supported");
                 BootSettingData.UseSOL = true;
             }
             else BootSettingData.UseSOL = false;
-            if (oemParameter == 2)
+            if (oemParameter == SecureErase)
             {
                 if (!BootCapabilities.SecureErase) throw new Exception("\nSecureErase not supported");
                 BootSettingData.SecureErase = true;
@@ -518,13 +518,13 @@ namespace ManageabilityStack
             else BootSettingData.SecureErase = false;
             // 1 boots IDER from the floppy (device 0). 0x0101 and 0x0103 boot IDER from the CD
             // (device 1). Any other value leaves IDER off.
-            if (specialCommandParameters == 1)
+            if (specialCommandParameters == UseIderFloppy)
             {
                 if (!BootCapabilities.IDER) throw new Exception("\nIDER not supported");
                 BootSettingData.UseIDER = true;
                 BootSettingData.IDERBootDevice = 0;
             }
-            else if (specialCommandParameters == 0x0101 || specialCommandParameters == 0x0103)
+            else if (specialCommandParameters == UseIderCD || specialCommandParameters == UseIderCDSec)
             {
                 if (!BootCapabilities.IDER) throw new Exception("\nIDER not supported");
                 BootSettingData.UseIDER = true;
@@ -532,62 +532,62 @@ namespace ManageabilityStack
             }
             // These three are bit tests, independent of the IDER values above. For example, 0x0101
             // and 0x0103 set none of 0x4, 0x8 or 0x10.
-            if ((specialCommandParameters & 0x4) == 0x4)
+            if ((specialCommandParameters & ReflashBios) == ReflashBios)
             {
                 if (!BootCapabilities.BIOSReflash) throw new Exception("\nBIOSReflash not supported");
                 BootSettingData.ReflashBIOS = true;
             }
             else BootSettingData.ReflashBIOS = false;
-            if ((specialCommandParameters & 0x10) == 0x10)
+            if ((specialCommandParameters & BiosPause) == BiosPause)
             {
                 if (!BootCapabilities.BIOSPause) throw new Exception("\nBIOSPause not supported");
                 BootSettingData.BIOSPause = true;
             }
             else BootSettingData.BIOSPause = false;
-            if ((specialCommandParameters & 0x8) == 0x8)
+            if ((specialCommandParameters & BiosSetup) == BiosSetup)
             {
                 if (!BootCapabilities.BIOSSetup) throw new Exception("\nBIOSSetup not supported");
                 BootSettingData.BIOSSetup = true;
             }
             else BootSettingData.BIOSSetup = false;
             //Option 2
-            if ((bootOptions & 0x2) == 0x2)
+            if ((bootOptions & LockPowerButton) == LockPowerButton)
             {
                 if (!BootCapabilities.PowerButtonLock) throw new Exception("\nLockPowerButton not supported");
                 BootSettingData.LockPowerButton = true;
             }
             else BootSettingData.LockPowerButton = false;
-            if ((bootOptions & 0x4) == 0x4)
+            if ((bootOptions & LockResetButton) == LockResetButton)
             { 
                 if (!BootCapabilities.ResetButtonLock) throw new Exception("\nLockResetButton not supported");
                 BootSettingData.LockResetButton = true;
             }
             else BootSettingData.LockResetButton = false;
-            if ((bootOptions & 0x20) == 0x20)
+            if ((bootOptions & LockKeyboard) == LockKeyboard)
             {
                 if (!BootCapabilities.KeyboardLock) throw new Exception("\nLockKeyboard not supported");
                 BootSettingData.LockKeyboard = true;
             }
             else BootSettingData.LockKeyboard = false;
-            if ((bootOptions & 0x0040) == 0x0040) 
+            if ((bootOptions & LockSleepButton) == LockSleepButton) 
             {
                 if (!BootCapabilities.SleepButtonLock) throw new Exception("\nLockSleepButton not supported");
                 BootSettingData.LockSleepButton = true;
             }
             else BootSettingData.LockSleepButton = false;
-            if ((bootOptions & 0x800) == 0x800)
+            if ((bootOptions & UserPasswordBypass) == UserPasswordBypass)
             {
                 if (!BootCapabilities.UserPasswordBypass) throw new Exception("\nUserPasswordBypass not supported");
                 BootSettingData.UserPasswordBypass = true;
             }
             else BootSettingData.UserPasswordBypass = false;
-            if ((bootOptions & 0x1000) == 0x1000)
+            if ((bootOptions & ForceProgressEvents) == ForceProgressEvents)
             {
                 if (!BootCapabilities.ForcedProgressEvents) throw new Exception("\nForceProgressEvents not supported");
                 BootSettingData.ForcedProgressEvents = true;
             }
             else BootSettingData.ForcedProgressEvents = false;
-            if ((bootOptions & 0x8000) == 0x8000)
+            if ((bootOptions & ConfigurationDataReset) == ConfigurationDataReset)
             {
                 if (!BootCapabilities.ConfigurationDataReset) throw new Exception("\nConfigurationDataReset not supported");
                 BootSettingData.ConfigurationDataReset = true;
@@ -595,24 +595,24 @@ namespace ManageabilityStack
             else BootSettingData.ConfigurationDataReset = false;
             // Only the exact value 0x0103 enforces secure boot. Any extra bit makes the comparison
             // fail.
-            if (specialCommandParameters == 0x0103)
+            if (specialCommandParameters == UseIderCDSec)
             {
                 if (!BootCapabilities.BIOSSecureBoot) throw new Exception("\nBIOSSecureBoot not supported");
                 BootSettingData.EnforceSecureBoot = true;
             }
             else BootSettingData.EnforceSecureBoot = false;
             //Option 3
-            if ((bootOptions & 0x6000) == 0x2000) 
+            if ((bootOptions & FirmwareVerbosityScreen) == FirmwareVerbosityQuiet) 
             {
                 if (!BootCapabilities.VerbosityQuiet) throw new Exception("\nFirmwareVerbosityQuiet not supported");
                 BootSettingData.FirmwareVerbosity = 1;
             }
-            else if ((bootOptions & 0x6000) == 0x4000) 
+            else if ((bootOptions & FirmwareVerbosityScreen) == FirmwareVerbosityVerbose) 
             {
                 if (!BootCapabilities.VerbosityVerbose) throw new Exception("\nFirmwareVerbosityVerbose not supported");
                 BootSettingData.FirmwareVerbosity = 2;
             }
-            else if ((bootOptions & 0x6000) == 0x6000)
+            else if ((bootOptions & FirmwareVerbosityScreen) == FirmwareVerbosityScreen)
             {
                 if (!BootCapabilities.VerbosityScreenBlank) throw new Exception("\nFirmwareVerbosityScreen not supported");
                 BootSettingData.FirmwareVerbosity = 3;
@@ -652,16 +652,16 @@ namespace ManageabilityStack
             string new_InstanceID = null;
             switch (specialCommand)
             {
-                case 1: //Force PXE boot
+                case ForcePxeBoot:
                     new_InstanceID = "Intel(r) AMT: Force PXE Boot";
                     break;
-                case 2: //Force Hard drive boot
+                case ForceHardDriveBoot:
                     new_InstanceID = "Intel(r) AMT: Force Hard-drive Boot";
                     break;
-                case 4: //Force Diagnostic boot
+                case ForceDiagnosticsBoot:
                     new_InstanceID = "Intel(r) AMT: Force Diagnostic Boot";
                     break;
-                case 5:  //Force CD or DVD boot
+                case ForceCdOrDvdBoot:
                     new_InstanceID = "Intel(r) AMT: Force CD/DVD Boot";
                     break;
                 // Any other special command is matched against "0". Unless an instance has that

@@ -480,7 +480,7 @@ namespace ManageabilityStack
 					}
 					else
 						RetVal = (AmtCallStatus)storageAdministrationService.AdminGetApplicationAttributes(ApplicationHandles[i], out AppAttr);
-					if (RetVal != 0)
+					if (RetVal != AmtCallStatus.SUCCESS)
 						return null;
 
 					Apps[i] = new AmtApplication(ApplicationHandles[i], AppAttr);
@@ -609,13 +609,13 @@ namespace ManageabilityStack
 			if (system.WsMan != null) //No application attributes/informational functions available to ME
 			{
 				AmtCallStatus RetVal = WSMAN_AddStorageEaclEntry(EnterpriseName, out Handle);
-				if (RetVal != 0)
+				if (RetVal != AmtCallStatus.SUCCESS)
 					return null;
 			}
 			else
 			{
 				AmtCallStatus RetVal = (AmtCallStatus)storageAdministrationService.AddStorageEaclEntry(entry, out Handle);
-				if (RetVal != 0)
+				if (RetVal != AmtCallStatus.SUCCESS)
 					return null;
 			}
 
@@ -756,11 +756,11 @@ namespace ManageabilityStack
 			int i = 0;
 			foreach (uint handle in handles)
 			{
-				AmtStorageAlloc alloc = (AmtStorageAlloc)storageAllocationsCache[(uint)handle];
+				AmtStorageAlloc alloc = (AmtStorageAlloc)storageAllocationsCache[handle];
 				if (alloc != null)
 				{
 					allocs[i] = alloc;
-					newStorageAllocationsCache[(uint)handle] = alloc;
+					newStorageAllocationsCache[handle] = alloc;
 				}
 				else
 				{
@@ -782,9 +782,9 @@ namespace ManageabilityStack
 						entry.TotalAllocationSize = TotalAllocationSize;
 					}
 					else
-						RetVal = (AmtCallStatus)storageAdministrationService.GetStorageAllocEntry((uint)handle, out entry);
-					allocs[i] = new AmtStorageAlloc((uint)handle, entry);
-					newStorageAllocationsCache[(uint)handle] = allocs[i];
+						RetVal = (AmtCallStatus)storageAdministrationService.GetStorageAllocEntry(handle, out entry);
+					allocs[i] = new AmtStorageAlloc(handle, entry);
+					newStorageAllocationsCache[handle] = allocs[i];
 				}
 				i++;
 			}
@@ -810,13 +810,13 @@ namespace ManageabilityStack
 			{
 				AmtCallStatus RetVal = WSMAN_AddStorageFpaclEntry(newAlloc.Attribute, newAlloc.SnrpEntryApplicationName, newAlloc.SnrpEntryVendorName,
 					newAlloc.IsPartner, newAlloc.TotalAllocationSize, out Handle);
-				if (RetVal != 0)
+				if (RetVal != AmtCallStatus.SUCCESS)
 					return null;
 			}
 			else
 			{
 				AmtCallStatus RetVal = (AmtCallStatus)storageAdministrationService.AddStorageFpaclEntry(newAlloc.storageEntryType, out Handle);
-				if (RetVal != 0)
+				if (RetVal != AmtCallStatus.SUCCESS)
 					return null;
 			}
 			newAlloc.Handle = Handle;
@@ -832,13 +832,13 @@ namespace ManageabilityStack
 			if (system.WsMan != null) //No application attributes/informational functions available to ME
 			{
 				AmtCallStatus RetVal = WSMAN_UpdateStorageFpaclEntry(entry.Handle, newSize);
-				if (RetVal != 0)
+				if (RetVal != AmtCallStatus.SUCCESS)
 					return null;
 			}
 			else
 			{
 				AmtCallStatus RetVal = (AmtCallStatus)storageAdministrationService.UpdateStorageFpaclEntry(entry.Handle, newSize);
-				if (RetVal != 0)
+				if (RetVal != AmtCallStatus.SUCCESS)
 					return null;
 			}
 			entry.TotalAllocationSize = newSize;

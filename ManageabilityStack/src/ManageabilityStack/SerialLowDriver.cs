@@ -161,7 +161,7 @@ namespace ManageabilityStack
                 }
                 case 2: {
                     if ((b >= '0') && (b <= '9')) {
-                        escNumber[escNumberPtr] = escNumber[escNumberPtr] * 10 + (int)(b - '0');
+                        escNumber[escNumberPtr] = escNumber[escNumberPtr] * 10 + (b - '0');
                     } else if (b == ';') {
                         if (escNumberPtr < escNumber.Length - 1) escNumberPtr++;
                     } else if (b == '<') {
