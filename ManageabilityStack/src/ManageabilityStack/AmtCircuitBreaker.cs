@@ -60,8 +60,8 @@ namespace ManageabilityStack
 			// empty until fetched on demand.
 			try
 			{
-				uint aa, bb;
-				GetCircuitBreakerCapabilities(out aa, out bb);
+				uint maxPolicies, maxFilters;
+				GetCircuitBreakerCapabilities(out maxPolicies, out maxFilters);
 				GetCircuitBreakerFilters();
 				GetCircuitBreakerPolicies();
 				GetCircuitBreakerEnabledPolicies();
@@ -119,12 +119,12 @@ namespace ManageabilityStack
 					try {
 						// The WS-Management path is used when available. Otherwise the SOAP
 						// service call below is used.
-						Intel.Manageability.Cim.Typed.AMT_GeneralSystemDefenseCapabilities tt = new Intel.Manageability.Cim.Typed.AMT_GeneralSystemDefenseCapabilities(system.WsMan.Client);
-						tt.Get();
+						Intel.Manageability.Cim.Typed.AMT_GeneralSystemDefenseCapabilities defenseCapabilities = new Intel.Manageability.Cim.Typed.AMT_GeneralSystemDefenseCapabilities(system.WsMan.Client);
+						defenseCapabilities.Get();
 						uint tmp;
-						MaxSupportedPoliciesCache = tmp = tt.GlobalMaxSupportedPolicies;
+						MaxSupportedPoliciesCache = tmp = defenseCapabilities.GlobalMaxSupportedPolicies;
 						MaxSupportedPolicies = tmp;
-						MaxSupportedFiltersCache = tmp = tt.GlobalMaxSupportedFilters;
+						MaxSupportedFiltersCache = tmp = defenseCapabilities.GlobalMaxSupportedFilters;
 						MaxSupportedFilters = tmp;
 
 						System.Collections.ObjectModel.Collection<Intel.Manageability.Cim.Typed.AMT_NetworkPortSystemDefenseCapabilities> net_cbs = Intel.Manageability.Cim.Typed.AMT_NetworkPortSystemDefenseCapabilities.Enumerate(system.WsMan.Client);

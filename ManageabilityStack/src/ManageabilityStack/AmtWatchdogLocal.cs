@@ -109,16 +109,16 @@ namespace ManageabilityStack
         public AmtWatchdog[] GetWatchdogs()
         {
             ArrayList beats = new ArrayList(watchdogs.Values);
-            AmtWatchdog dele = null, dele2 = null, dele3 = null;
+            AmtWatchdog outpostWatchdog = null, notificationWatchdog = null, cpuUsageWatchdog = null;
             foreach (AmtWatchdog w in beats)
             {
-                if (w.agentID.Equals(OutpostAgentGuid)) dele = w;
-                if (w.agentID.Equals(WatchdogNotificationGuid)) dele2 = w;
-                if (w.agentID.Equals(CpuUsageNotificationGuid)) dele3 = w;
+                if (w.agentID.Equals(OutpostAgentGuid)) outpostWatchdog = w;
+                if (w.agentID.Equals(WatchdogNotificationGuid)) notificationWatchdog = w;
+                if (w.agentID.Equals(CpuUsageNotificationGuid)) cpuUsageWatchdog = w;
             }
-            if (dele != null) beats.Remove(dele);
-            if (dele2 != null) beats.Remove(dele2);
-            if (dele3 != null) beats.Remove(dele3);
+            if (outpostWatchdog != null) beats.Remove(outpostWatchdog);
+            if (notificationWatchdog != null) beats.Remove(notificationWatchdog);
+            if (cpuUsageWatchdog != null) beats.Remove(cpuUsageWatchdog);
             return (AmtWatchdog[])beats.ToArray(typeof(AmtWatchdog));
         }
 

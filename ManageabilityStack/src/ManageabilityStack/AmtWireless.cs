@@ -313,15 +313,15 @@ namespace ManageabilityStack
         public AmtWirelessProfile GetActiveProfile()
         {
             if (ActiveProfileCache != null) return ActiveProfileCache;
-            WirelessSettingsType sb;
-            AmtCallStatus ret = (AmtCallStatus)service.GetWirelessSettings(out sb);
-            if (ret != AmtCallStatus.SUCCESS || sb == null) return null;
+            WirelessSettingsType settings;
+            AmtCallStatus ret = (AmtCallStatus)service.GetWirelessSettings(out settings);
+            if (ret != AmtCallStatus.SUCCESS || settings == null) return null;
             AmtWirelessProfile[] profiles = GetWirelessProfiles();
             foreach (AmtWirelessProfile p in profiles)
             {
                 // Ordinal-sensitive culture comparison of names; null is returned when no stored
                 // profile matches the active name.
-                if (p.Name.CompareTo(sb.ActiveProfile) == 0)
+                if (p.Name.CompareTo(settings.ActiveProfile) == 0)
                 {
                     return p;
                 }
@@ -344,14 +344,14 @@ namespace ManageabilityStack
             }
 
             // Ask the device for the settings.
-            WirelessSettingsType sb;
+            WirelessSettingsType settings;
             AmtCallStatus ret;
             // A thrown SOAP error is reported as a failed web call and enabled stays false.
-            try { ret = (AmtCallStatus)service.GetWirelessSettings(out sb); } catch (Exception) { return AmtCallStatus.FAILED_WEB_CALL; }
+            try { ret = (AmtCallStatus)service.GetWirelessSettings(out settings); } catch (Exception) { return AmtCallStatus.FAILED_WEB_CALL; }
             if (ret == AmtCallStatus.SUCCESS)
             {
-                enabled = sb.RadioOn;
-                IsRadioOnCache = sb.RadioOn;
+                enabled = settings.RadioOn;
+                IsRadioOnCache = settings.RadioOn;
                 IsRadioOnCached = true;
             }
             return ret;

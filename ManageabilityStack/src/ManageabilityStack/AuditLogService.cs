@@ -31,13 +31,13 @@ namespace ManageabilityStack {
 
         protected object[] Invoke(System.String methodName, object[] parameters)
         {
-            bool retry = false;
+            bool succeeded = false;
             object[] retResults = null;
             ManageabilityStack.AmtDebugForm.LogWebCall(this.Url, methodName, parameters, retResults);
             try
             {
                 retResults = base.Invoke(methodName, parameters);
-                retry = true;
+                succeeded = true;
             }
             catch (System.Net.WebException)
             {
@@ -45,12 +45,12 @@ namespace ManageabilityStack {
                 
             }
             
-            if (retry == false) 
+            if (succeeded == false) 
             {
                 try
                 {
                     retResults = base.Invoke(methodName, parameters);
-                    retry = true;
+                    succeeded = true;
                 }
                 catch (System.Net.WebException e)
                 {
@@ -60,7 +60,7 @@ namespace ManageabilityStack {
                 }
             }
 
-            if (retry == false) 
+            if (succeeded == false) 
             {
                 retResults = base.Invoke(methodName, parameters);
             }

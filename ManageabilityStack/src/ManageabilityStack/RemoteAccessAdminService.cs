@@ -41,24 +41,24 @@ namespace ManageabilityStack {
         private System.Threading.SendOrPostCallback GetUserInitiatedInterfaceConfigurationOperationCompleted;
 
         protected object[] Invoke(string methodName, object[] parameters) {
-            bool bRetry = false;
+            bool succeeded = false;
             object[] retObj = null;
             ManageabilityStack.AmtDebugForm.LogWebCall(this.Url, methodName, parameters, retObj); 
             try
             {
                 retObj = base.Invoke(methodName, parameters);
-                bRetry = true;
+                succeeded = true;
             }
             catch (System.Net.WebException)
             {
                 ManageabilityStack.AmtDebugForm.LogEvent(this,ManageabilityStack.AmtDebugForm.EventType.CallWarning, methodName);
             }
-            if (bRetry == false)
+            if (succeeded == false)
             {
                 try
                 {
                     retObj = base.Invoke(methodName, parameters);
-                    bRetry = true;
+                    succeeded = true;
                 }
                 catch (System.Net.WebException e)
                 {
@@ -66,7 +66,7 @@ namespace ManageabilityStack {
                     ManageabilityStack.AmtDebugForm.LogException(this, e);
                 }
             }
-            if (bRetry == false)
+            if (succeeded == false)
             {
                 retObj = base.Invoke(methodName, parameters);
             }
