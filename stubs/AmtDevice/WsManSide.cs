@@ -282,7 +282,7 @@ namespace AmtDevice
                     break;
                 case "AMT_AgentPresenceWatchdog/AssertPresence":
                 case "AMT_AgentPresenceWatchdog/AssertShutdown":
-                    if (!AgentBeat(instance, args.ContainsKey("SequenceNumber") ? args["SequenceNumber"] : null)) output["ReturnValue"] = "36";
+                    if (!AgentBeat(instance, args.ContainsKey("SequenceNumber") ? args["SequenceNumber"] : null)) output["ReturnValue"] = INVALID_PARAMETER.ToString();
                     else if (method == "AssertShutdown") instance["CurrentState"] = "2";
                     break;
                 case "AMT_TimeSynchronizationService/GetLowAccuracyTimeSynch":
@@ -297,13 +297,13 @@ namespace AmtDevice
                 case "AMT_RemoteAccessService/CloseRemoteAccessConnection":
                     break;
                 case "CIM_BootConfigSetting/ChangeBootOrder":
-                    if (!ChangeBootOrder(DeviceState.Ref(cls, new Dictionary<string, string> { { "InstanceID", instance["InstanceID"] } }), args.ContainsKey("Source") ? args["Source"].Split('\n') : new string[0])) output["ReturnValue"] = "36";
+                    if (!ChangeBootOrder(DeviceState.Ref(cls, new Dictionary<string, string> { { "InstanceID", instance["InstanceID"] } }), args.ContainsKey("Source") ? args["Source"].Split('\n') : new string[0])) output["ReturnValue"] = INVALID_PARAMETER.ToString();
                     break;
                 // The role (0 default, 1 next) of a boot configuration the device has, in its
                 // CIM_ElementSettingData.
                 case "CIM_BootService/SetBootConfigRole":
                     Dictionary<string, string> role = State.Find("CIM_ElementSettingData").FirstOrDefault(e => args.ContainsKey("BootConfigSetting") && e["SettingData"] == args["BootConfigSetting"]);
-                    if (role == null || !args.ContainsKey("Role") || number("Role") > 1) output["ReturnValue"] = "36";
+                    if (role == null || !args.ContainsKey("Role") || number("Role") > 1) output["ReturnValue"] = INVALID_PARAMETER.ToString();
                     else role[number("Role") == 0 ? "IsDefault" : "IsNext"] = "1";
                     break;
                 case "AMT_ThirdPartyDataStorageAdministrationService/GetGlobalStorageAttributes":
