@@ -255,8 +255,8 @@ namespace ManageabilityCommanderTool
                 // Walks three levels up to reach the computer. A policy node must always sit two
                 // levels below the AmtSystem node, or this cast or a Parent will fail.
                 AmtSystem amtNode = (AmtSystem)node.Parent.Parent.Parent.Tag;  // Policy -> Networking -> Computer
-                uint bitmap, support;
-                CircuitBreakerCapabilitiesType[] capabilities = amtNode.CircuitBreaker.GetCircuitBreakerCapabilities(out bitmap, out support);
+                uint maxPolicies, maxFilters;
+                CircuitBreakerCapabilitiesType[] capabilities = amtNode.CircuitBreaker.GetCircuitBreakerCapabilities(out maxPolicies, out maxFilters);
                 // The NIC submenu items are offered only for the interfaces the capabilities list
                 // holds: index 0 needs at least one entry, index 1 at least two.
                 wiredNICToolStripMenuItem.Tag = (capabilities.Length > 0);

@@ -94,8 +94,8 @@ namespace ManageabilityCommanderTool.Panels
                     policyFilterListView.Items.Add(item1);
                 }
             }
-            UInt32 hardwareCount, nextHardwareID;
-            CircuitBreakerCapabilitiesType[] capabilities = computer.CircuitBreaker.GetCircuitBreakerCapabilities(out hardwareCount, out nextHardwareID);
+            UInt32 maxPolicies, maxFilters;
+            CircuitBreakerCapabilitiesType[] capabilities = computer.CircuitBreaker.GetCircuitBreakerCapabilities(out maxPolicies, out maxFilters);
             String str = "";
             UInt32[] hardwareIDs = computer.CircuitBreaker.IsPolicyActive(cp.PolicyCreationHandle);
             // A null result means the policy is active on no interface.
@@ -128,11 +128,9 @@ namespace ManageabilityCommanderTool.Panels
             policyAntiSpoofLabel.Text = str;
 
             str = "";
-            // The default filter is cast to the anti-spoofing type to read its count and log
-            // flags. An object of any other runtime type throws InvalidCastException here.
-            if (((CircuitBreakerAntiSpoofingFilterType)cp.Policy.DefaultRXFilter).ActionCount) str += Properties.Resources.FltAction_Count;
+            if (cp.Policy.DefaultRXFilter.ActionCount) str += Properties.Resources.FltAction_Count;
             if (cp.Policy.DefaultRXFilter.ActionDrop) str += Properties.Resources.FltAction_Drop;
-            if (((CircuitBreakerAntiSpoofingFilterType)cp.Policy.DefaultRXFilter).ActionEventOnMatch) str += Properties.Resources.FltAction_Log;
+            if (cp.Policy.DefaultRXFilter.ActionEventOnMatch) str += Properties.Resources.FltAction_Log;
             // Each FltAction_ string must begin with a two-character separator, because the first
             // two characters of the joined text are dropped. With no action set, FltAction_None is
             // shown instead.
@@ -140,9 +138,9 @@ namespace ManageabilityCommanderTool.Panels
             policyDefaultRxLabel.Text = str;
 
             str = "";
-            if (((CircuitBreakerAntiSpoofingFilterType)cp.Policy.DefaultTXFilter).ActionCount) str += Properties.Resources.FltAction_Count;
+            if (cp.Policy.DefaultTXFilter.ActionCount) str += Properties.Resources.FltAction_Count;
             if (cp.Policy.DefaultTXFilter.ActionDrop) str += Properties.Resources.FltAction_Drop;
-            if (((CircuitBreakerAntiSpoofingFilterType)cp.Policy.DefaultTXFilter).ActionEventOnMatch) str += Properties.Resources.FltAction_Log;
+            if (cp.Policy.DefaultTXFilter.ActionEventOnMatch) str += Properties.Resources.FltAction_Log;
             if (str.Length > 2) str = str.Substring(2); else str = Properties.Resources.FltAction_None;
             policyDefaultTxLabel.Text = str;
         }
@@ -171,19 +169,19 @@ namespace ManageabilityCommanderTool.Panels
         {
             CircuitBreakerPolicyInfoType cinfo = (CircuitBreakerPolicyInfoType)mainTreeView.SelectedNode.Tag;
             ManageabilityStack.AmtSystem computer = (ManageabilityStack.AmtSystem)mainTreeView.SelectedNode.Parent.Parent.Parent.Tag;
-            UInt32 hardwareCount, nextHardwareID;
-            CircuitBreakerCapabilitiesType[] capabilities = computer.CircuitBreaker.GetCircuitBreakerCapabilities(out hardwareCount, out nextHardwareID);
+            UInt32 maxPolicies, maxFilters;
+            CircuitBreakerCapabilitiesType[] capabilities = computer.CircuitBreaker.GetCircuitBreakerCapabilities(out maxPolicies, out maxFilters);
             // One entry per reported interface, all sent in a single enable call.
-            CircuitBreakerHardwarePolicyType[] nhhardwarepolicy = new CircuitBreakerHardwarePolicyType[capabilities.Length];
+            CircuitBreakerHardwarePolicyType[] hardwarePolicies = new CircuitBreakerHardwarePolicyType[capabilities.Length];
             int count = 0;
             foreach (CircuitBreakerCapabilitiesType cap in capabilities)
             {
-                nhhardwarepolicy[count] = new CircuitBreakerHardwarePolicyType();
-                nhhardwarepolicy[count].HardwareID = cap.HardwareID; ;
-                nhhardwarepolicy[count].PolicyCreationHandle = cinfo.PolicyCreationHandle;
+                hardwarePolicies[count] = new CircuitBreakerHardwarePolicyType();
+                hardwarePolicies[count].HardwareID = cap.HardwareID; ;
+                hardwarePolicies[count].PolicyCreationHandle = cinfo.PolicyCreationHandle;
                 count++;
             }
-            computer.CircuitBreaker.CircuitBreakerEnablePolicies(nhhardwarepolicy);
+            computer.CircuitBreaker.CircuitBreakerEnablePolicies(hardwarePolicies);
             mainform.UpdateTreePolicies(computer);
             mainform.UpdateTreeView();
         }

@@ -52,8 +52,8 @@ namespace ManageabilityCommanderTool.Panels
                 watchdogMinActionsLabel.Text = caps.MinGuaranteedActionListSize.ToString();
             }
 
-            uint capsCount, capsByteSize;
-            CircuitBreakerCapabilitiesType[] capsCbs = this.computer.CircuitBreaker.GetCircuitBreakerCapabilities(out capsCount, out capsByteSize);
+            uint maxPolicies, maxFilters;
+            CircuitBreakerCapabilitiesType[] capsCbs = this.computer.CircuitBreaker.GetCircuitBreakerCapabilities(out maxPolicies, out maxFilters);
             // Wireless is offered only when the hardware reports more than one circuit breaker
             // capability entry. Otherwise its combo stays empty and wireless assignments are
             // skipped below.
