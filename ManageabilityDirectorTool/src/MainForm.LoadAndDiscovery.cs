@@ -168,9 +168,9 @@ namespace ManageabilityDirectorTool
             return iconIndex;
         }
 
-        public void HelloServerState(bool x)
+        public void HelloServerState(bool start)
         {
-            if (x == true)
+            if (start == true)
             {
                 helloServer = new AmtHelloServer((ushort)provServerPortNumericUpDown.Value);
                 helloServer.StateChangeEvent += new AmtHelloServer.StateChangeHandler(HelloServerStateChangeSink);

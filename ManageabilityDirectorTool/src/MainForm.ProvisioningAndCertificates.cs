@@ -744,14 +744,14 @@ namespace ManageabilityDirectorTool
             SecurityTemplate template = SelectedTemplate();
             if (template == null) return;
             if (template.EnabledInterfaces == null) template.EnabledInterfaces = new AmtSecurityAdmin.EnabledInterfaces();
-            AmtSecurityAdmin.EnabledInterfaces x = template.EnabledInterfaces;
+            AmtSecurityAdmin.EnabledInterfaces interfaces = template.EnabledInterfaces;
             ShowChoices(enabledInterfacesEditButton, new string[] { Resources.WebInterface, Resources.RedirectPort, Resources.SOL, Resources.IDER },
-                new bool[] { x.WebUI, template.RedirectionPort, x.SerialOverLAN, x.IdeRedirection }, delegate(int i)
+                new bool[] { interfaces.WebUI, template.RedirectionPort, interfaces.SerialOverLAN, interfaces.IdeRedirection }, delegate(int i)
             {
-                if (i == 0) x.WebUI = !x.WebUI;
+                if (i == 0) interfaces.WebUI = !interfaces.WebUI;
                 if (i == 1) template.RedirectionPort = !template.RedirectionPort;
-                if (i == 2) x.SerialOverLAN = !x.SerialOverLAN;
-                if (i == 3) x.IdeRedirection = !x.IdeRedirection;
+                if (i == 2) interfaces.SerialOverLAN = !interfaces.SerialOverLAN;
+                if (i == 3) interfaces.IdeRedirection = !interfaces.IdeRedirection;
             });
         }
 

@@ -122,23 +122,23 @@ namespace ManageabilityDirectorTool
                     // The type label is built by overwriting and then appending, so order matters.
                     // Trusted replaces Root, which replaces the default. The signing and no-export
                     // suffixes are appended after that.
-                    string u1 = Properties.Resources.CertType_Cer;
+                    string certTypeText = Properties.Resources.CertType_Cer;
                     // A certificate whose subject equals its issuer is labelled as a root.
-                    if (cert.Subject.CompareTo(cert.Issuer) == 0) u1 = Properties.Resources.CertType_Root;
-                    if (IsTrusted(cert)) u1 = Properties.Resources.CertType_Trusted;
-                    if (cert.HasPrivateKey) u1 += Properties.Resources.CertType_Sign;
-                    if ((cert.HasPrivateKey) && (ManageabilityStack.CertificateOperations.IsKeyExportable(cert) == false)) u1 += Properties.Resources.CertType_NoExport;
+                    if (cert.Subject.CompareTo(cert.Issuer) == 0) certTypeText = Properties.Resources.CertType_Root;
+                    if (IsTrusted(cert)) certTypeText = Properties.Resources.CertType_Trusted;
+                    if (cert.HasPrivateKey) certTypeText += Properties.Resources.CertType_Sign;
+                    if ((cert.HasPrivateKey) && (ManageabilityStack.CertificateOperations.IsKeyExportable(cert) == false)) certTypeText += Properties.Resources.CertType_NoExport;
                     // Icon index 1 is the default, and 0 is used when the chain check reports no
                     // error. A private key that cannot be exported forces index 2 whatever the
                     // chain result, so that check must stay last.
                     int img = 1;
                     if (ManageabilityStack.CertificateOperations.CheckCertificate(cert) == X509ChainStatusFlags.NoError) img = 0;
                     if ((cert.HasPrivateKey) && (ManageabilityStack.CertificateOperations.IsKeyExportable(cert) == false)) img = 2;
-                    string u3 = ManageabilityStack.CertificateOperations.GetCertificateString(cert.Issuer);
+                    string issuerText = ManageabilityStack.CertificateOperations.GetCertificateString(cert.Issuer);
                     // For self-issued certificates the issuer column shows the self-signed text
                     // instead of repeating the subject.
-                    if (cert.Subject.CompareTo(cert.Issuer) == 0) u3 = Properties.Resources.CertType_SelfSign;
-                    ListViewItem l = new ListViewItem(new string[] { u1, ManageabilityStack.CertificateOperations.GetCertificateString(cert.Subject), u3 }, img);
+                    if (cert.Subject.CompareTo(cert.Issuer) == 0) issuerText = Properties.Resources.CertType_SelfSign;
+                    ListViewItem l = new ListViewItem(new string[] { certTypeText, ManageabilityStack.CertificateOperations.GetCertificateString(cert.Subject), issuerText }, img);
                     l.Tag = cert;
                     certificatesListView.Items.Add(l);
                 }
@@ -171,14 +171,14 @@ namespace ManageabilityDirectorTool
                         // subject to match this machine's FQDN.
                         int img = 4;
                         X509Certificate2 rootCert = ManageabilityStack.CertificateOperations.GetTrustedRootCert(cert);
-                        string pri = "";
+                        string rootThumbprint = "";
                         if (rootCert != null) {
                             count++;
-                            pri = ManageabilityStack.CertificateOperations.GetCertThumbprint(rootCert);
+                            rootThumbprint = ManageabilityStack.CertificateOperations.GetCertThumbprint(rootCert);
                             img = 1;
                             if (ManageabilityStack.CertificateOperations.GetCertificateString(cert.Subject) == ManageabilityStack.Utils.GetLocalFqdn()) img = 0;
                         }
-                        ListViewItem l = new ListViewItem(new string[] { ManageabilityStack.CertificateOperations.GetCertificateString(cert.Subject), pri }, img);
+                        ListViewItem l = new ListViewItem(new string[] { ManageabilityStack.CertificateOperations.GetCertificateString(cert.Subject), rootThumbprint }, img);
                         l.Tag = cert;
                         remoteConfigCertListView.Items.Add(l);
                     }
@@ -547,10 +547,10 @@ namespace ManageabilityDirectorTool
                         {
                             string Status = Properties.Resources.ZT_Cert_Disabled;
                             if (hashEntry.Entry.Active) Status = Properties.Resources.ZT_Cert_Active;
-                            string pri = "";
+                            string defaultMarker = "";
                             // A leading "*" on the friendly name marks a default hash entry.
-                            if (hashEntry.Entry.Default) pri += "*";
-                            ListViewItem l = new ListViewItem(new string[] { pri + hashEntry.Entry.FriendlyName, Status, ManageabilityStack.Utils.BytesToHex(hashEntry.Entry.Hash) });
+                            if (hashEntry.Entry.Default) defaultMarker += "*";
+                            ListViewItem l = new ListViewItem(new string[] { defaultMarker + hashEntry.Entry.FriendlyName, Status, ManageabilityStack.Utils.BytesToHex(hashEntry.Entry.Hash) });
                             // The hash entry is kept in the item's Tag so later handlers can reach
                             // it from the selected row.
                             l.Tag = hashEntry;
@@ -664,8 +664,8 @@ namespace ManageabilityDirectorTool
 
                     // Set advanced PKI settings
                     st = "";
-                    string s3 = Properties.Resources.Label_bytes;
-                    string s4 = Properties.Resources.Label_instances;
+                    string bytesSuffix = Properties.Resources.Label_bytes;
+                    string instancesSuffix = Properties.Resources.Label_instances;
                     if (template.PkiCapabilities != null)
                     {
                         // The supported key lengths are joined with ", " and the leading separator
@@ -678,13 +678,13 @@ namespace ManageabilityDirectorTool
                         // The length check keeps Substring(2) safe when the device reports no key
                         // lengths.
                         if (st.Length > 2) st = st.Substring(2);
-                        spSupportedKeyLengthsLabel.Text = st + s3;
-                        spCertChainMaxSizeLabel.Text = template.PkiCapabilities.CertChainMaxSize.ToString() + s3;
+                        spSupportedKeyLengthsLabel.Text = st + bytesSuffix;
+                        spCertChainMaxSizeLabel.Text = template.PkiCapabilities.CertChainMaxSize.ToString() + bytesSuffix;
                         // The text reads as the instance count, then the instances label, then the
                         // size, then the bytes label.
-                        spRootCertMaxLabel.Text = template.PkiCapabilities.RootCertMaxInstances.ToString() + s4 + template.PkiCapabilities.RootCertMaxSize + s3;
-                        spFqdnSuffixMaxLabel.Text = template.PkiCapabilities.FqdnSuffixMaxEntries.ToString() + s4 + template.PkiCapabilities.FqdnSuffixMaxEntryLength + s3;
-                        spCrlStoreSizeLabel.Text = template.PkiCapabilities.CrlStoreSize.ToString() + s3;
+                        spRootCertMaxLabel.Text = template.PkiCapabilities.RootCertMaxInstances.ToString() + instancesSuffix + template.PkiCapabilities.RootCertMaxSize + bytesSuffix;
+                        spFqdnSuffixMaxLabel.Text = template.PkiCapabilities.FqdnSuffixMaxEntries.ToString() + instancesSuffix + template.PkiCapabilities.FqdnSuffixMaxEntryLength + bytesSuffix;
+                        spCrlStoreSizeLabel.Text = template.PkiCapabilities.CrlStoreSize.ToString() + bytesSuffix;
                     }
                     else
                     {
@@ -732,15 +732,15 @@ namespace ManageabilityDirectorTool
                     }
                     else
                     {
-                        string xx = "";
+                        string userList = "";
                         foreach (AmtSecurityAdmin.AmtUserAcl u in template.UserAclEntries)
                         {
                             // Username entries show the user name. Kerberos entries show a prefix
                             // followed by the SID bytes in hex.
-                            if (u.Type == AmtSecurityAdmin.AmtUserAclType.UsernamePassword) xx += ", " + u.Username;
-                            if (u.Type == AmtSecurityAdmin.AmtUserAclType.KerberosIdentity) xx += ", " + Properties.Resources.KerberosSid + ManageabilityStack.Utils.BytesToHex(u.KerberosSid);
+                            if (u.Type == AmtSecurityAdmin.AmtUserAclType.UsernamePassword) userList += ", " + u.Username;
+                            if (u.Type == AmtSecurityAdmin.AmtUserAclType.KerberosIdentity) userList += ", " + Properties.Resources.KerberosSid + ManageabilityStack.Utils.BytesToHex(u.KerberosSid);
                         }
-                        spUsersAclLabel.Text = xx.Substring(2);
+                        spUsersAclLabel.Text = userList.Substring(2);
                     }
                     // Power package settings
                     if (template.CoreVersionDec.CompareTo(1.9f) > 0 && template.CoreVersionDec.CompareTo(2.5f) < 0)
