@@ -51,7 +51,7 @@ namespace ManageabilityMonitorTool
         // Remove a system from the monitor
         public void Remove(AmtSystem computer)
         {
-            bool t;
+            bool changed;
             lock (ComputerList)
             {
                 // Stop monitoring this computer
@@ -59,8 +59,8 @@ namespace ManageabilityMonitorTool
                 ComputerList.Remove(computer);
 
                 // Store a state change to unknown to monitor forwarding proxies
-                t = Storage.SetCurrentState(computer.PlatformId, AmtStorageInterface.AmtStoredEventType.PowerState, 254.ToString(), false);
-                if ((t == true) && (ExitFlag == false) && (OnStateChanged != null)) { OnStateChanged(this, computer); }
+                changed = Storage.SetCurrentState(computer.PlatformId, AmtStorageInterface.AmtStoredEventType.PowerState, ((int)AmtRemoteControl.AmtPowerStates.UNKNOWN).ToString(), false);
+                if ((changed == true) && (ExitFlag == false) && (OnStateChanged != null)) { OnStateChanged(this, computer); }
             }
         }
 
@@ -93,7 +93,7 @@ namespace ManageabilityMonitorTool
         // Called when the state of a system has changed
         private void SystemStateChangedHandler(AmtSystem computer)
         {
-            bool t;
+            bool changed;
             ComputerMonitorInfo computerInfo;
             // Reacts to connection changes at once instead of waiting for the scan timer. Both
             // branches restart the ScanWait interval and clear the force flag.
@@ -110,10 +110,10 @@ namespace ManageabilityMonitorTool
                 // Computer is not connected anymore, update the state in the database
                 AmtRemoteControl.AmtPowerStates state = AmtRemoteControl.AmtPowerStates.UNKNOWN;
                 computerInfo = ((ComputerMonitorInfo)ComputerList[computer]);
-                t = Storage.SetCurrentState(computer.PlatformId, AmtStorageInterface.AmtStoredEventType.PowerState, ((int)state).ToString(), computerInfo.ForceUpdate);
+                changed = Storage.SetCurrentState(computer.PlatformId, AmtStorageInterface.AmtStoredEventType.PowerState, ((int)state).ToString(), computerInfo.ForceUpdate);
                 computerInfo.ForceUpdate = false;
                 computerInfo.NextUpdate = DateTime.Now.AddSeconds(ScanWait);
-                if ((t == true) && (ExitFlag == false) && (OnStateChanged != null)) { OnStateChanged(this, computer); }
+                if ((changed == true) && (ExitFlag == false) && (OnStateChanged != null)) { OnStateChanged(this, computer); }
             }
         }
 
@@ -135,15 +135,15 @@ namespace ManageabilityMonitorTool
         // Store unknown states for all systems
         private void StoreUnknownAll()
         {
-            bool t;
+            bool changed;
             ComputerMonitorInfo computerInfo;
             lock (ComputerList)
             {
                 foreach (AmtSystem c in ComputerList.Keys)
                 {
                     computerInfo = ((ComputerMonitorInfo)ComputerList[c]);
-                    t = Storage.SetCurrentState(c.PlatformId, AmtStorageInterface.AmtStoredEventType.PowerState, 254.ToString(), false);
-                    if ((t == true) && (ExitFlag == false) && (OnStateChanged != null)) { OnStateChanged(this, c); }
+                    changed = Storage.SetCurrentState(c.PlatformId, AmtStorageInterface.AmtStoredEventType.PowerState, ((int)AmtRemoteControl.AmtPowerStates.UNKNOWN).ToString(), false);
+                    if ((changed == true) && (ExitFlag == false) && (OnStateChanged != null)) { OnStateChanged(this, c); }
                 }
             }
         }
@@ -227,14 +227,14 @@ namespace ManageabilityMonitorTool
         // Get the current state through AMT
         public void GetState(AmtSystem computer, bool forceUpdate)
         {
-            bool t;
+            bool changed;
             if (computer.PlatformId.Equals(Guid.Empty)) return;
             AmtRemoteControl.AmtPowerStates state;
             try { state = computer.Remote.GetSystemPowerState(); }
             catch (Exception) { computer.Disconnect(); state = AmtRemoteControl.AmtPowerStates.UNKNOWN; }
             // The power state is stored as the enum's integer value in decimal text.
-            t = Storage.SetCurrentState(computer.PlatformId, AmtStorageInterface.AmtStoredEventType.PowerState, ((int)state).ToString(), forceUpdate);
-            if ((t == true) && (ExitFlag == false) && (OnStateChanged != null)) { OnStateChanged(this, computer); }
+            changed = Storage.SetCurrentState(computer.PlatformId, AmtStorageInterface.AmtStoredEventType.PowerState, ((int)state).ToString(), forceUpdate);
+            if ((changed == true) && (ExitFlag == false) && (OnStateChanged != null)) { OnStateChanged(this, computer); }
         }
 
         /// <summary>
