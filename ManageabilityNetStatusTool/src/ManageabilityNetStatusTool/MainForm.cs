@@ -154,10 +154,10 @@ namespace ManageabilityNetStatusTool
             }
 
             byte[] recBuffer = new byte[256];
-            bool loop = false;
+            bool done = false;
             int receivedBytes = 0;
             int tickCount = Environment.TickCount;
-            while (!loop)
+            while (!done)
             {
                 // In non-blocking mode ReceiveFrom throws when no data is waiting; the catch turns
                 // that into 0 so the loop keeps polling.
@@ -174,7 +174,7 @@ namespace ManageabilityNetStatusTool
                 // Stops on a reply of more than 0 bytes, on -1, or once 250 ms have passed since
                 // the send.
                 if (!((receivedBytes != -1) && (receivedBytes <= 0)) || ((Environment.TickCount - tickCount) > 250))
-                    loop = true;
+                    done = true;
             }
 
             testSocket.Close();
