@@ -60,7 +60,7 @@ namespace ManageabilityOutpostServiceControlPanelTool
             autoLaunchServiceCheckBox.Checked = startType == 2;
             autoConnectCheckBox.Checked = RegistryCtlClass.OutpostDataRegistry.GetValue("ConnectAutomatic", Boolean.FalseString).ToString().CompareTo(Boolean.TrueString) == 0;
             // If the stored value is "True", this raises useSerialAgentCheckBox_CheckedChanged,
-            // which sends 134 and waits for confirmation.
+            // which sends CC_SERIALAGENT_ENABLE and waits for confirmation.
             useSerialAgentCheckBox.Checked = RegistryCtlClass.OutpostDataRegistry.GetValue("SerialAgent", Boolean.FalseString).ToString().CompareTo(Boolean.TrueString) == 0;
             amtUsernameTextBox.Text = (string)RegistryCtlClass.OutpostDataRegistry.GetValue("Username", "admin");
             passwordControl.Text = "";
@@ -133,12 +133,12 @@ private void connectButton_Click(object sender, EventArgs e)
     passwordControl.Enabled = false;
     passwordControl.Hidden = false;
 
-    // The credentials are written to the registry before 132 is sent.
+    // The credentials are written to the registry before CC_AMTLOCAL_CONNECT is sent.
     byte[] psdArr = cp.Encrypt(cp.StrToByteArray(passwordControl.Text), null);
     RegistryCtlClass.OutpostDataRegistry.SetValue("PasswordBin", psdArr, Microsoft.Win32.RegistryValueKind.Binary);
     RegistryCtlClass.OutpostDataRegistry.SetValue("Username", amtUsernameTextBox.Text);
 
-    SendServiceCommand(132);
+    SendServiceCommand(ServiceCtlClass.CC_AMTLOCAL_CONNECT);
     if (RegistryCtlClass.WaitForStringValue("Connected", true.ToString(), -1) == false)
     {
         MessageBox.Show(this, Properties.Resources.LocalAmtConnectionFailed, Properties.Resources.ConnectionErrorTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -153,7 +153,7 @@ private void connectButton_Click(object sender, EventArgs e)
 
 private void disconnectButton_Click(object sender, EventArgs e)
 {
-    SendServiceCommand(133);
+    SendServiceCommand(ServiceCtlClass.CC_AMTLOCAL_DISCONNECT);
     if (RegistryCtlClass.WaitForStringValue("Connected", false.ToString(), -1) == false)
     {
         // On failure the controls stay in the connected state.
@@ -248,7 +248,7 @@ private void useSerialAgentCheckBox_CheckedChanged(object sender, EventArgs e)
 {
     if (useSerialAgentCheckBox.Checked)
     {
-        SendServiceCommand(134);
+        SendServiceCommand(ServiceCtlClass.CC_SERIALAGENT_ENABLE);
 
         if (RegistryCtlClass.WaitForStringValue("SerialAgent", true.ToString(), -1) == false)
         {
@@ -257,7 +257,7 @@ private void useSerialAgentCheckBox_CheckedChanged(object sender, EventArgs e)
     }
     else
     {
-        SendServiceCommand(135);
+        SendServiceCommand(ServiceCtlClass.CC_SERIALAGENT_DISABLE);
 
         if (RegistryCtlClass.WaitForStringValue("SerialAgent", false.ToString(), -1) == false)
         {
@@ -328,7 +328,7 @@ private void SyncWdFromRegistry()
     watchdogListView.Items.Clear();
 
     // Blocks ItemChecked and SyncWdToRegistry while the list is rebuilt, so a partly loaded list
-    // is never written back or sent as 137.
+    // is never written back or sent as CC_WATCHDOG_EDIT.
     UpdatingUI = true;
 
     // Each record is four fields, each followed by '~', so Split leaves one empty element at the
@@ -384,10 +384,10 @@ private void addWatchdogButton_Click(object sender, EventArgs e)
         li.Tag = wd;
         watchdogListView.Items.Add(li);
 
-        // The whole list, including the new checked entry, is written before 136 is sent.
+        // The whole list, including the new checked entry, is written before CC_WATCHDOG_ADD is sent.
         SyncWdToRegistry();
 
-        SendServiceCommand(136);
+        SendServiceCommand(ServiceCtlClass.CC_WATCHDOG_ADD);
     }
 }
 
@@ -421,7 +421,7 @@ private void editWatchdogButton_Click(object sender, EventArgs e)
 
         SyncWdToRegistry();
 
-        SendServiceCommand(137);
+        SendServiceCommand(ServiceCtlClass.CC_WATCHDOG_EDIT);
     }
 }
 
@@ -437,7 +437,7 @@ private void removeWatchdogButton_Click(object sender, EventArgs e)
 
         SyncWdToRegistry();
 
-        SendServiceCommand(138);
+        SendServiceCommand(ServiceCtlClass.CC_WATCHDOG_REMOVE);
     }
 }
 
@@ -458,8 +458,8 @@ private void allowButton_Click(object sender, EventArgs e)
         SerialAgentPermissionCtl.SetPermission((SerialAgentPermissionCtl.Permissions)li.Index, 1);
         li.SubItems[1].Text = Properties.Resources.Allow;
     }
-    // A single 139 is sent after all selected permissions are stored, not one per row.
-    SendServiceCommand(139);
+    // A single CC_PERMISSION_CHANGED is sent after all selected permissions are stored, not one per row.
+    SendServiceCommand(ServiceCtlClass.CC_PERMISSION_CHANGED);
     // Clearing the selection raises SelectedIndexChanged, which disables Allow and Deny again.
     this.serialAgentPermissionsListView.SelectedItems.Clear();
 }
@@ -471,7 +471,7 @@ private void denyButton_Click(object sender, EventArgs e)
         SerialAgentPermissionCtl.SetPermission((SerialAgentPermissionCtl.Permissions)li.Index, 0);
         li.SubItems[1].Text = Properties.Resources.Deny;
     }
-    SendServiceCommand(139);
+    SendServiceCommand(ServiceCtlClass.CC_PERMISSION_CHANGED);
     this.serialAgentPermissionsListView.SelectedItems.Clear();
 }
 
@@ -528,8 +528,8 @@ private void watchdogListView_ItemChecked(object sender, ItemCheckedEventArgs e)
 {
     if (UpdatingUI) return;
     SyncWdToRegistry();
-    // A checkbox toggle is sent as 137, the same command as an edit.
-    SendServiceCommand(137);
+    // A checkbox toggle is sent as CC_WATCHDOG_EDIT, the same command as an edit.
+    SendServiceCommand(ServiceCtlClass.CC_WATCHDOG_EDIT);
 }
 
 private void watchdogListView_KeyDown(object sender, KeyEventArgs e)
