@@ -259,12 +259,12 @@ namespace ManageabilityOutpostTool
             // A null device ID locates the root devnode, so the re-enumeration below starts at the
             // top of the tree.
             ret = CM_Locate_DevNode_Ex(ref pd, null, CM_LOCATE_DEVNODE_NORMAL, hMach);
-			if (ret != 0 )
+			if (ret != CR_SUCCESS)
 				return ret;
 
             ret = CM_Reenumerate_DevNode_Ex(pd.ToInt32(), 0x00000000, hMach);
 
-			if (ret != 0 )
+			if (ret != CR_SUCCESS)
 				return ret;
 
 			return ret;
@@ -276,7 +276,7 @@ namespace ManageabilityOutpostTool
         /// </summary>
         private static string GetDeviceStringProperty(IntPtr DeviceInfoSet, ref SP_DEVINFO_DATA DeviceInfoData, int Prop)
         {
-            int PropertyRegDataType = (int)1 ;
+            int PropertyRegDataType = 1 ;
             int RequiredSize = 0;
             byte[] buffer = new byte[1024];
 
@@ -455,7 +455,7 @@ namespace ManageabilityOutpostTool
 			// first matching class GUID is used, because the list size is 1.
 			if (ClassStr != null && ClassStr.Length != 0)
             {
-                if (!SetupDiClassGuidsFromNameEx(ClassStr, ref ClassGuid, (int)1, ref ClassCount, MachineName, IntPtr.Zero))
+                if (!SetupDiClassGuidsFromNameEx(ClassStr, ref ClassGuid, 1, ref ClassCount, MachineName, IntPtr.Zero))
                     return false;
             }
            
@@ -476,7 +476,7 @@ namespace ManageabilityOutpostTool
             // cbSize must be set before SetupDiEnumDeviceInfo, or the call rejects the structure.
             DeviceInfoData.cbSize = Marshal.SizeOf(DeviceInfoData);
 
-            int MemberIndex = (int)0;
+            int MemberIndex = 0;
             // The loop ends at the first index the set does not have, or when the caller's list is
             // full. MemberIndex then equals the number of rows written.
             for (MemberIndex = 0; (SetupDiEnumDeviceInfo(hdev, MemberIndex, ref DeviceInfoData) == true) && (MemberIndex < DeviceInfoStatusListSize); MemberIndex++)
@@ -484,17 +484,17 @@ namespace ManageabilityOutpostTool
                 string DeviceName = null;
 				// The friendly name (for example one including "(COM3)") is preferred. The
 				// description is the fallback, and DeviceName stays null if both are missing.
-				DeviceName = GetDeviceStringProperty (hdev, ref DeviceInfoData, (int) SPDRP_FRIENDLYNAME );
+				DeviceName = GetDeviceStringProperty (hdev, ref DeviceInfoData, SPDRP_FRIENDLYNAME );
 				if (DeviceName == null )
 				{
-					DeviceName = GetDeviceStringProperty(hdev, ref DeviceInfoData, (int)SPDRP_DEVICEDESC);
+					DeviceName = GetDeviceStringProperty(hdev, ref DeviceInfoData, SPDRP_DEVICEDESC);
 				}
 
                 UInt32 pulStatus = 0;
                 UInt32 pulProblemNumber = 0;
 
                 // A status failure on any device fails the whole enumeration.
-                if (CM_Get_DevNode_Status_Ex(ref pulStatus, ref pulProblemNumber, DeviceInfoData.DevInst, 0, IntPtr.Zero) != 0)
+                if (CM_Get_DevNode_Status_Ex(ref pulStatus, ref pulProblemNumber, DeviceInfoData.DevInst, 0, IntPtr.Zero) != CR_SUCCESS)
                 {
                      return false ;
                 }
@@ -525,7 +525,7 @@ namespace ManageabilityOutpostTool
 			info = SetupDiGetClassDevsEx (ref ClassGuid,
 											null,
 											IntPtr.Zero,
-											(int) DIGCF_PRESENT ,
+											DIGCF_PRESENT ,
 											IntPtr.Zero,
 											null,
 											IntPtr.Zero 
@@ -615,7 +615,7 @@ namespace ManageabilityOutpostTool
 			info = SetupDiGetClassDevsEx (ref ClassGuid,
 											null,
 											IntPtr.Zero,
-											(int)DIGCF_PRESENT,
+											DIGCF_PRESENT,
 											IntPtr.Zero,
 											null,
 											IntPtr.Zero 
@@ -648,7 +648,7 @@ namespace ManageabilityOutpostTool
 					buflen,
 					0,
 					dinfolistdetail.RemoteMachineHandle
-				) != 0)
+				) != CR_SUCCESS)
 			{
 				return true;
 			}
