@@ -29,7 +29,7 @@ namespace ManageabilityOutpostTool
         public delegate void LogHandler(string text);
         public event LogHandler OnLog;
 
-        public TextTopClass chatTextTopClass = null;
+        public TextTopClass processMonitor = null;
         public TextChatClass chatTextApplication = null;
         public Form chatForm;
         public AmtWatchdogLocal watchdogs = null;     // the running local watchdogs, null when not connected
@@ -102,11 +102,11 @@ namespace ManageabilityOutpostTool
 
         private void ProcessCharHandler(SerialHighDriver sender, byte c)
         {
-            if (chatTextTopClass != null) { chatTextTopClass.ProcessCharHandler(c); return; }
+            if (processMonitor != null) { processMonitor.ProcessCharHandler(c); return; }
             if (chatTextApplication != null) { chatTextApplication.ProcessCharHandler(c); return; }
             switch (char.ToLower((char)c))
             {
-                case 'p': serial.WriteClearScreen(); chatTextTopClass = new TextTopClass(this, serial); break;
+                case 'p': serial.WriteClearScreen(); processMonitor = new TextTopClass(this, serial); break;
                 case 'c': serial.WriteClearScreen(); chatTextApplication = new TextChatClass(this, serial); break;
                 case 's': Shutdown(ShutdownClass.EWX_SHUTDOWN, Resources.ActionShutdown, Resources.LogIssuingShutdownCommand); break;
                 case 'r': Shutdown(ShutdownClass.EWX_REBOOT, Resources.ActionRestarting, Resources.LogIssuingRebootCommand); break;
@@ -117,7 +117,7 @@ namespace ManageabilityOutpostTool
 
         private void ProcessEscapeHandler(SerialHighDriver sender, SerialHighDriver.EscCode code, int[] args)
         {
-            if (chatTextTopClass != null) chatTextTopClass.ProcessEscapeHandler(code, args);
+            if (processMonitor != null) processMonitor.ProcessEscapeHandler(code, args);
             else if (chatTextApplication != null) chatTextApplication.ProcessEscapeHandler(code, args);
         }
 

@@ -18,7 +18,7 @@ namespace ManageabilityOutpostTool
         [STAThread]
         static void Main(string[] args)
         {
-            String cmd = null;
+            String username = null;
             String pass = null;
             bool useTls = false;
             bool saveOnlyMode = false;
@@ -53,7 +53,7 @@ namespace ManageabilityOutpostTool
 
                 if (arg.Length > 3)
                     if (string.Compare(arg.Substring(0, 3), "-u:", true) == 0)
-                        cmd = arg.Substring(3);
+                        username = arg.Substring(3);
 
                 if (arg.Length > 3)
                     if (string.Compare(arg.Substring(0, 3), "-p:", true) == 0)
@@ -95,10 +95,10 @@ namespace ManageabilityOutpostTool
                 }
             }
 
-            if ((saveOnlyMode == true) && (cmd != null) && (pass != null))
+            if ((saveOnlyMode == true) && (username != null) && (pass != null))
             {
                 // Only store the credentials given on the command line
-                Application.UserAppDataRegistry.SetValue("Username", cmd);
+                Application.UserAppDataRegistry.SetValue("Username", username);
                 Application.UserAppDataRegistry.SetValue("Password", pass);
             }
             else 
@@ -124,13 +124,13 @@ namespace ManageabilityOutpostTool
                 AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(UnhandledExceptionEventSink);
 
                 // Run the main form again whenever the UI language was changed
-                System.Globalization.CultureInfo startInfo;
+                System.Globalization.CultureInfo previousCulture;
                 do
                 {
-                    startInfo = Thread.CurrentThread.CurrentUICulture;
-                    Application.Run(new MainForm(cmd, pass, useTls));
+                    previousCulture = Thread.CurrentThread.CurrentUICulture;
+                    Application.Run(new MainForm(username, pass, useTls));
                 }
-                while (!startInfo.Equals(Thread.CurrentThread.CurrentUICulture));
+                while (!previousCulture.Equals(Thread.CurrentThread.CurrentUICulture));
             }
         }
 

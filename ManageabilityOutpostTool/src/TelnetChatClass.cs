@@ -157,7 +157,7 @@ namespace ManageabilityOutpostTool
             this.timer = null;
 
             // Clear remote reference
-            this.agent.chatTextTopClass = null;
+            this.agent.processMonitor = null;
 
             // Clean screen and re-start detection
             this.agent.SendIntro();
