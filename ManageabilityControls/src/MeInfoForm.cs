@@ -83,51 +83,51 @@ namespace ManageabilityControls
             // Update the cached state of Intel AMT.
             if (ManagementEngine.MeInfo != null) ManagementEngine.MeInfo.GetAmtState();
 
-            ListViewGroup LvGroup1 = new ListViewGroup(Properties.Resources.Versions);
-            mainListView.Groups.Add(LvGroup1);
+            ListViewGroup versionsGroup = new ListViewGroup(Properties.Resources.Versions);
+            mainListView.Groups.Add(versionsGroup);
 
             // Built as major.minor.hotfix; for example 7, 0 and 2 give "7.0.2".
-            AddValue(Properties.Resources.HeciVersion, ManagementEngine.major.ToString() + "." + ManagementEngine.minor.ToString() + "." + ManagementEngine.hotfix, LvGroup1);
-            AddValue(Properties.Resources.BiosVersion, mev.BiosVersion, LvGroup1);
-            foreach (string v in mev.Versions.Keys) AddValue(v, (string)mev.Versions[v], LvGroup1);
+            AddValue(Properties.Resources.HeciVersion, ManagementEngine.major.ToString() + "." + ManagementEngine.minor.ToString() + "." + ManagementEngine.hotfix, versionsGroup);
+            AddValue(Properties.Resources.BiosVersion, mev.BiosVersion, versionsGroup);
+            foreach (string v in mev.Versions.Keys) AddValue(v, mev.Versions[v], versionsGroup);
 
             // Without MeInfo only the versions group is shown.
             if (ManagementEngine.MeInfo == null) return;
                         
-            ListViewGroup LvGroup2 = new ListViewGroup(Properties.Resources.Provisioning);
+            ListViewGroup provisioningGroup = new ListViewGroup(Properties.Resources.Provisioning);
             MeProvisioningMode x = ManagementEngine.MeInfo.GetProvisioningMode();
             // Returns before the provisioning group is added, so no empty group heading appears.
             if (x == null) return;
-            mainListView.Groups.Add(LvGroup2);
+            mainListView.Groups.Add(provisioningGroup);
 
-            AddValue(Properties.Resources.ProvisioningMode, x.ProvisioningMode.ToString(), LvGroup2);
+            AddValue(Properties.Resources.ProvisioningMode, x.ProvisioningMode.ToString(), provisioningGroup);
             HeciMeInfo.ProvisioningStateEnum pse = ManagementEngine.MeInfo.GetProvisioningState();
             // An UNKNOWN provisioning state is left out instead of shown.
-            if (pse != HeciMeInfo.ProvisioningStateEnum.UNKNOWN) AddValue(Properties.Resources.ProvisioningState, pse.ToString(), LvGroup2);
+            if (pse != HeciMeInfo.ProvisioningStateEnum.UNKNOWN) AddValue(Properties.Resources.ProvisioningState, pse.ToString(), provisioningGroup);
             MeMacAddresses macs = ManagementEngine.MeInfo.GetMacAddresses();
             if (macs != null) {
-                if (macs.Host != null) AddValue(Properties.Resources.HostMac, Utils.BytesToHex(macs.Host), LvGroup2);
-                if (macs.Dedicated != null) AddValue(Properties.Resources.DedicatedMac, Utils.BytesToHex(macs.Dedicated), LvGroup2);
+                if (macs.Host != null) AddValue(Properties.Resources.HostMac, Utils.BytesToHex(macs.Host), provisioningGroup);
+                if (macs.Dedicated != null) AddValue(Properties.Resources.DedicatedMac, Utils.BytesToHex(macs.Dedicated), provisioningGroup);
             }
 
             // If newer than 2.5 include remote config information.
             if (ManagementEngine.GetVersion().CompareTo(2.5M) > 0)
             {
                 bool rcEnabled = ManagementEngine.MeInfo.GetZeroTouchEnabled();
-                AddValue(Properties.Resources.RemoteConfiguration, rcEnabled ? Properties.Resources.Enabled : Properties.Resources.Disabled, LvGroup2);
+                AddValue(Properties.Resources.RemoteConfiguration, rcEnabled ? Properties.Resources.Enabled : Properties.Resources.Disabled, provisioningGroup);
 
-                string fqfdn = ManagementEngine.MeInfo.GetPkiFqdnSuffix();
+                string pkiFqdnSuffix = ManagementEngine.MeInfo.GetPkiFqdnSuffix();
                 // A missing suffix is shown as the NoElement text rather than a blank value.
-                if (fqfdn == null) fqfdn = Properties.Resources.NoElement;
-                AddValue(Properties.Resources.PkiFqdnSuffix, fqfdn.ToString(), LvGroup2);
-                HeciMeInfo.RandomGeneratorStatus r3 = ManagementEngine.MeInfo.GetRandomGeneratorStatus();
-                if (r3 != HeciMeInfo.RandomGeneratorStatus.UNKNOWN)
+                if (pkiFqdnSuffix == null) pkiFqdnSuffix = Properties.Resources.NoElement;
+                AddValue(Properties.Resources.PkiFqdnSuffix, pkiFqdnSuffix.ToString(), provisioningGroup);
+                HeciMeInfo.RandomGeneratorStatus randomGeneratorStatus = ManagementEngine.MeInfo.GetRandomGeneratorStatus();
+                if (randomGeneratorStatus != HeciMeInfo.RandomGeneratorStatus.UNKNOWN)
                 {
-                    AddValue(Properties.Resources.RandomGenerator, r3.ToString(), LvGroup2);
+                    AddValue(Properties.Resources.RandomGenerator, randomGeneratorStatus.ToString(), provisioningGroup);
                 }
                 string cfgfqdn = ManagementEngine.MeInfo.GetConfigurationServerFqdn();
                 if (cfgfqdn == null) cfgfqdn = Properties.Resources.NoElement;
-                AddValue(Properties.Resources.ConfigurationServer, cfgfqdn, LvGroup2);
+                AddValue(Properties.Resources.ConfigurationServer, cfgfqdn, provisioningGroup);
 
                 // Get information regarding host-based setup
                 byte ControlMode = 0;
@@ -135,23 +135,23 @@ namespace ManageabilityControls
                 // Control mode rows are added only when the query returns Success.
                 if (HostBasedSetup.GetCurrentControlModes(out ControlMode, out AllowedControlModes, ManagementEngine) == AmtCallStatus.SUCCESS)
                 {
-                    AddValue("Current Control Mode", HostBasedSetup.GetControlModeString(ControlMode), LvGroup2);
-                    AddValue("Allowed Control Mode(s)", HostBasedSetup.GetControlModesString(AllowedControlModes), LvGroup2);
+                    AddValue("Current Control Mode", HostBasedSetup.GetControlModeString(ControlMode), provisioningGroup);
+                    AddValue("Allowed Control Mode(s)", HostBasedSetup.GetControlModesString(AllowedControlModes), provisioningGroup);
                 }
 
                 // Get information about when AMT was first provisioned.
                 MeAuditRecord ar = ManagementEngine.MeInfo.GetAuditRecord();
                 if (ar != null)
                 {
-                    ListViewGroup LvGroup5 = new ListViewGroup(Properties.Resources.ProvisioningAuditRecord);
-                    mainListView.Groups.Add(LvGroup5);
-                    AddValue(Properties.Resources.TlsMode, ar.ProvisioningTLSMode.ToString(), LvGroup5);
-                    AddValue(Properties.Resources.TlsStartTime, ar.TlsStartTime.ToString(), LvGroup5);
-                    AddValue(Properties.Resources.ProvisioningServer, ar.ProvServerIP.ToString(), LvGroup5);
-                    AddValue(Properties.Resources.SecureDNS, ar.SecureDNS.ToString(), LvGroup5);
-                    AddValue(Properties.Resources.ServerFQDN, ar.ProvServerFQDN, LvGroup5);
-                    AddValue(Properties.Resources.OemDefault, ar.IsOemDefault.ToString(), LvGroup5);
-                    AddValue(Properties.Resources.HostInitiated, ar.HostInitiated.ToString(), LvGroup5);
+                    ListViewGroup auditRecordGroup = new ListViewGroup(Properties.Resources.ProvisioningAuditRecord);
+                    mainListView.Groups.Add(auditRecordGroup);
+                    AddValue(Properties.Resources.TlsMode, ar.ProvisioningTLSMode.ToString(), auditRecordGroup);
+                    AddValue(Properties.Resources.TlsStartTime, ar.TlsStartTime.ToString(), auditRecordGroup);
+                    AddValue(Properties.Resources.ProvisioningServer, ar.ProvServerIP.ToString(), auditRecordGroup);
+                    AddValue(Properties.Resources.SecureDNS, ar.SecureDNS.ToString(), auditRecordGroup);
+                    AddValue(Properties.Resources.ServerFQDN, ar.ProvServerFQDN, auditRecordGroup);
+                    AddValue(Properties.Resources.OemDefault, ar.IsOemDefault.ToString(), auditRecordGroup);
+                    AddValue(Properties.Resources.HostInitiated, ar.HostInitiated.ToString(), auditRecordGroup);
                 }
 
                 // Enumerate all hash handles.
@@ -161,12 +161,12 @@ namespace ManageabilityControls
                 {
                     // Certificate numbering starts at 1, so the first hash entry gets the title
                     // built from "1".
-                    ListViewGroup LvGroup6 = new ListViewGroup(String.Format(Properties.Resources.TrustedConfigurationCertificateTitle, certNum.ToString()));
-                    mainListView.Groups.Add(LvGroup6);
-                    AddValue(Properties.Resources.Name, hashEntry.Name, LvGroup6);
-                    AddValue(String.Format("{0} ({1})", Properties.Resources.Hash, hashEntry.HashAlgorithm.ToString()), Utils.BytesToHex(hashEntry.Hash), LvGroup6);
-                    AddValue(Properties.Resources.Default, hashEntry.IsDefault.ToString(), LvGroup6);
-                    AddValue(Properties.Resources.Active, hashEntry.IsActive.ToString(), LvGroup6);
+                    ListViewGroup hashGroup = new ListViewGroup(String.Format(Properties.Resources.TrustedConfigurationCertificateTitle, certNum.ToString()));
+                    mainListView.Groups.Add(hashGroup);
+                    AddValue(Properties.Resources.Name, hashEntry.Name, hashGroup);
+                    AddValue(String.Format("{0} ({1})", Properties.Resources.Hash, hashEntry.HashAlgorithm.ToString()), Utils.BytesToHex(hashEntry.Hash), hashGroup);
+                    AddValue(Properties.Resources.Default, hashEntry.IsDefault.ToString(), hashGroup);
+                    AddValue(Properties.Resources.Active, hashEntry.IsActive.ToString(), hashGroup);
                     certNum++;
                 }
 
@@ -174,12 +174,12 @@ namespace ManageabilityControls
                 string[] credentialsLocalSystem = ManagementEngine.MeInfo.GetLocalSystemAccount();
                 if (credentialsLocalSystem != null)
                 {
-                    ListViewGroup LvGroup7 = new ListViewGroup("Local System Account");
-                    mainListView.Groups.Add(LvGroup7);
+                    ListViewGroup localAccountGroup = new ListViewGroup("Local System Account");
+                    mainListView.Groups.Add(localAccountGroup);
                     // Assumes the returned array holds the username at index 0 and the password at
                     // index 1.
-                    AddValue("Username", credentialsLocalSystem[0], LvGroup7);
-                    AddValue("Password", credentialsLocalSystem[1], LvGroup7);
+                    AddValue("Username", credentialsLocalSystem[0], localAccountGroup);
+                    AddValue("Password", credentialsLocalSystem[1], localAccountGroup);
                 }
             }
         }

@@ -128,7 +128,7 @@ namespace ManageabilityControls
             middleMessage.Write(LEtoBEl((uint)highMessageBytes.Length), 0, 4);
 
             // Write the Middle-Level message
-            middleMessage.Write((byte[])highMessageBytes, 0, highMessageBytes.Length);
+            middleMessage.Write(highMessageBytes, 0, highMessageBytes.Length);
 
             // Return the Middle-Level message
             return middleMessage.ToArray();

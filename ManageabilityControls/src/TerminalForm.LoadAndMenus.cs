@@ -121,7 +121,7 @@ namespace ManageabilityControls
                 {
                     ToolStripMenuItem mnuItem = new ToolStripMenuItem(string.Format(Properties.Resources.Term_Tool_Redirect, drive + ":"));
                     mnuItem.Tag = drive.ToString();
-                    mnuItem.Click += new EventHandler(redirectDriveMenuItem1_Click);
+                    mnuItem.Click += new EventHandler(floppyDriveMenuItem_Click);
                     changeTargetFloppyToolStripMenuItem.DropDownItems.Insert(0, mnuItem);
                     toolStripMenuItem4.Visible = true;
                     // The first matching drive becomes the default only when no path was
@@ -142,7 +142,7 @@ namespace ManageabilityControls
                 {
                     ToolStripMenuItem mnuItem = new ToolStripMenuItem(string.Format(Properties.Resources.Term_Tool_Redirect, drive + ":"));
                     mnuItem.Tag = drive.ToString();
-                    mnuItem.Click += new EventHandler(redirectDriveMenuItem2_Click);
+                    mnuItem.Click += new EventHandler(cdromDriveMenuItem_Click);
                     changeTargetCDROMToolStripMenuItem.DropDownItems.Insert(0, mnuItem);
                     toolStripMenuItem5.Visible = true;
                     // The same defaulting rule as for the floppy applies to CD drives, with any
@@ -458,7 +458,7 @@ namespace ManageabilityControls
         }
 
 
-        private void redirectDriveMenuItem1_Click(object sender, EventArgs e)
+        private void floppyDriveMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem item = (ToolStripMenuItem)sender;
             floppyPathLabel.Text = ((string)item.Tag) + ":";
@@ -477,7 +477,7 @@ namespace ManageabilityControls
             }
         }
 
-        private void redirectDriveMenuItem2_Click(object sender, EventArgs e)
+        private void cdromDriveMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem item = (ToolStripMenuItem)sender;
             cdromPathLabel.Text = ((string)item.Tag) + ":";
@@ -847,7 +847,7 @@ namespace ManageabilityControls
         /// This is the same as StartSerial, except that the driver must already be set, no driver
         /// is created here, and the error text is shorter.
         /// </summary>
-        private void StartSerial2()
+        private void StartSuppliedSerial()
         {
             if (serial != null)
             {

@@ -241,11 +241,11 @@ namespace ManageabilityControls
         int packetAccumulatorPtr = 0;
 
         // Terminal Analysis
-        string analyser1 = "";
-        string analyser2 = "";
-        StringBuilder analyser3 = new StringBuilder();
-        int analyser4 = 0;
-        int analyser5 = 0;
+        string analyserEntryPosition = "";
+        string analyserEscapeChain = "";
+        StringBuilder analyserText = new StringBuilder();
+        int analyserFlag = 0;
+        int analyserChainFlag = 0;
 
         private string[] PowerStates = new string[17] {
             ManageabilityControls.Properties.Resources.Term_PwrState_0,
@@ -337,7 +337,7 @@ namespace ManageabilityControls
             // Setup serial over LAN redirection
             try { serial = new SerialHighDriver(wrapper); }
             catch (Exception) { serial = null; MessageBox.Show(null, ManageabilityControls.Properties.Resources.Term_MsgBox_StartSerial_0, ManageabilityControls.Properties.Resources.Term_MsgBox_StartSerial_1, MessageBoxButtons.OK, MessageBoxIcon.Error); }
-            StartSerial2();
+            StartSuppliedSerial();
         }
 
         /// <summary>
@@ -576,7 +576,7 @@ namespace ManageabilityControls
             if (analyser != null) {
                 // Spaces are shown as '~' and backslashes are doubled, so the analyser text stays
                 // unambiguous once CR and LF are rewritten as \r and \n later.
-                if (c == 13) { analyser3.Append("\r"); } else if (c == 10) { analyser3.Append("\n"); } else if (c == ' ') { analyser3.Append("~"); } else if (c == 92) { analyser3.Append("\\\\"); } else { analyser3.Append(System.Text.Encoding.UTF8.GetString(new byte[] { c })); }
+                if (c == 13) { analyserText.Append("\r"); } else if (c == 10) { analyserText.Append("\n"); } else if (c == ' ') { analyserText.Append("~"); } else if (c == 92) { analyserText.Append("\\\\"); } else { analyserText.Append(System.Text.Encoding.UTF8.GetString(new byte[] { c })); }
             }
 
             // Relay clients are locked here while bytes are broadcast. A write failure on one
@@ -605,17 +605,17 @@ namespace ManageabilityControls
                 // Consecutive escape codes with no text between them are chained into one entry.
                 // An entry is emitted only once text has been collected, tagged with the cursor
                 // position where that entry began (1-based).
-                if (analyser3.Length == 0) {
-                    analyser2 += " + " + code.ToString() + "(" + str + ")";
-                    analyser5 = Math.Max(analyser4, analyser5);
+                if (analyserText.Length == 0) {
+                    analyserEscapeChain += " + " + code.ToString() + "(" + str + ")";
+                    analyserChainFlag = Math.Max(analyserFlag, analyserChainFlag);
                 } else {
-                    analyser3 = analyser3.Replace("\r", "\\r").Replace("\n", "\\n");
-                    analyser.AddSequence(analyser1, analyser2 + " + \"" + analyser3.ToString() + "\"", Math.Max(analyser4, analyser5));
-                    analyser1 = "(" + (terminalControl.TermCursorX + 1) + "," + (terminalControl.TermCursorY + 1) + ")";
-                    analyser2 = code.ToString() + "(" + str + ")";
-                    analyser3 = new StringBuilder();
-                    analyser4 = 0;
-                    analyser5 = 0;
+                    analyserText = analyserText.Replace("\r", "\\r").Replace("\n", "\\n");
+                    analyser.AddSequence(analyserEntryPosition, analyserEscapeChain + " + \"" + analyserText.ToString() + "\"", Math.Max(analyserFlag, analyserChainFlag));
+                    analyserEntryPosition = "(" + (terminalControl.TermCursorX + 1) + "," + (terminalControl.TermCursorY + 1) + ")";
+                    analyserEscapeChain = code.ToString() + "(" + str + ")";
+                    analyserText = new StringBuilder();
+                    analyserFlag = 0;
+                    analyserChainFlag = 0;
                 }
             }
 
@@ -643,7 +643,7 @@ namespace ManageabilityControls
             switch (code) {
                 case (SerialHighDriver.EscCode)'H': // Cursor Home
                     // A cursor-home with a zero row or column is flagged in the analyser entry.
-                    if (args.Length == 2 && (args[0] == 0 || args[1] == 0)) analyser4 = 2;
+                    if (args.Length == 2 && (args[0] == 0 || args[1] == 0)) analyserFlag = 2;
                     break;
             }
 
