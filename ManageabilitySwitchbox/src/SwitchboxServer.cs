@@ -121,8 +121,8 @@ namespace ManageabilitySwitchbox
                     return;
                 }
 
-                String passwordHash2 = (String)HttpDigestAccounts[user];
-                if (session.CheckUserAuth(user, passwordHash2) == false)
+                String passwordHash = (String)HttpDigestAccounts[user];
+                if (session.CheckUserAuth(user, passwordHash) == false)
                 {
                     session.WriteHttpResponse(401, "Authentication Error", "<html>Switchbox websocket server<br />Authentication error</html>");
                     return;

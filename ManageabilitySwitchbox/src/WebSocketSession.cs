@@ -145,14 +145,14 @@ namespace ManageabilitySwitchbox
             else if (data.Length < 65536)
             {
                 // Medium message
-                bw.Write((byte)(byte)126);
+                bw.Write((byte)126);
                 byte[] lendata = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)data.Length));
                 bw.Write(lendata, 0, lendata.Length);
             }
             else
             {
                 // Large message
-                bw.Write((byte)(byte)127);
+                bw.Write((byte)127);
                 byte[] lendata = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((long)data.Length));
                 bw.Write(lendata, 0, lendata.Length);
             }
@@ -206,7 +206,7 @@ namespace ManageabilitySwitchbox
             catch (Exception) { }
         }
 
-        private async void Start2()
+        private async void RunWebSocketReceiveLoop()
         {
             byte[] buf = new byte[32000];
             try
@@ -245,7 +245,7 @@ namespace ManageabilitySwitchbox
         {
             // Async Read
             lock (ReadLock) { if (ReadRunning) { StartPending = true; return; } ReadRunning = true; } // Take control of the read loop
-            if (webSocket != null) { Start2(); return; } // Websocket code path for IIS
+            if (webSocket != null) { RunWebSocketReceiveLoop(); return; } // Websocket code path for IIS
             bool relayConnected = (relayClient == null);
             try
             {
@@ -436,21 +436,21 @@ namespace ManageabilitySwitchbox
             string Host = "";
             foreach (string n in nodes)
             {
-                string[] foo = n.Split(new string[] { ": " }, 2, StringSplitOptions.RemoveEmptyEntries);
-                if (foo.Length < 2) continue;
-                if (string.Compare(foo[0], "sec-websocket-key", true) == 0) { key1 = foo[1]; } // This is the new Hybi-Version 7+ websockets
-                else if (string.Compare(foo[0], "websocket-key", true) == 0) { key1 = foo[1]; } // This is the new Hybi-Version 7+ websockets
-                else if (string.Compare(foo[0], "sec-websocket-key1", true) == 0) { key1 = foo[1]; } // This is the old v75 websockets
-                else if (string.Compare(foo[0], "sec-websocket-key2", true) == 0) { key2 = foo[1]; } // This is the old v75 websockets
-                else if ((string.Compare(foo[0], "sec-websocket-protocol", true) == 0) || (string.Compare(foo[0], "websocket-protocol", true) == 0))
+                string[] nameValue = n.Split(new string[] { ": " }, 2, StringSplitOptions.RemoveEmptyEntries);
+                if (nameValue.Length < 2) continue;
+                if (string.Compare(nameValue[0], "sec-websocket-key", true) == 0) { key1 = nameValue[1]; } // This is the new Hybi-Version 7+ websockets
+                else if (string.Compare(nameValue[0], "websocket-key", true) == 0) { key1 = nameValue[1]; } // This is the new Hybi-Version 7+ websockets
+                else if (string.Compare(nameValue[0], "sec-websocket-key1", true) == 0) { key1 = nameValue[1]; } // This is the old v75 websockets
+                else if (string.Compare(nameValue[0], "sec-websocket-key2", true) == 0) { key2 = nameValue[1]; } // This is the old v75 websockets
+                else if ((string.Compare(nameValue[0], "sec-websocket-protocol", true) == 0) || (string.Compare(nameValue[0], "websocket-protocol", true) == 0))
                 {
-                    websocketProtocol = foo[1];
-                    if (string.Compare(foo[1], "base64", true) == 0) { WebSocketProtocol = 1; }
-                    else if (string.Compare(foo[1], "binary", true) == 0) { WebSocketProtocol = 2; }
+                    websocketProtocol = nameValue[1];
+                    if (string.Compare(nameValue[1], "base64", true) == 0) { WebSocketProtocol = 1; }
+                    else if (string.Compare(nameValue[1], "binary", true) == 0) { WebSocketProtocol = 2; }
                 }
-                else if (string.Compare(foo[0], "sec-websocket-version", true) == 0) { int.TryParse(foo[1], out WebSocketVersion); }
-                else if (string.Compare(foo[0], "origin", true) == 0) { origin = foo[1]; }
-                else if (string.Compare(foo[0], "host", true) == 0) { Host = foo[1]; }
+                else if (string.Compare(nameValue[0], "sec-websocket-version", true) == 0) { int.TryParse(nameValue[1], out WebSocketVersion); }
+                else if (string.Compare(nameValue[0], "origin", true) == 0) { origin = nameValue[1]; }
+                else if (string.Compare(nameValue[0], "host", true) == 0) { Host = nameValue[1]; }
             }
             if ((key1 == null) && (WebSocketProtocol == 0)) return -1; // Key1 can only be null if the websocket protocol is selected
 
@@ -538,9 +538,9 @@ namespace ManageabilitySwitchbox
             if (path.StartsWith("/relaynode/") && path.Length > 76)
             {
                 // Connect to Relayed TCP Port by nodeid and port. This gets around remote TCP port blocks by connecting to an agent device inside.
-                string[] gg = localPath.Substring(11).Split(new char[] { ':' });
-                if ((gg.Length != 2) || (gg[0].Length == 0) || (gg[1].Length == 0)) return false; // Invalid address/port
-                string nodeid = gg[0], portstr = gg[1];
+                string[] nodeAndPort = localPath.Substring(11).Split(new char[] { ':' });
+                if ((nodeAndPort.Length != 2) || (nodeAndPort[0].Length == 0) || (nodeAndPort[1].Length == 0)) return false; // Invalid address/port
+                string nodeid = nodeAndPort[0], portstr = nodeAndPort[1];
                 int port = 0; if ((int.TryParse(portstr, out port) == false) || (port < 1) || (port > 65535)) return false; // Invalid address/port
                 NodeTrak[] nodes = parent.GetNodes();
                 string host = WebServer.GetHostNameFromNodeId(nodes, nodeid);
@@ -551,9 +551,9 @@ namespace ManageabilitySwitchbox
             else if (path.StartsWith("/relayhost/") && path.Length > 12)
             {
                 // Connect to Relayed TCP Port by host name and port
-                string[] gg = localPath.Substring(11).Split(new char[] { ':' });
-                if ((gg.Length != 2) || (gg[0].Length == 0) || (gg[1].Length == 0)) return false; // Invalid address/port
-                string host = gg[0], portstr = gg[1];
+                string[] hostAndPort = localPath.Substring(11).Split(new char[] { ':' });
+                if ((hostAndPort.Length != 2) || (hostAndPort[0].Length == 0) || (hostAndPort[1].Length == 0)) return false; // Invalid address/port
+                string host = hostAndPort[0], portstr = hostAndPort[1];
                 int port = 0; if ((int.TryParse(portstr, out port) == false) || (port < 1) || (port > 65535)) return false; // Invalid address/port
                 StartRelayClient(host, port);
                 parent.Debug(SwitchboxServer.EventSeverity.Information, "Websocket open to " + host + ":" + port);

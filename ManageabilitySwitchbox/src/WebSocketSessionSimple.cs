@@ -131,18 +131,18 @@ namespace ManageabilitySwitchbox
             if (data.Length < 126) { writer.Write((byte)(data.Length)); }
             else
             {
-                byte[] ll;
+                byte[] lengthBytes;
                 if (data.Length < 65536)
                 {
                     writer.Write((byte)126);
-                    ll = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)data.Length));
-                    writer.Write(ll, 0, ll.Length);
+                    lengthBytes = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)data.Length));
+                    writer.Write(lengthBytes, 0, lengthBytes.Length);
                 }
                 else
                 {
                     writer.Write((byte)127);
-                    ll = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((long)data.Length));
-                    writer.Write(ll, 0, ll.Length);
+                    lengthBytes = BitConverter.GetBytes(IPAddress.HostToNetworkOrder((long)data.Length));
+                    writer.Write(lengthBytes, 0, lengthBytes.Length);
                 }
             }
             writer.Write(data, 0, data.Length);
@@ -246,12 +246,12 @@ namespace ManageabilitySwitchbox
             if (len < 2) return 0; // Not enough data for decoding, get more.
 
             // Byte 0
-            int opcode = (int)(buf[0] & 0x0f);
+            int opcode = buf[0] & 0x0f;
             bool fin = !((buf[0] & 0x80) == 0);
 
             // Byte 1
             bool mask = !((buf[1] & 0x80) == 0);
-            int length = (int)(buf[1] & 0x7f);
+            int length = buf[1] & 0x7f;
 
             int pos = 2;
             if (length == 126)
@@ -387,16 +387,16 @@ namespace ManageabilitySwitchbox
             string key1 = null, key2 = null, origin = "", Protocol = "", Host = "";
             foreach (string h in Headers)
             {
-                string[] h2 = h.Split(new string[] { ": " }, 2, StringSplitOptions.RemoveEmptyEntries);
-                if (h2.Length < 2) continue;
-                if (string.Compare(h2[0], "sec-websocket-key", true) == 0) key1 = h2[1];
-                else if (string.Compare(h2[0], "websocket-key", true) == 0) key1 = h2[1];
-                else if (string.Compare(h2[0], "sec-websocket-key1", true) == 0) key1 = h2[1];
-                else if (string.Compare(h2[0], "sec-websocket-key2", true) == 0) key2 = h2[1];
-                else if ((string.Compare(h2[0], "sec-websocket-protocol", true) == 0) || (string.Compare(h2[0], "websocket-protocol", true) == 0)) { Protocol = h2[1]; if (string.Compare(h2[1], "base64", true) == 0) { WebSocketProtocol = 1; } else if (string.Compare(h2[1], "binary", true) == 0) { WebSocketProtocol = 2; } }
-                else if (string.Compare(h2[0], "sec-websocket-version", true) == 0) { int.TryParse(h2[1], out WebSocketVersion); }
-                else if (string.Compare(h2[0], "origin", true) == 0) origin = h2[1];
-                else if (string.Compare(h2[0], "host", true) == 0) Host = h2[1];
+                string[] nameValue = h.Split(new string[] { ": " }, 2, StringSplitOptions.RemoveEmptyEntries);
+                if (nameValue.Length < 2) continue;
+                if (string.Compare(nameValue[0], "sec-websocket-key", true) == 0) key1 = nameValue[1];
+                else if (string.Compare(nameValue[0], "websocket-key", true) == 0) key1 = nameValue[1];
+                else if (string.Compare(nameValue[0], "sec-websocket-key1", true) == 0) key1 = nameValue[1];
+                else if (string.Compare(nameValue[0], "sec-websocket-key2", true) == 0) key2 = nameValue[1];
+                else if ((string.Compare(nameValue[0], "sec-websocket-protocol", true) == 0) || (string.Compare(nameValue[0], "websocket-protocol", true) == 0)) { Protocol = nameValue[1]; if (string.Compare(nameValue[1], "base64", true) == 0) { WebSocketProtocol = 1; } else if (string.Compare(nameValue[1], "binary", true) == 0) { WebSocketProtocol = 2; } }
+                else if (string.Compare(nameValue[0], "sec-websocket-version", true) == 0) { int.TryParse(nameValue[1], out WebSocketVersion); }
+                else if (string.Compare(nameValue[0], "origin", true) == 0) origin = nameValue[1];
+                else if (string.Compare(nameValue[0], "host", true) == 0) Host = nameValue[1];
             }
 
             // We need a "WebSocket-Key" of a "WebSocket-Key1" to work with, so error out if we don't have one.
@@ -417,14 +417,14 @@ namespace ManageabilitySwitchbox
                 byte[] sha1hash;
                 using (SHA1Managed sha1 = new SHA1Managed()) { sha1hash = sha1.ComputeHash(System.Text.Encoding.UTF8.GetBytes(key1)); }
                 key1 = Convert.ToBase64String(sha1hash);
-                StringBuilder stringBuilder3 = MeshUtils.GetStringBuilder();
-                stringBuilder3.Append("HTTP/1.1 101 Switching Protocols\r\nUpgrade: WebSocket\r\nConnection: Upgrade\r\nAccess-Control-Allow-Origin: " + originSite + "\r\nSec-WebSocket-Accept: " + key1 + "\r\n");
-                if (WebSocketProtocol == 1) stringBuilder3.AppendLine("Sec-WebSocket-Protocol: base64");
-                if (WebSocketProtocol == 2) stringBuilder3.AppendLine("Sec-WebSocket-Protocol: binary");
-                if (!string.IsNullOrEmpty(origin)) stringBuilder3.AppendLine(string.Format("Sec-WebSocket-Origin: {0}", origin)); // Mirror what the client sent, if any
-                stringBuilder3.AppendLine();
-                byte[] data = System.Text.Encoding.ASCII.GetBytes(stringBuilder3.ToString());
-                MeshUtils.RecycleStringBuilder(stringBuilder3);
+                StringBuilder handshake = MeshUtils.GetStringBuilder();
+                handshake.Append("HTTP/1.1 101 Switching Protocols\r\nUpgrade: WebSocket\r\nConnection: Upgrade\r\nAccess-Control-Allow-Origin: " + originSite + "\r\nSec-WebSocket-Accept: " + key1 + "\r\n");
+                if (WebSocketProtocol == 1) handshake.AppendLine("Sec-WebSocket-Protocol: base64");
+                if (WebSocketProtocol == 2) handshake.AppendLine("Sec-WebSocket-Protocol: binary");
+                if (!string.IsNullOrEmpty(origin)) handshake.AppendLine(string.Format("Sec-WebSocket-Origin: {0}", origin)); // Mirror what the client sent, if any
+                handshake.AppendLine();
+                byte[] data = System.Text.Encoding.ASCII.GetBytes(handshake.ToString());
+                MeshUtils.RecycleStringBuilder(handshake);
                 try { WriteEx(data, 0, data.Length); }
                 catch (Exception) { return -1; }
             }
@@ -434,15 +434,15 @@ namespace ManageabilitySwitchbox
                 if (len < clientHeaderEnding + 12) return 0;
                 byte[] hash = ComputeWebSocket(key1, key2, buf, clientHeaderEnding + 4, 8);
                 if (hash == null) return -1;
-                StringBuilder stringBuilder3 = MeshUtils.GetStringBuilder();
-                stringBuilder3.Append("HTTP/1.1 101 WebSocket Protocol Handshake\r\nUpgrade: WebSocket\r\nConnection: Upgrade\r\nAccess-Control-Allow-Origin: " + originSite + "\r\n");
-                if (!string.IsNullOrEmpty(origin)) stringBuilder3.AppendLine(string.Format("Sec-WebSocket-Origin: {0}", origin)); // Mirror what the client sent, if any
-                if ((originUri != null) && (originUri.Host != null)) stringBuilder3.AppendLine(string.Format("Sec-WebSocket-Location: {0}://{1}{2}", wsecured, Host, requestFields[1]));
-                if (!string.IsNullOrEmpty(Protocol)) stringBuilder3.AppendLine(string.Format("Sec-WebSocket-Protocol: {0}", Protocol));
-                stringBuilder3.AppendLine();
-                string response = stringBuilder3.ToString();
+                StringBuilder handshake = MeshUtils.GetStringBuilder();
+                handshake.Append("HTTP/1.1 101 WebSocket Protocol Handshake\r\nUpgrade: WebSocket\r\nConnection: Upgrade\r\nAccess-Control-Allow-Origin: " + originSite + "\r\n");
+                if (!string.IsNullOrEmpty(origin)) handshake.AppendLine(string.Format("Sec-WebSocket-Origin: {0}", origin)); // Mirror what the client sent, if any
+                if ((originUri != null) && (originUri.Host != null)) handshake.AppendLine(string.Format("Sec-WebSocket-Location: {0}://{1}{2}", wsecured, Host, requestFields[1]));
+                if (!string.IsNullOrEmpty(Protocol)) handshake.AppendLine(string.Format("Sec-WebSocket-Protocol: {0}", Protocol));
+                handshake.AppendLine();
+                string response = handshake.ToString();
                 byte[] data = System.Text.Encoding.ASCII.GetBytes(response);
-                MeshUtils.RecycleStringBuilder(stringBuilder3);
+                MeshUtils.RecycleStringBuilder(handshake);
                 MemoryStream bs = MeshUtils.GetMemoryStream();
                 bs.Write(data, 0, data.Length);
                 bs.Write(hash, 0, hash.Length);
@@ -513,8 +513,8 @@ namespace ManageabilitySwitchbox
             {
                 relayClient.EndConnect(ar);
                 if (ReadRunning == false) { ReadRunning = true; stream.BeginRead(buffer, 0, buffer.Length, new AsyncCallback(OnWebSocketData), this); }
-                byte[] buffer2 = new byte[65535 + 1]; // This is the standard relay buffer size.
-                relayClient.GetStream().BeginRead(buffer2, 0, buffer2.Length, new AsyncCallback(onRelaySocketData), buffer2);
+                byte[] relayBuffer = new byte[65535 + 1]; // This is the standard relay buffer size.
+                relayClient.GetStream().BeginRead(relayBuffer, 0, relayBuffer.Length, new AsyncCallback(onRelaySocketData), relayBuffer);
             }
             catch (Exception) { Close(); return; }
         }
@@ -524,7 +524,7 @@ namespace ManageabilitySwitchbox
             try
             {
                 int bytesRead = 0;
-                byte[] buffer2 = (byte[])ar.AsyncState;
+                byte[] relayBuffer = (byte[])ar.AsyncState;
 
                 // Get the data
                 bytesRead = relayClient.GetStream().EndRead(ar);
@@ -532,11 +532,11 @@ namespace ManageabilitySwitchbox
 
                 // Send the data as websocket data
                 byte[] data = new byte[bytesRead];
-                System.Array.Copy(buffer2, 0, data, 0, bytesRead);
+                System.Array.Copy(relayBuffer, 0, data, 0, bytesRead);
                 Write(data);
 
                 // Keep reading TCP data
-                relayClient.GetStream().BeginRead(buffer2, 0, buffer2.Length, new AsyncCallback(onRelaySocketData), buffer2);
+                relayClient.GetStream().BeginRead(relayBuffer, 0, relayBuffer.Length, new AsyncCallback(onRelaySocketData), relayBuffer);
             }
             catch (Exception) { Close(); return; }
         }
