@@ -145,8 +145,8 @@ namespace MeshInterface
             // the 56-byte tunnel key. That is 68 bytes in total.
             bw.Write(IPAddress.HostToNetworkOrder((short)21));              // Code the type of message, this command is 21
             bw.Write(IPAddress.HostToNetworkOrder((short)68));              // Send an encrypted udp connect tunnel
-            bw.Write(IPAddress.HostToNetworkOrder((int)20));                // Indicates the NAT traversal protocol we are going to use
-            bw.Write(IPAddress.HostToNetworkOrder((int)0));                 // Option flags, currently not used.
+            bw.Write(IPAddress.HostToNetworkOrder(20));                // Indicates the NAT traversal protocol we are going to use
+            bw.Write(IPAddress.HostToNetworkOrder(0));                 // Option flags, currently not used.
             bw.Write(TunnelCryptoKey);
             // Tell the agent we want a echo test reply from the agent
             server.SendHopMessage(targetnode.nodeid, 0, ((MemoryStream)bw.BaseStream).ToArray());

@@ -174,13 +174,13 @@ namespace MeshInterface
         // Returns an array of all custom servers
         public static MeshServiceInfo[] GetCustomServices()
         {
-            RegistryKey RK1 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software", true);
-            RK1.CreateSubKey("Open Source");
-            RegistryKey RK2 = RK1.OpenSubKey("Open Source", true);
-            RK2.CreateSubKey("Meshcentral");
-            RegistryKey RK3 = RK2.OpenSubKey("Meshcentral", true);
+            RegistryKey softwareKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software", true);
+            softwareKey.CreateSubKey("Open Source");
+            RegistryKey openSourceKey = softwareKey.OpenSubKey("Open Source", true);
+            openSourceKey.CreateSubKey("Meshcentral");
+            RegistryKey meshcentralKey = openSourceKey.OpenSubKey("Meshcentral", true);
             
-            string customservers = (string)RK3.GetValue("CustomServers", null);
+            string customservers = (string)meshcentralKey.GetValue("CustomServers", null);
             if (string.IsNullOrEmpty(customservers)) return new MeshServiceInfo[0]; // No custom servers
             return (MeshServiceInfo[])MeshUtils.UnserializeBinary(MeshUtils.HexToBytes(customservers));
 
@@ -190,17 +190,17 @@ namespace MeshInterface
         {
             string customservers = MeshUtils.BytesToHex(MeshUtils.SerializeBinary(services));
 
-            RegistryKey RK1 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software", true);
-            RK1.CreateSubKey("Open Source");
-            RegistryKey RK2 = RK1.OpenSubKey("Open Source", true);
-            RK2.CreateSubKey("Meshcentral");
-            RegistryKey RK3 = RK2.OpenSubKey("Meshcentral", true);
+            RegistryKey softwareKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software", true);
+            softwareKey.CreateSubKey("Open Source");
+            RegistryKey openSourceKey = softwareKey.OpenSubKey("Open Source", true);
+            openSourceKey.CreateSubKey("Meshcentral");
+            RegistryKey meshcentralKey = openSourceKey.OpenSubKey("Meshcentral", true);
 
-            RK3.SetValue("CustomServers", customservers);
+            meshcentralKey.SetValue("CustomServers", customservers);
 
-            RK1.Close();
-            RK2.Close();
-            RK3.Close();
+            softwareKey.Close();
+            openSourceKey.Close();
+            meshcentralKey.Close();
         }
 
         public static void AddCustomService(MeshServiceInfo service)

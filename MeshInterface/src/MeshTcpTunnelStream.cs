@@ -141,7 +141,7 @@ namespace MeshInterface
                 // reads at most 2048 bytes at a time.
                 ms.Write(BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)(4 + 4 + len))), 0, 2);                          // Command Length
                 ms.Write(BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)relayid)), 0, 2);                                // Relay ID
-                ms.Write(BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)3)), 0, 2);                 // Relay Op
+                ms.Write(BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)TcpRelayOperation.DATA)), 0, 2);                 // Relay Op
                 ms.Write(buffer, offset, len);                                                                      // Data
                 this.server.Write(ms.ToArray());
             }
@@ -165,7 +165,7 @@ namespace MeshInterface
                 // that order.
                 ms.Write(BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)(4 + 4 + 32 + 2 + 1))), 0, 2);                                // Request Length
                 ms.Write(BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)relayid)), 0, 2);                                // Relay ID
-                ms.Write(BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)1)), 0, 2);              // Relay Op
+                ms.Write(BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)TcpRelayOperation.CONNECT)), 0, 2);              // Relay Op
                 ms.Write(nodeid, 0, 32);
                 ms.WriteByte(flags);
                 ms.Write(BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)port)), 0, 2);
@@ -189,7 +189,7 @@ namespace MeshInterface
                 // unlike the op 1 layout.
                 ms.Write(BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)(4 + 4 + 32 + 4 + 2 + 1))), 0, 2);                          // Request Length
                 ms.Write(BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)relayid)), 0, 2);                                // Relay ID
-                ms.Write(BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)8)), 0, 2);           // Relay Op
+                ms.Write(BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)TcpRelayOperation.CONNECTIP)), 0, 2);           // Relay Op
                 ms.Write(nodeid, 0, 32);                                                                            // Node ID
                 ms.Write(endpnt.Address.GetAddressBytes(), 0, 4);                                                   // IP Address
                 ms.Write(BitConverter.GetBytes(IPAddress.HostToNetworkOrder((short)ep.Port)), 0, 2);                                      // Port
@@ -233,9 +233,9 @@ namespace MeshInterface
                         // Payload is len - 2 bytes after the op; len of 2 yields an empty array
                         // that is still passed to OnData.
                         this.inbytes += (len - 2);
-                        byte[] d2 = new byte[len - 2];
-                        System.Array.Copy(buffer, offset + 2, d2, 0, len - 2);
-                        if (this.OnData != null) this.OnData(this, d2);
+                        byte[] payload = new byte[len - 2];
+                        System.Array.Copy(buffer, offset + 2, payload, 0, len - 2);
+                        if (this.OnData != null) this.OnData(this, payload);
                         break;
                     }
             }
