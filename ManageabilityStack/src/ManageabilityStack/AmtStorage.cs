@@ -606,18 +606,17 @@ namespace ManageabilityStack
 			StorageEaclEntryType entry = new StorageEaclEntryType();
 			entry.EnterpriseName = EnterpriseName;
 			uint Handle;
+			AmtCallStatus RetVal;
 			if (system.WsMan != null) //No application attributes/informational functions available to ME
 			{
-				AmtCallStatus RetVal = WSMAN_AddStorageEaclEntry(EnterpriseName, out Handle);
-				if (RetVal != AmtCallStatus.SUCCESS)
-					return null;
+				RetVal = WSMAN_AddStorageEaclEntry(EnterpriseName, out Handle);
 			}
 			else
 			{
-				AmtCallStatus RetVal = (AmtCallStatus)storageAdministrationService.AddStorageEaclEntry(entry, out Handle);
-				if (RetVal != AmtCallStatus.SUCCESS)
-					return null;
+				RetVal = (AmtCallStatus)storageAdministrationService.AddStorageEaclEntry(entry, out Handle);
 			}
+			if (RetVal != AmtCallStatus.SUCCESS)
+				return null;
 
 			AmtEnterprise NewEntry = new AmtEnterprise();
 			NewEntry.Handle = Handle;
@@ -806,19 +805,18 @@ namespace ManageabilityStack
 			newAlloc.Attribute = 1;
 
 			uint Handle;
+			AmtCallStatus RetVal;
 			if (system.WsMan != null) //No application attributes/informational functions available to ME
 			{
-				AmtCallStatus RetVal = WSMAN_AddStorageFpaclEntry(newAlloc.Attribute, newAlloc.SnrpEntryApplicationName, newAlloc.SnrpEntryVendorName,
+				RetVal = WSMAN_AddStorageFpaclEntry(newAlloc.Attribute, newAlloc.SnrpEntryApplicationName, newAlloc.SnrpEntryVendorName,
 					newAlloc.IsPartner, newAlloc.TotalAllocationSize, out Handle);
-				if (RetVal != AmtCallStatus.SUCCESS)
-					return null;
 			}
 			else
 			{
-				AmtCallStatus RetVal = (AmtCallStatus)storageAdministrationService.AddStorageFpaclEntry(newAlloc.storageEntryType, out Handle);
-				if (RetVal != AmtCallStatus.SUCCESS)
-					return null;
+				RetVal = (AmtCallStatus)storageAdministrationService.AddStorageFpaclEntry(newAlloc.storageEntryType, out Handle);
 			}
+			if (RetVal != AmtCallStatus.SUCCESS)
+				return null;
 			newAlloc.Handle = Handle;
 
 			return newAlloc;
@@ -829,18 +827,17 @@ namespace ManageabilityStack
 			if (system.LimitedFeatures) return null;
 
 			StorageAllocationsCache = null;
+			AmtCallStatus RetVal;
 			if (system.WsMan != null) //No application attributes/informational functions available to ME
 			{
-				AmtCallStatus RetVal = WSMAN_UpdateStorageFpaclEntry(entry.Handle, newSize);
-				if (RetVal != AmtCallStatus.SUCCESS)
-					return null;
+				RetVal = WSMAN_UpdateStorageFpaclEntry(entry.Handle, newSize);
 			}
 			else
 			{
-				AmtCallStatus RetVal = (AmtCallStatus)storageAdministrationService.UpdateStorageFpaclEntry(entry.Handle, newSize);
-				if (RetVal != AmtCallStatus.SUCCESS)
-					return null;
+				RetVal = (AmtCallStatus)storageAdministrationService.UpdateStorageFpaclEntry(entry.Handle, newSize);
 			}
+			if (RetVal != AmtCallStatus.SUCCESS)
+				return null;
 			entry.TotalAllocationSize = newSize;
 			storageAllocationsCache[entry.Handle] = entry;
 			return entry;

@@ -217,13 +217,7 @@ namespace ManageabilityStack
                 // Read some more data asynchronously
                 if (ReceiveBuffer != null) NetStream.BeginRead(ReceiveBuffer, receiveBufferPtr, ReceiveBuffer.Length - receiveBufferPtr, new AsyncCallback(ReceiveAsyncCallback), null);
             }
-            catch (SocketException)
-            {
-                AmtDebugForm.LogEvent(this, AmtDebugForm.EventType.Error, "Interceptor: Disconnected.");
-                NetStream = null; Client = null; ReceptionMode = 0; receiveBufferPtr = 0; ReceiveBuffer = null; lastFilter = 0;
-                ChangeState(AmtSwitchBox.AmtSwitchBoxObjState.Disconnected);
-            }
-            catch (IOException)
+            catch (Exception ex) when (ex is SocketException || ex is IOException)
             {
                 AmtDebugForm.LogEvent(this, AmtDebugForm.EventType.Error, "Interceptor: Disconnected.");
                 NetStream = null; Client = null; ReceptionMode = 0; receiveBufferPtr = 0; ReceiveBuffer = null; lastFilter = 0;
