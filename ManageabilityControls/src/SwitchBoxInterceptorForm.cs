@@ -6,6 +6,8 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using System.IO;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using ManageabilityStack;
 
 namespace ManageabilityControls
@@ -21,6 +23,17 @@ namespace ManageabilityControls
             public int icon;
             public Object o1;
             public CaptureData(string s1, string s2, string s3, int icon, Object o1) { this.s1 = s1; this.s2 = s2; this.s3 = s3; this.icon = icon; this.o1 = o1; }
+        }
+
+        // A capture file holds only the list and its entries: any other type in it is refused.
+        private class CaptureBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                if (typeName == typeof(ArrayList).FullName) return typeof(ArrayList);
+                if (typeName == typeof(CaptureData).FullName) return typeof(CaptureData);
+                throw new SerializationException(typeName);
+            }
         }
 
 		public delegate void AmtSwitchboxEventHandler(int type, string header, string msg, int icon, byte[] buf);
@@ -555,7 +568,9 @@ namespace ManageabilityControls
             byte[] data = new byte[f.Length];
             f.Read(data, 0, (int)f.Length);
             f.Close();
-            ArrayList l = (ArrayList)Utils.UnserializeBinary(data);
+            ArrayList l;
+            try { using (MemoryStream ms = new MemoryStream(data)) l = (ArrayList)new BinaryFormatter { Binder = new CaptureBinder() }.Deserialize(ms); }
+            catch (Exception ex) { Utils.FileErrorMessageBox(this, ex); return; }
             mainListView.Items.Clear();
             foreach (CaptureData d in l)
             {
