@@ -35,6 +35,7 @@ namespace ManageabilitySwitchbox
         public WebSocketInterceptor interceptor = null;
         public MemoryStream pendingRelayData = null;
         public bool setupTls = false;
+        public string relayHost = null;
         public TcpClient relayClient = null;
         public SslStream secureClientStream = null;
 

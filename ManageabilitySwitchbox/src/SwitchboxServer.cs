@@ -163,6 +163,7 @@ namespace ManageabilitySwitchbox
                         // Setup the remote TCP connection.
                         session.pendingRelayData = new MemoryStream();
                         session.setupTls = (tls != 0);
+                        session.relayHost = host;
                         session.relayClient = new TcpClient();
                         session.relayClient.BeginConnect(host, port, new AsyncCallback(onRelaySocketConnected), session);
                     }
@@ -262,7 +263,7 @@ namespace ManageabilitySwitchbox
                 {
                     // Setup TLS connection.
                     session.secureClientStream = new System.Net.Security.SslStream(session.relayClient.GetStream(), false, CheckClientCert, null, System.Net.Security.EncryptionPolicy.RequireEncryption);
-                    session.secureClientStream.BeginAuthenticateAsClient("127.0.0.1", new AsyncCallback(onAuthenticateAsClient), session);
+                    session.secureClientStream.BeginAuthenticateAsClient(session.relayHost, new AsyncCallback(onAuthenticateAsClient), session);
                 }
             }
             catch (Exception ex)
@@ -272,11 +273,10 @@ namespace ManageabilitySwitchbox
             }
         }
 
+        // The relayed device's certificate must be trusted and name the host that was asked for.
         private bool CheckClientCert(object sender, X509Certificate cert, X509Chain chain, SslPolicyErrors errors)
         {
-            // JavaScript webbrowsers do not support client certificates (yet)
-            // If a future release fixes client certificates we need to change this and require it.
-            return true;
+            return errors == SslPolicyErrors.None;
         }
 
         void onAuthenticateAsClient(IAsyncResult ar)

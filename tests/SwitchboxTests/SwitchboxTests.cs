@@ -4,6 +4,7 @@ using System.Net;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Net.Security;
 using System.Net.Sockets;
 using System.Net.WebSockets;
 using System.Windows.Forms;
@@ -164,6 +165,31 @@ public class SwitchboxTests : IDisposable
         ClientWebSocket ws = WsManRelay(device.Port, "P@ssw0rd");
         for (int i = 0; i < 2; i++) Assert.Matches("(?s)^HTTP/1.1 200 .*HostName>standin<", GetSettings(ws, "Envelope>"));
         Assert.StartsWith("HTTP/1.1 401", GetSettings(WsManRelay(device.Port, "wrong"), "\r\n\r\n"));
+        device.Stop();
+    }
+
+    [Fact]
+    public void TlsRelayRefusesADeviceCertificateThatIsNotTrusted()
+    {
+        server.Start();
+        X509Certificate2 certificate = CertificateOperations.CreateSelfSignedCert("127.0.0.1", null, null, 2048, CertificateOperations.SignatureAlgorithm.SHA256);
+        TcpListener device = new TcpListener(IPAddress.Loopback, 0);
+        device.Start();
+        Task.Run(() =>
+        {
+            using (TcpClient c = device.AcceptTcpClient())
+            using (SslStream ssl = new SslStream(c.GetStream()))
+            {
+                try { ssl.AuthenticateAsServer(certificate); ssl.Write(Encoding.ASCII.GetBytes("device data")); Thread.Sleep(2000); } catch (Exception) { }
+            }
+        });
+        ClientWebSocket ws = new ClientWebSocket();
+        ws.ConnectAsync(new Uri("ws://127.0.0.1:" + server.HttpPort + "/webrelay.ashx?host=127.0.0.1&port=" + ((IPEndPoint)device.LocalEndpoint).Port + "&tls=1"), CancellationToken.None).Wait();
+        byte[] b = new byte[4096];
+        string received = "";
+        try { received = Encoding.ASCII.GetString(b, 0, ws.ReceiveAsync(new ArraySegment<byte>(b), new CancellationTokenSource(5000).Token).Result.Count); } catch (AggregateException) { }
+        Assert.DoesNotContain("device data", received);
+        ws.Abort();
         device.Stop();
     }
 
