@@ -34,7 +34,9 @@ namespace ManageabilityOutpostTool
         {
             // Without credentials on the command line, those stored by -saveonly
             this.user = (user != null) ? user : (string)Application.UserAppDataRegistry.GetValue("Username", null);
-            this.pass = (pass != null) ? pass : (string)Application.UserAppDataRegistry.GetValue("Password", null);
+            byte[] passwordBin = (byte[])Application.UserAppDataRegistry.GetValue("PasswordBin", null);
+            CryptProtectClass cp = new CryptProtectClass(CryptProtectClass.cpStore.CPMach);
+            this.pass = (pass != null || passwordBin == null) ? pass : cp.ByteArrayToStr(cp.Decrypt(passwordBin, null));
             this.useTls = useTls;
             InitializeComponent();
         }

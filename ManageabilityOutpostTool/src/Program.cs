@@ -97,9 +97,12 @@ namespace ManageabilityOutpostTool
 
             if ((saveOnlyMode == true) && (username != null) && (pass != null))
             {
-                // Only store the credentials given on the command line
+                // Only store the credentials given on the command line, the password protected as
+                // the service's is; a clear copy stored by an earlier version is removed.
+                CryptProtectClass cp = new CryptProtectClass(CryptProtectClass.cpStore.CPMach);
                 Application.UserAppDataRegistry.SetValue("Username", username);
-                Application.UserAppDataRegistry.SetValue("Password", pass);
+                Application.UserAppDataRegistry.SetValue("PasswordBin", cp.Encrypt(cp.StrToByteArray(pass), null), Microsoft.Win32.RegistryValueKind.Binary);
+                Application.UserAppDataRegistry.DeleteValue("Password", false);
             }
             else 
             {

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ManageabilityStack;
@@ -74,6 +75,22 @@ namespace OutpostTests
             Priv.Pump(() => list.Items[0] != shown);
             Priv.Get<Button>(form, "removeButton").PerformClick();
             Assert.Empty(RegistryCtlClass.GetWatchdogs());
+        }
+
+        [Fact]
+        public void SaveOnlyKeepsThePasswordProtectedForTheNextStart()
+        {
+            Type program = typeof(MainForm).Assembly.GetType("ManageabilityOutpostTool.Program");
+            try
+            {
+                program.GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { new string[] { "-u:operator", "-p:s3cret", "-saveonly" } });
+                Assert.Null(Application.UserAppDataRegistry.GetValue("Password"));
+                using (MainForm next = new MainForm(null, null, false)) Assert.Equal("s3cret", Priv.Get<string>(next, "pass"));
+            }
+            finally
+            {
+                foreach (string name in new string[] { "Username", "PasswordBin", "Password" }) Application.UserAppDataRegistry.DeleteValue(name, false);
+            }
         }
     }
 }
