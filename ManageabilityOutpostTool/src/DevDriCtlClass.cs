@@ -75,7 +75,8 @@ namespace ManageabilityOutpostTool
             public IntPtr FileQueue;    // File queue for files to be copied as part of the installation
             public IntPtr ClassInstallReserved;    // Reserved field, must be set to NULL
             public int Reserved;    // Reserved field, must be set to 0 or SPINST_XXX flags
-            public byte[] DriverPath;    // The driver path to use if SPDI_DRIVER flag is set or trying to select a driver (instead of using what is listed in the INF)
+            [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
+            public string DriverPath;    // The driver path to use if SPDI_DRIVER flag is set or trying to select a driver (instead of using what is listed in the INF)
         }
 
         struct SP_PROPCHANGE_PARAMS
