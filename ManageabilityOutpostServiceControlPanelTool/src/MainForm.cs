@@ -86,9 +86,9 @@ namespace ManageabilityOutpostServiceControlPanelTool
         {
             ServiceCtlClass.ServiceCtlStatus status = ServiceCtlClass.GetServiceStatus();
 
-            ServiceCtlClass.InstallService(Service, true);
-            // Polls once a second on the UI thread, with no upper limit, until the service is
-            // reported installed.
+            // A failed installer leaves the service as it was, so there is nothing to wait for.
+            if (ServiceCtlClass.InstallService(Service, true) == false) return;
+            // Polls once a second on the UI thread until the installed service is reported.
             while (ServiceCtlClass.GetServiceStatus() == ServiceCtlClass.ServiceCtlStatus.Invalid)
             {
                 Thread.Sleep(1000);
@@ -98,7 +98,7 @@ namespace ManageabilityOutpostServiceControlPanelTool
 
     private void uninstallServiceButton_Click(object sender, EventArgs e)
     {
-        ServiceCtlClass.InstallService(Service, false);
+        if (ServiceCtlClass.InstallService(Service, false) == false) return;
         // Polls the same way until the service is reported uninstalled.
         while (ServiceCtlClass.GetServiceStatus() != ServiceCtlClass.ServiceCtlStatus.Invalid)
         {

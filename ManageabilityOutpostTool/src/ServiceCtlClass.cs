@@ -72,7 +72,10 @@ namespace ManageabilityOutpostTool
             return path.ToString();
         }
 
-        public static void InstallService(string serviceApp, bool bInstall)
+        /// <summary>
+        /// Runs the framework's installer on the service and waits for it: true when it succeeded.
+        /// </summary>
+        public static bool InstallService(string serviceApp, bool bInstall)
         {
             string execStr = GetNetFrameworkDirectory() + "InstallUtil.exe";
             string quotedApp = "\"" + (serviceApp ?? String.Empty).Replace("\"", String.Empty) + "\"";
@@ -94,7 +97,13 @@ namespace ManageabilityOutpostTool
             }
 
             bool started = cmdPrc.Start();
+            // Both outputs are drained so that a full pipe cannot stall the installer.
+            cmdPrc.StandardError.ReadToEndAsync();
+            cmdPrc.StandardOutput.ReadToEnd();
+            cmdPrc.WaitForExit();
+            bool succeeded = started && cmdPrc.ExitCode == 0;
             cmdPrc.Close();
+            return succeeded;
         }
 
         public static ServiceCtlStatus GetServiceStatus()
