@@ -69,6 +69,7 @@ namespace ManageabilityMonitorTool
         {
             // Calling Start while the monitor is running does nothing.
             if (StateGatheringThread != null) return;
+            ExitFlag = false;
             StateGatheringThread = new Thread(new ThreadStart(StateGatheringLoop));
             StateGatheringThread.Start();
         }
@@ -99,8 +100,9 @@ namespace ManageabilityMonitorTool
             // branches restart the ScanWait interval and clear the force flag.
             if (computer.State == AmtSystemObjState.Ready)
             {
-                // Ask for the AMT state
+                // Ask for the AMT state; a system removed meanwhile has no schedule and is left.
                 computerInfo = ((ComputerMonitorInfo)ComputerList[computer]);
+                if (computerInfo == null) return;
                 GetState(computer, computerInfo.ForceUpdate);
                 computerInfo.ForceUpdate = false;
                 computerInfo.NextUpdate = DateTime.Now.AddSeconds(ScanWait);
@@ -110,6 +112,7 @@ namespace ManageabilityMonitorTool
                 // Computer is not connected anymore, update the state in the database
                 AmtRemoteControl.AmtPowerStates state = AmtRemoteControl.AmtPowerStates.UNKNOWN;
                 computerInfo = ((ComputerMonitorInfo)ComputerList[computer]);
+                if (computerInfo == null) return;
                 changed = Storage.SetCurrentState(computer.PlatformId, AmtStorageInterface.AmtStoredEventType.PowerState, ((int)state).ToString(), computerInfo.ForceUpdate);
                 computerInfo.ForceUpdate = false;
                 computerInfo.NextUpdate = DateTime.Now.AddSeconds(ScanWait);
@@ -232,8 +235,13 @@ namespace ManageabilityMonitorTool
             AmtRemoteControl.AmtPowerStates state;
             try { state = computer.Remote.GetSystemPowerState(); }
             catch (Exception) { computer.Disconnect(); state = AmtRemoteControl.AmtPowerStates.UNKNOWN; }
-            // The power state is stored as the enum's integer value in decimal text.
-            changed = Storage.SetCurrentState(computer.PlatformId, AmtStorageInterface.AmtStoredEventType.PowerState, ((int)state).ToString(), forceUpdate);
+            // The power state is stored as the enum's integer value in decimal text. A system
+            // removed while it was polled keeps the unknown state that Remove stored.
+            lock (ComputerList)
+            {
+                if (ComputerList.ContainsKey(computer) == false) return;
+                changed = Storage.SetCurrentState(computer.PlatformId, AmtStorageInterface.AmtStoredEventType.PowerState, ((int)state).ToString(), forceUpdate);
+            }
             if ((changed == true) && (ExitFlag == false) && (OnStateChanged != null)) { OnStateChanged(this, computer); }
         }
 

@@ -59,7 +59,8 @@ namespace MonitorTests
 
                     // The stand-in is switched off; the next poll records the change.
                     device.State.Set("CIM_AssociatedPowerManagementService", "PowerState", "8");
-                    Priv.Get<AmtMonitor>(form, "Monitor").GetState(system, false);
+                    AmtMonitor monitor = Priv.Get<AmtMonitor>(form, "Monitor");
+                    monitor.GetState(system, false);
                     Assert.Equal("0 5", Values(store, system.PlatformId));
 
                     using (StorageInfoForm info = new StorageInfoForm(store))
@@ -68,7 +69,15 @@ namespace MonitorTests
                         Assert.Contains(system.PlatformId.ToString(), Priv.Get<TextBox>(info, "mainTextBox").Text);
                     }
 
-                    // Quitting records the system as unknown, in the file that the next start reads.
+                    // Removed, it is recorded unknown; a poll or a state change that ends after
+                    // the removal records nothing more.
+                    device.State.Set("CIM_AssociatedPowerManagementService", "PowerState", "2");
+                    monitor.Remove(system);
+                    monitor.GetState(system, false);
+                    Priv.Call(monitor, "SystemStateChangedHandler", system);
+                    Assert.Equal("0 5 254", Values(store, system.PlatformId));
+
+                    // Quitting keeps the record in the file that the next start reads.
                     Guid platformId = system.PlatformId;
                     Quit(form);
                     AmtStorageInterface reopened = new AmtSimpleFileStorage();
@@ -108,6 +117,14 @@ namespace MonitorTests
             Assert.Equal("0 254", Values(store, system.PlatformId));
             Assert.Equal(new AmtSystem[] { system }, changed);
             store.Close();
+
+            // Started again after a stop, the monitor's loop runs again.
+            monitor.Start();
+            monitor.Stop();
+            monitor.Start();
+            System.Threading.Thread.Sleep(500);
+            Assert.True(Priv.Get<System.Threading.Thread>(monitor, "StateGatheringThread").IsAlive);
+            monitor.Stop();
         }
 
         [Fact]
