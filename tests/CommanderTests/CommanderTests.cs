@@ -301,6 +301,17 @@ namespace CommanderTests
             Assert.False(Get<ToolStripMenuItem>(form, "wiredNICToolStripMenuItem").Checked);
             Click("wiredNICToolStripMenuItem");
             Assert.True(computer.CircuitBreaker.IsPolicyActive(handle, 0));
+
+            // Another system's enabled policies are its own: its stand-in has none.
+            DeviceServer other = new DeviceServer(0, "admin", "P@ssw0rd", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "device.txt"));
+            other.Start();
+            AmtSystem second = new AmtSystem("127.0.0.1", other.Port, "admin", "P@ssw0rd", true, false);
+            second.Connect();
+            Pump(() => second.State == AmtSystemObjState.Ready);
+            Assert.False(second.CircuitBreaker.IsPolicyActive(handle, 0));
+            second.Disconnect();
+            other.Stop();
+
             Click("wiredNICToolStripMenuItem");
             Assert.False(computer.CircuitBreaker.IsPolicyActive(handle, 0));
         }

@@ -33,11 +33,7 @@ namespace ManageabilityStack
 		private UInt32 MaxSupportedFiltersCache = 0;
 		private CircuitBreakerFilterInfoType[] CircuitBreakerFiltersCache = null;
 		private CircuitBreakerPolicyInfoType[] CircuitBreakerPoliciesCache = null;
-		/// <summary>
-		/// Static, so this cache is shared by every AmtCircuitBreaker instance. Clearing it on one
-		/// system also clears it for all others.
-		/// </summary>
-		private static CircuitBreakerHardwarePolicyType[] CircuitBreakerEnabledPolicies = null;
+		private CircuitBreakerHardwarePolicyType[] CircuitBreakerEnabledPolicies = null;
 		private Hashtable HcbOptionsCache = new Hashtable();
 		private Hashtable HcbStateCache = new Hashtable();
 		
@@ -265,7 +261,7 @@ namespace ManageabilityStack
 		}
 
 		public UInt32[] IsPolicyActive(UInt32 policyHandle) {
-			// The local check avoids a service call when the shared cache is filled.
+			// The local check avoids a service call when the cache is filled.
 			// GetCircuitBreakerEnabledPolicies assigns it as well.
 			if (CircuitBreakerEnabledPolicies == null) CircuitBreakerEnabledPolicies = GetCircuitBreakerEnabledPolicies();
 			if (CircuitBreakerEnabledPolicies == null) return null;
