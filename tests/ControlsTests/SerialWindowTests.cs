@@ -74,6 +74,15 @@ namespace ControlsTests
         }
 
         [Fact]
+        public void PacketWrittenByTheLowDriverReachesTheAgentAsItsCommand()
+        {
+            bool pinged = false;
+            agent.ProcessDataBlockEvent += delegate (SerialHighDriver sender, string name, byte[] data) { if (name == "PING") pinged = true; };
+            Priv.Call(Priv.Get<object>(window, "serial"), "WritePacket", 6, new byte[0]);
+            Priv.Pump(() => pinged);
+        }
+
+        [Fact]
         public void DeviceManagerShowsTheAgentsDevicesAndDisablesOne()
         {
             string disabled = null;

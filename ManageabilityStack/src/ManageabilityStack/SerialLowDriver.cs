@@ -282,7 +282,7 @@ namespace ManageabilityStack
         }
 
         public void WritePacket(int command, byte[] data) {
-            WriteEsc((byte)'@', data.Length);
+            WriteEsc((byte)'@', command, data.Length);
             Write(data);
         }
 
