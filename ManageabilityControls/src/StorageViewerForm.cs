@@ -149,13 +149,23 @@ namespace ManageabilityControls
                     return;
                 }
 
+                // A file longer than the block is refused, as a dropped one is.
+                if ((ulong)inputFile.Length > Block.Size)
+                {
+                    inputFile.Close();
+                    MessageBox.Show(this, Properties.Resources.MainForm_FSize_Exceed_ErrStr, Properties.Resources.MainForm_NVRAM_Storage, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
+
                 byte[] buff = new byte[inputFile.Length];
                 int length = buff.Length;
                 inputFile.Read(buff, 0, buff.Length);
                 inputFile.Close();
 
+                // Re-reads after writing, so the view shows what the block holds, and a failed
+                // write leaves it as it was.
                 Block.WriteBlock(buff);
-                buffer = buff;
+                buffer = Block.ReadBlock();
                 DisplayBuffer();
             }
         }

@@ -94,6 +94,15 @@ namespace ControlsTests
                     DataObject drop = new DataObject(DataFormats.FileDrop, new string[] { file });
                     Priv.Call(form, "storageDataTextBox_DragDrop", form, new DragEventArgs(drop, 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
                     Assert.StartsWith("written", text.Text);
+
+                    // A loaded file longer than the block is refused with a message, as a dropped one is.
+                    File.WriteAllText(file, "seventeen bytes!!");
+                    Priv.Get<OpenFileDialog>(form, "openFileDialog").FileName = file;
+                    bool refused = false;
+                    Modal.Steps(() => Modal.Accept("DialogForm"), () => refused = Modal.Accept("MessageBoxForm"));
+                    Priv.Call(form, "loadBlockToolStripMenuItem_Click", form, EventArgs.Empty);
+                    Assert.True(refused);
+                    Assert.StartsWith("written", text.Text);
                 }
                 block.ClearCache();
                 Assert.Equal("written", Encoding.UTF8.GetString(block.ReadBlock(), 0, 7));

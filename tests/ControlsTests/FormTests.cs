@@ -106,18 +106,18 @@ namespace ControlsTests
                     ListView list = Priv.Get<ListView>(form, "mainListView");
                     list.Items.Add(new ListViewItem(new string[] { "10:00", "Event", "started" }, 0) { Tag = "started" });
                     Priv.Get<SaveFileDialog>(form, "saveFileDialog").FileName = file;
-                    Modal.Steps(() => Accept("DialogForm"));
+                    Modal.Steps(() => Modal.Accept("DialogForm"));
                     Priv.Call(form, "saveToolStripMenuItem_Click", form, EventArgs.Empty);
                     list.Items.Clear();
                     Priv.Get<OpenFileDialog>(form, "openFileDialog").FileName = file;
-                    Modal.Steps(() => Accept("DialogForm"));
+                    Modal.Steps(() => Modal.Accept("DialogForm"));
                     Priv.Call(form, "openToolStripMenuItem_Click", form, EventArgs.Empty);
                     Assert.Equal("started", list.Items.Cast<ListViewItem>().Single().SubItems[2].Text);
 
                     // A file that holds other objects is refused with a message; the list stays.
                     File.WriteAllBytes(file, Utils.SerializeBinary(new ArrayList { new Hashtable() }));
                     bool refused = false;
-                    Modal.Steps(() => Accept("DialogForm"), () => refused = Accept("MessageBoxForm"));
+                    Modal.Steps(() => Modal.Accept("DialogForm"), () => refused = Modal.Accept("MessageBoxForm"));
                     Priv.Call(form, "openToolStripMenuItem_Click", form, EventArgs.Empty);
                     Assert.True(refused);
                     Assert.Single(list.Items);
@@ -127,16 +127,6 @@ namespace ControlsTests
             {
                 File.Delete(file);
             }
-        }
-
-        // Accepts the shown dialog of that type name: a file dialog by its Open or Save button.
-        private static bool Accept(string type)
-        {
-            Form dialog = Modal.Shown<Form>(type);
-            if (dialog == null) return false;
-            Button button = dialog.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>().Prepend(c)).OfType<Button>().FirstOrDefault(b => b.Text == "Open" || b.Text == "Save");
-            if (button != null) button.PerformClick(); else dialog.DialogResult = DialogResult.OK;
-            return true;
         }
 
         [Fact]

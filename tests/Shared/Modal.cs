@@ -28,4 +28,14 @@ static class Modal
     {
         return Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (typeName == null || f.GetType().Name == typeName));
     }
+
+    // Accepts the shown dialog of that type name: a file dialog by its Open or Save button.
+    public static bool Accept(string type)
+    {
+        Form dialog = Shown<Form>(type);
+        if (dialog == null) return false;
+        Button button = dialog.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>().Prepend(c)).OfType<Button>().FirstOrDefault(b => b.Text == "Open" || b.Text == "Save");
+        if (button != null) button.PerformClick(); else dialog.DialogResult = DialogResult.OK;
+        return true;
+    }
 }
