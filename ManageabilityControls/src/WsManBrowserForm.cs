@@ -121,10 +121,10 @@ namespace ManageabilityControls
 
             try
             {
-                // A failed enumeration leaves returns null, so this method returns an empty array
-                // and the caller reports no objects rather than an invalid class.
+                // A failed enumeration returns null, so the caller reports it rather than a class
+                // with no objects.
                 returns = client.Enumerate(ns, null, null);
-            } catch(Exception) { }
+            } catch(Exception) { return null; }
 
             ArrayList cimObjects = new ArrayList();
             if (returns != null) 

@@ -136,6 +136,13 @@ namespace ControlsTests
                 Priv.Call(form, "mainListView_SelectedIndexChanged", instances, EventArgs.Empty);
                 ListView values = Priv.Get<ListView>(form, "valueListView");
                 Assert.Contains(values.Items.Cast<ListViewItem>(), i => i.Text == "InstanceID" && i.SubItems[1].Text == "AMT");
+
+                // An enumeration that fails (a class the device does not have) is shown as such,
+                // not as a class with no objects.
+                node = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => !device.State.HasClass(n.Text));
+                tree.SelectedNode = node;
+                Priv.Call(form, "mainTreeView_AfterSelect", tree, new TreeViewEventArgs(node));
+                Assert.Equal("Invalid object.", Priv.Get<ToolStripStatusLabel>(form, "mainToolStripStatusLabel").Text);
             }
         }
     }
