@@ -225,15 +225,16 @@ namespace ManageabilityCommanderTool.Panels
 			computer.Events.ClearCache();
 			mainform.UpdateTreeView();
 			// FetchCache runs on a new worker thread so the UI stays responsive while the log is
-			// read.
-			Thread t = new Thread(new ParameterizedThreadStart(fetchEventsEx));
-			t.Start(computer);
+			// read; until it ends, another refresh does nothing.
+			FetchCacheThread = new Thread(new ParameterizedThreadStart(fetchEventsEx));
+			FetchCacheThread.Start(computer);
 		}
 
 		private void fetchEventsEx(object param)
 		{
 			AmtSystem computer = (AmtSystem)param;
 			computer.Events.FetchCache();
+			FetchCacheThread = null;
 			// FetchHandler is called on the worker thread, not on the UI thread.
 			this.mainform.FetchHandler(computer, computer.Events);
 		}
@@ -272,8 +273,8 @@ namespace ManageabilityCommanderTool.Panels
 					// the device's now-empty log.
 					computer.Events.ClearLog();
 					mainform.UpdateTreeView();
-					Thread t = new Thread(new ParameterizedThreadStart(fetchEventsEx));
-					t.Start(computer);
+					FetchCacheThread = new Thread(new ParameterizedThreadStart(fetchEventsEx));
+					FetchCacheThread.Start(computer);
 				}
 			}
 			else
