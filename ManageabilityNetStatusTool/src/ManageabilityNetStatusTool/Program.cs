@@ -33,8 +33,13 @@ namespace ManageabilityNetStatusTool
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             // Carries user settings over from an earlier version's config before the form reads
-            // them.
-            Properties.Settings.Default.Upgrade();
+            // them, once: the flag is saved so later starts keep this version's changes.
+            if (Properties.Settings.Default.Upgraded == false)
+            {
+                Properties.Settings.Default.Upgrade();
+                Properties.Settings.Default.Upgraded = true;
+                Properties.Settings.Default.Save();
+            }
             MainForm mainForm = new MainForm();
             Application.Run(mainForm);
         }
