@@ -98,7 +98,9 @@ namespace ControlsTests
         [Fact]
         public void InterceptorCaptureIsSavedAndOpenedAgainAndOtherFilesRefused()
         {
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".cap");
+            // In a folder of its own, kept for the file dialogs that remember it: Mono's file
+            // dialog can stall on a folder that holds images.
+            string file = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ControlsTests")).FullName, Guid.NewGuid() + ".cap");
             try
             {
                 using (SwitchBoxInterceptorForm form = new SwitchBoxInterceptorForm())
