@@ -134,11 +134,13 @@ namespace ManageabilityCommanderTool.Panels
             comp.Info.ReadAuditLog(out audit_log);
             AmtGeneralInfo.AmtAuditLogStatus status;
             comp.Info.GetAuditLogStatus(out status);
+            FetchCacheThread = null;
             mainform.FetchHandler(comp, comp.Info);
         }
 
         private void refreshAuditLogButton_Click(object sender, EventArgs e)
         {
+            // Until a fetch ends, another refresh does nothing.
             if (FetchCacheThread != null) return;
             // The target machine comes from the parent of the selected tree node, not from the
             // computer field.
@@ -147,7 +149,8 @@ namespace ManageabilityCommanderTool.Panels
             // the machine.
             computer.Info.ClearAuditLogCache();
             mainform.UpdateTreeView();
-            new Thread(new ParameterizedThreadStart(fetchAuditLogEx)).Start(computer);
+            FetchCacheThread = new Thread(new ParameterizedThreadStart(fetchAuditLogEx));
+            FetchCacheThread.Start(computer);
         }
 
         private void auditPolicyButton_Click(object sender, EventArgs e)
@@ -192,7 +195,8 @@ namespace ManageabilityCommanderTool.Panels
                             // sequence succeeds.
                             computer.Info.ClearAuditLogCache();
                             mainform.UpdateTreeView();
-                            new Thread(new ParameterizedThreadStart(fetchAuditLogEx)).Start(computer);
+                            FetchCacheThread = new Thread(new ParameterizedThreadStart(fetchAuditLogEx));
+                            FetchCacheThread.Start(computer);
                         }
                     }
                 }
