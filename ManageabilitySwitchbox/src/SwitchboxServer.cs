@@ -262,7 +262,7 @@ namespace ManageabilitySwitchbox
                 else
                 {
                     // Setup TLS connection.
-                    session.secureClientStream = new System.Net.Security.SslStream(session.relayClient.GetStream(), false, CheckClientCert, null, System.Net.Security.EncryptionPolicy.RequireEncryption);
+                    session.secureClientStream = new System.Net.Security.SslStream(session.relayClient.GetStream(), false, RemoteCertificateValidationCallbackSink, null, System.Net.Security.EncryptionPolicy.RequireEncryption);
                     session.secureClientStream.BeginAuthenticateAsClient(session.relayHost, new AsyncCallback(onAuthenticateAsClient), session);
                 }
             }
@@ -271,12 +271,6 @@ namespace ManageabilitySwitchbox
                 Debug(EventSeverity.Error, ex.ToString());
                 session.Close();
             }
-        }
-
-        // The relayed device's certificate must be trusted and name the host that was asked for.
-        private bool CheckClientCert(object sender, X509Certificate cert, X509Chain chain, SslPolicyErrors errors)
-        {
-            return errors == SslPolicyErrors.None;
         }
 
         void onAuthenticateAsClient(IAsyncResult ar)

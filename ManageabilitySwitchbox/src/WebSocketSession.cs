@@ -584,7 +584,7 @@ namespace ManageabilitySwitchbox
             // We have a TCP connection connected, setup TLS for this relay client session
             if (string.Compare(queryArgs["tls"], "1", true) == 0)
             {
-                SslStream ssl = new SslStream(relayClient.GetStream(), false, RemoteCertificateValidationCallback, LocalCertificateSelectionCallback, EncryptionPolicy.RequireEncryption);
+                SslStream ssl = new SslStream(relayClient.GetStream(), false, SwitchboxServer.RemoteCertificateValidationCallbackSink, LocalCertificateSelectionCallback, EncryptionPolicy.RequireEncryption);
                 try
                 {
                     await ssl.AuthenticateAsClientAsync(host);
@@ -626,11 +626,6 @@ namespace ManageabilitySwitchbox
                 Array.Copy(data, 0, buf, 0, len);
                 Write(buf);
             }
-        }
-
-        private bool RemoteCertificateValidationCallback(object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors)
-        {
-            return sslPolicyErrors == SslPolicyErrors.None;
         }
 
         private X509Certificate LocalCertificateSelectionCallback(object sender, string targetHost, X509CertificateCollection localCertificates, X509Certificate remoteCertificate, string[] acceptableIssuers)
