@@ -149,24 +149,8 @@ namespace ManageabilityControls
                     return;
                 }
 
-                // A file longer than the block is refused, as a dropped one is.
-                if ((ulong)inputFile.Length > Block.Size)
-                {
-                    inputFile.Close();
-                    MessageBox.Show(this, Properties.Resources.MainForm_FSize_Exceed_ErrStr, Properties.Resources.MainForm_NVRAM_Storage, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                    return;
-                }
-
-                byte[] buff = new byte[inputFile.Length];
-                int length = buff.Length;
-                inputFile.Read(buff, 0, buff.Length);
-                inputFile.Close();
-
-                // Re-reads after writing, so the view shows what the block holds, and a failed
-                // write leaves it as it was.
-                Block.WriteBlock(buff);
-                buffer = Block.ReadBlock();
-                DisplayBuffer();
+                // Written as a dropped file is: one longer than the block is refused.
+                WriteFileToBlock(inputFile);
             }
         }
 
@@ -289,6 +273,14 @@ namespace ManageabilityControls
                 return;
             }
 
+            WriteFileToBlock(dataFile);
+        }
+
+        /// <summary>
+        /// Writes an opened file to the block and shows what the block then holds.
+        /// </summary>
+        private void WriteFileToBlock(FileStream dataFile)
+        {
             // A file exactly Block.Size long is accepted. With Size 1024, a 1025-byte file is
             // rejected.
             if ((ulong)dataFile.Length > Block.Size)
