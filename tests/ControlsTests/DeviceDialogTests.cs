@@ -80,9 +80,7 @@ namespace ControlsTests
             block.WriteBlock(Encoding.UTF8.GetBytes("hello"));
             AmtStorageApplication[] apps;
             Assert.Equal(AmtStorageWrapper.AmtStorageStatus.SUCCESS, storage.GetRegisteredApplications(out apps));
-            // In a folder of its own, kept for the file dialogs that remember it: Mono's file
-            // dialog can stall on a folder that holds images.
-            string file = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ControlsTests")).FullName, Guid.NewGuid() + ".bin");
+            string file = Modal.NewFile(".bin");
             File.WriteAllText(file, "written");
             try
             {

@@ -98,9 +98,7 @@ namespace ControlsTests
         [Fact]
         public void InterceptorCaptureIsSavedAndOpenedAgainAndOtherFilesRefused()
         {
-            // In a folder of its own, kept for the file dialogs that remember it: Mono's file
-            // dialog can stall on a folder that holds images.
-            string file = Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ControlsTests")).FullName, Guid.NewGuid() + ".cap");
+            string file = Modal.NewFile(".cap");
             try
             {
                 using (SwitchBoxInterceptorForm form = new SwitchBoxInterceptorForm())

@@ -61,12 +61,12 @@ namespace ControlsTests
         {
             // The capture menu item asks for a file (Mono's save dialog is a managed form): its
             // file name box gets a new path and its Save button is clicked.
-            string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+            string file = Modal.NewFile(".txt");
             Modal.Steps(() =>
             {
                 Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible);
                 if (dialog == null) return false;
-                Control[] all = Descendants(dialog).ToArray();
+                Control[] all = Modal.Descendants(dialog).ToArray();
                 all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
                 all.OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
                 return true;
@@ -77,11 +77,6 @@ namespace ControlsTests
             Priv.Get<ToolStripMenuItem>(form, "captureTerminalDataToolStripMenuItem").PerformClick();
             Assert.Contains("ver\r\nStand-in OS version 1.0", File.ReadAllText(file));
             File.Delete(file);
-        }
-
-        static IEnumerable<Control> Descendants(Control parent)
-        {
-            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
         }
 
         [Fact]

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -34,8 +36,21 @@ static class Modal
     {
         Form dialog = Shown<Form>(type);
         if (dialog == null) return false;
-        Button button = dialog.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>().Prepend(c)).OfType<Button>().FirstOrDefault(b => b.Text == "Open" || b.Text == "Save");
+        Button button = Descendants(dialog).OfType<Button>().FirstOrDefault(b => b.Text == "Open" || b.Text == "Save");
         if (button != null) button.PerformClick(); else dialog.DialogResult = DialogResult.OK;
         return true;
+    }
+
+    // Every control inside parent, at any depth.
+    public static IEnumerable<Control> Descendants(Control parent)
+    {
+        return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+    }
+
+    // A new file name for a file dialog, in a temp folder of its own that stays for the dialogs
+    // that remember it: Mono's file dialog can stall on a folder that holds images.
+    public static string NewFile(string extension)
+    {
+        return Path.Combine(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ControlsTests")).FullName, Guid.NewGuid() + extension);
     }
 }
